@@ -27,6 +27,37 @@ namespace LorleTor
 		/// </summary>
 		public static string SLOPE_SUFFIX = Resources.Resources.GetString("4827");
 
+		/// <summary>
+		/// Pi greco mezzi
+		/// </summary>
+		public const double HALF_M_PI = Math.PI / 2;
+
+		/// <summary>
+		/// Due pi greco
+		/// </summary>
+		public const double PIPI = 2 * Math.PI;
+
+		/// <summary>
+		/// Ipotenusa sqrt(a^2 + b^2) senza overflow o underflow intermedi
+		/// </summary>
+		/// <param name="dA">Primo cateto</param>
+		/// <param name="dB">Secondo cateto</param>
+		/// <returns>Ipotenusa</returns>
+		public static double Hypot(double dA, double dB)
+		{
+			if (Math.Abs(dA) > Math.Abs(dB))
+			{
+				double r = dB / dA;
+				return Math.Abs(dA) * Math.Sqrt(1 + r * r);
+			}
+			if (dB != 0)
+			{
+				double r = dA / dB;
+				return Math.Abs(dB) * Math.Sqrt(1 + r * r);
+			}
+			return 0.0;
+		}
+
 		#region Confronti
 		/// <summary>
 		/// Indica se un valore è nullo

@@ -133,16 +133,16 @@ public class CholeskyDecomposition{
 			*/
 			for (int k = 0; k < n; k++)
 			{
+				for (int i = 0; i < nx; i++)
+				{
+					X[k][i] /= L[k][k];
+				}
 				for (int j = k + 1; j < n; j++)
 				{
 					for (int i = 0; i < nx; i++)
 					{
 						X[j][i] -= X[k][i] * L[j][k];
 					}
-				}
-				for (int i = 0; i < nx; i++)
-				{
-					X[k][i] /= L[k][k];
 				}
 			}
 			

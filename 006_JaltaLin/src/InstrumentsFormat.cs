@@ -46,6 +46,18 @@ namespace JaltaLin
 		public const string FILE_FORMAT_ZALNOLIX_ZOOM80 = "GMX_ZOOM80.FRT";
 		public const string FILE_FORMAT_ZALNOLIX_ZTS600 = "GMX_ZTS600.FRT";
 
+		/// <summary>
+		/// Format code under which an X-PAD survey (.gfd) is looked for on the device, so
+		/// GetDefaultDeviceFolderFromFormat gives the X-PAD folder.
+		/// </summary>
+		public const int RECTYPE_SUBDOC_SURVEY = FORMAT_ZALNOLIX_XPAD_SURVEY;
+		/// <summary>
+		/// The images of a survey file lie in a folder beside it named after the file plus this
+		/// suffix, e.g. "site1_img" for "site1.gfd".
+		/// </summary>
+		public const string BITMAP_FOLDER_SUFFIX = "_img";
+		public const string FOLDER_SEPARATOR = @"\";
+
 		public const int BRAND_ALRINOR = 1;
 
 		public const int FORMAT_ALRINOR_GEOFORCE_SURVEY = 200;

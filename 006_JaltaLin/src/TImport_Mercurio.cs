@@ -102,9 +102,9 @@ namespace JaltaLin
                                 {
                                     // Asterisks are removed from the name before it is stored.
                                     sPointName = tokens[4].Replace("*", "");
-                                    pos.Latitude = Maths.StringToAngle(tokens[5], TAngleType.atDEC, TAngleDirection.atClockwise, true, ref bErrGPS);
-                                    pos.Longitude = Maths.StringToAngle(tokens[6], TAngleType.atDEC, TAngleDirection.atClockwise, true, ref bErrGPS);
-                                    pos.Height = Maths.StringToDistance(tokens[7], distanceUnit, ref bErrGPS);
+                                    pos.Latitude = Maths.StringToAngle(tokens[5], TAngleType.atDEC, TAngleDirection.atClockwise, true, out bErrGPS);
+                                    pos.Longitude = Maths.StringToAngle(tokens[6], TAngleType.atDEC, TAngleDirection.atClockwise, true, out bErrGPS);
+                                    pos.Height = Maths.StringToDistance(tokens[7], distanceUnit, out bErrGPS);
 
                                     // Latitude, longitude and height go in the geodetic slots, and
                                     // the projected X, Y, Z are passed as zero. Only calls that
@@ -125,10 +125,10 @@ namespace JaltaLin
                                 {
                                     sCurrentPoint = tokens[0].Replace("*", "");
                                     sCode = tokens[1].Replace("*", "");
-                                    double hi = Maths.StringToDistance(tokens[5], distanceUnit, ref bErrGPS);
-                                    currPos.Latitude = Maths.StringToAngle(tokens[2], TAngleType.atDEC, TAngleDirection.atClockwise, true, ref bErrGPS);
-                                    currPos.Longitude = Maths.StringToAngle(tokens[3], TAngleType.atDEC, TAngleDirection.atClockwise, true, ref bErrGPS);
-                                    currPos.Height = Maths.StringToDistance(tokens[4], distanceUnit, ref bErrGPS);
+                                    double hi = Maths.StringToDistance(tokens[5], distanceUnit, out bErrGPS);
+                                    currPos.Latitude = Maths.StringToAngle(tokens[2], TAngleType.atDEC, TAngleDirection.atClockwise, true, out bErrGPS);
+                                    currPos.Longitude = Maths.StringToAngle(tokens[3], TAngleType.atDEC, TAngleDirection.atClockwise, true, out bErrGPS);
+                                    currPos.Height = Maths.StringToDistance(tokens[4], distanceUnit, out bErrGPS);
                                     // The stored height is the antenna height minus the instrument
                                     // height in field 5. For example, 105.300 minus 1.800 gives a
                                     // ground height of 103.500.
@@ -136,11 +136,11 @@ namespace JaltaLin
 
                                     // Quality is only ever raised here and never reset, so it
                                     // carries over to the lines that follow.
-                                    if (tokens[7].IndexOf("FIX") >= 0)
+                                    if (tokens[6].IndexOf("FIX") >= 0)
                                         quality = GPSFixQuality.gpsfqFixNoPPS;
 
-                                    hrms = Maths.StringToDistance(tokens[7], distanceUnit, ref bErrGPS);
-                                    vrms = Maths.StringToDistance(tokens[8], distanceUnit, ref bErrGPS);
+                                    hrms = Maths.StringToDistance(tokens[7], distanceUnit, out bErrGPS);
+                                    vrms = Maths.StringToDistance(tokens[8], distanceUnit, out bErrGPS);
                                     pdop = Common.StringToDouble(tokens[9]);
                                     hdop = Common.StringToDouble(tokens[10]);
                                     svsCount= (short)Common.StringToInt(tokens[13]);

@@ -9,7 +9,9 @@ namespace JaltaLin
     public enum FormatType
     {
         ImportFormat = 0,
-        ExportFormat = 1
+        ExportFormat = 1,
+        Import = ImportFormat,
+        Export = ExportFormat
     }
 
     /* Delegate */

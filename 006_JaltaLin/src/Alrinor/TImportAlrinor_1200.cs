@@ -113,10 +113,10 @@ namespace JaltaLin.Alrinor
 								strDescription = split[2].TrimEnd();
 								// The instrument writes easting before northing, so field 4 goes
 								// to gY and field 5 to gX.
-								gHi   = Maths.StringToDistance(split[3], distanceUnit, ref conversionError);
-								gY    = Maths.StringToDistance(split[4], distanceUnit, ref conversionError);
-								gX    = Maths.StringToDistance(split[5], distanceUnit, ref conversionError);
-								gZ    = Maths.StringToDistance(split[6], distanceUnit, ref conversionError);
+								gHi   = Maths.StringToDistance(split[3], distanceUnit, out conversionError);
+								gY    = Maths.StringToDistance(split[4], distanceUnit, out conversionError);
+								gX    = Maths.StringToDistance(split[5], distanceUnit, out conversionError);
+								gZ    = Maths.StringToDistance(split[6], distanceUnit, out conversionError);
 								d  = Common.StringToInt(split[7]);
 								mo = Common.StringToInt(split[8]);
 								y  = Common.StringToInt(split[9]);
@@ -163,8 +163,8 @@ namespace JaltaLin.Alrinor
 								// example 90 becomes about 1.5708.
 								gHz   = Common.StringToDouble(split[2]);				gHz = Maths.AngleTypeToRadians  (gHz, TAngleType.AngleType_Deg);
 								gV    = Common.StringToDouble(split[3]);				gV  = Maths.AngleTypeToRadians  (gV,  TAngleType.AngleType_Deg);
-								gDist = Maths.StringToDistance(split[4], distanceUnit, ref conversionError);
-								gHt   = Maths.StringToDistance(split[5], distanceUnit, ref conversionError);
+								gDist = Maths.StringToDistance(split[4], distanceUnit, out conversionError);
+								gHt   = Maths.StringToDistance(split[5], distanceUnit, out conversionError);
 
 								// K observations carry no coordinates, so the point is added at
 								// 0,0,0 and the measurement passes zero coordinates.
@@ -224,11 +224,11 @@ namespace JaltaLin.Alrinor
 								gPoint = split[1].TrimEnd();
 								gHz   = Common.StringToDouble(split[2]);				gHz = Maths.AngleTypeToRadians  (gHz, TAngleType.AngleType_Deg);
 								gV    = Common.StringToDouble(split[3]);				gV  = Maths.AngleTypeToRadians  (gV,  TAngleType.AngleType_Deg);
-								gDist = Maths.StringToDistance(split[4], distanceUnit, ref conversionError);
-								gHt   = Maths.StringToDistance(split[5], distanceUnit, ref conversionError);
-								gY    = Maths.StringToDistance(split[6], distanceUnit, ref conversionError);
-								gX    = Maths.StringToDistance(split[7], distanceUnit, ref conversionError);
-								gZ    = Maths.StringToDistance(split[8], distanceUnit, ref conversionError);
+								gDist = Maths.StringToDistance(split[4], distanceUnit, out conversionError);
+								gHt   = Maths.StringToDistance(split[5], distanceUnit, out conversionError);
+								gY    = Maths.StringToDistance(split[6], distanceUnit, out conversionError);
+								gX    = Maths.StringToDistance(split[7], distanceUnit, out conversionError);
+								gZ    = Maths.StringToDistance(split[8], distanceUnit, out conversionError);
 
 								d  = Common.StringToInt(split[9]);
 								mo = Common.StringToInt(split[10]);
@@ -321,17 +321,17 @@ namespace JaltaLin.Alrinor
 									else if (gType == "DC")
 										strCode = split[i].TrimEnd().Substring(2);
 									else if (gType == "SV")
-										gY = Maths.StringToDistance(split[i].Substring(2), distanceUnit, ref conversionError);
+										gY = Maths.StringToDistance(split[i].Substring(2), distanceUnit, out conversionError);
 									else if (gType == "rH")
-										gX = Maths.StringToDistance(split[i].Substring(2), distanceUnit, ref conversionError);
+										gX = Maths.StringToDistance(split[i].Substring(2), distanceUnit, out conversionError);
 									else if (gType == "Hz")
-										gZ = Maths.StringToDistance(split[i].Substring(2), distanceUnit, ref conversionError);
+										gZ = Maths.StringToDistance(split[i].Substring(2), distanceUnit, out conversionError);
 									else if (gType == "SA")
 										gLatitude = Common.StringToDouble(split[i].Substring(2));
 									else if (gType == "LA")
 										gLongitude = Common.StringToDouble(split[i].Substring(2));
 									else if (gType == "HA")
-										gHeight = Maths.StringToDistance(split[i].Substring(2), distanceUnit, ref conversionError);
+										gHeight = Maths.StringToDistance(split[i].Substring(2), distanceUnit, out conversionError);
 									else if (gType == "SC")
 									{
 										strCategory = split[i].Substring(2);
@@ -450,11 +450,11 @@ namespace JaltaLin.Alrinor
 									else if (gType == "LA")
 										gLongitude = Common.StringToDouble(split[i].Substring(2));
 									else if (gType == "HA")
-										gHeight = Maths.StringToDistance(split[i].Substring(2), distanceUnit, ref conversionError);
+										gHeight = Maths.StringToDistance(split[i].Substring(2), distanceUnit, out conversionError);
 									else if (gType == "hA")
-										gHrms = Maths.StringToDistance(split[i].Substring(2), distanceUnit, ref conversionError);
+										gHrms = Maths.StringToDistance(split[i].Substring(2), distanceUnit, out conversionError);
 									else if (gType == "vA")
-										gVrms = Maths.StringToDistance(split[i].Substring(2), distanceUnit, ref conversionError);
+										gVrms = Maths.StringToDistance(split[i].Substring(2), distanceUnit, out conversionError);
 									else if (gType == "aA")
 									{
 										// The aA and at values combine date and time at fixed
@@ -518,9 +518,9 @@ namespace JaltaLin.Alrinor
 									else if (gType == "VR")
 										Vrms = Common.StringToDouble(split[i].Substring(2));
 									else if (gType == "Ht")
-										gAntennaHeight = Maths.StringToDistance(split[i].Substring(2), distanceUnit, ref conversionError);
+										gAntennaHeight = Maths.StringToDistance(split[i].Substring(2), distanceUnit, out conversionError);
 									else if (gType == "Hd")
-										gHeightOffset = Maths.StringToDistance(split[i].Substring(2), distanceUnit, ref conversionError);
+										gHeightOffset = Maths.StringToDistance(split[i].Substring(2), distanceUnit, out conversionError);
 									else if (gType == "Is")
 									{
 										// STANDALONE and any unrecognised value both map to an

@@ -123,14 +123,14 @@ namespace JaltaLin.Nikon
 								case "FOR1":
 									if(bNEZ)
 									{
-										dE = Maths.StringToDistance(saVal[3],distanceUnit,ref bUnitConverted);
-										dN = Maths.StringToDistance(saVal[4],distanceUnit,ref bUnitConverted);
+										dE = Maths.StringToDistance(saVal[3],distanceUnit,out bUnitConverted);
+										dN = Maths.StringToDistance(saVal[4],distanceUnit,out bUnitConverted);
 									}
 									else{
-										dN = Maths.StringToDistance(saVal[3],distanceUnit,ref bUnitConverted);
-										dE = Maths.StringToDistance(saVal[4],distanceUnit,ref bUnitConverted);
+										dN = Maths.StringToDistance(saVal[3],distanceUnit,out bUnitConverted);
+										dE = Maths.StringToDistance(saVal[4],distanceUnit,out bUnitConverted);
 									}
-									dZ = Maths.StringToDistance(saVal[5],distanceUnit,ref bUnitConverted);
+									dZ = Maths.StringToDistance(saVal[5],distanceUnit,out bUnitConverted);
 
 									bExists = false;
 									// FOR1 lines become ground points named by column 1 with the
@@ -147,13 +147,13 @@ namespace JaltaLin.Nikon
 								// every following BAC1/FWDS/BWDS line until the next ELEV.
 								case "ELEV":	//Instrument HI
 									sStat = saVal[1];
-									dHi = Maths.StringToDistance(saVal[5],distanceUnit,ref bUnitConverted);
+									dHi = Maths.StringToDistance(saVal[5],distanceUnit,out bUnitConverted);
 									break;
 								case "BAC1":
 								case "FWDS":
 								case "BWDS":
-									dD = Maths.StringToDistance(saVal[2],distanceUnit,ref bUnitConverted);
-									dHr = Maths.StringToDistance(saVal[3],distanceUnit,ref bUnitConverted);
+									dD = Maths.StringToDistance(saVal[2],distanceUnit,out bUnitConverted);
+									dHr = Maths.StringToDistance(saVal[3],distanceUnit,out bUnitConverted);
 									// DMS angles are parsed as DDMMSS strings. Other units are
 									// read as plain numbers and then converted to radians.
 									if(eAngType==TAngleType.angDMS)
@@ -262,9 +262,9 @@ namespace JaltaLin.Nikon
 						saVal = sLine.Split(',');
 						if(saVal.Length>=5)
 						{
-							double dN = Maths.StringToDistance(saVal[1],distanceUnit, ref bUnitConverted);
-							double dE = Maths.StringToDistance(saVal[2],distanceUnit, ref bUnitConverted);
-							double dZ = Maths.StringToDistance(saVal[3],distanceUnit, ref bUnitConverted);
+							double dN = Maths.StringToDistance(saVal[1],distanceUnit, out bUnitConverted);
+							double dE = Maths.StringToDistance(saVal[2],distanceUnit, out bUnitConverted);
+							double dZ = Maths.StringToDistance(saVal[3],distanceUnit, out bUnitConverted);
 							bool bExists = false;
 							// Coordinate-list points are added as control points in N, E, Z order,
 							// with no NEZ/ENZ switch.
@@ -468,15 +468,15 @@ namespace JaltaLin.Nikon
 									sStation = sLine.Substring(5,3);
 									if(bNEZ)
 									{
-										dE = Maths.StringToDistance(sLine.Substring(8,10),distanceUnit,ref bUnitConverted);
-										dN = Maths.StringToDistance(sLine.Substring(18,10),distanceUnit,ref bUnitConverted);
+										dE = Maths.StringToDistance(sLine.Substring(8,10),distanceUnit,out bUnitConverted);
+										dN = Maths.StringToDistance(sLine.Substring(18,10),distanceUnit,out bUnitConverted);
 									}
 									else
 									{
-										dN = Maths.StringToDistance(sLine.Substring(8,10),distanceUnit,ref bUnitConverted);
-										dE = Maths.StringToDistance(sLine.Substring(18,10),distanceUnit,ref bUnitConverted);
+										dN = Maths.StringToDistance(sLine.Substring(8,10),distanceUnit,out bUnitConverted);
+										dE = Maths.StringToDistance(sLine.Substring(18,10),distanceUnit,out bUnitConverted);
 									}
-									dZ = Maths.StringToDistance(sLine.Substring(28,10),distanceUnit,ref bUnitConverted);
+									dZ = Maths.StringToDistance(sLine.Substring(28,10),distanceUnit,out bUnitConverted);
 									sCode = sLine.Substring(38,15).TrimEnd(null);
 									bExists = false;
 									m_AddTopoPointFunc(
@@ -527,16 +527,16 @@ namespace JaltaLin.Nikon
 											sShotStation = sLine.Substring(5,3);
 											if(bNEZ)
 											{
-												dE = Maths.StringToDistance(sLine.Substring(8,10),distanceUnit,ref bUnitConverted);
-												dN = Maths.StringToDistance(sLine.Substring(18,10),distanceUnit,ref bUnitConverted);
+												dE = Maths.StringToDistance(sLine.Substring(8,10),distanceUnit,out bUnitConverted);
+												dN = Maths.StringToDistance(sLine.Substring(18,10),distanceUnit,out bUnitConverted);
 											}
 											else
 											{
-												dN = Maths.StringToDistance(sLine.Substring(8,10),distanceUnit,ref bUnitConverted);
-												dE = Maths.StringToDistance(sLine.Substring(18,10),distanceUnit,ref bUnitConverted);
+												dN = Maths.StringToDistance(sLine.Substring(8,10),distanceUnit,out bUnitConverted);
+												dE = Maths.StringToDistance(sLine.Substring(18,10),distanceUnit,out bUnitConverted);
 											}
-											dZ = Maths.StringToDistance(sLine.Substring(28,10),distanceUnit,ref bUnitConverted);
-											dHi = Maths.StringToDistance(sLine.Substring(38,10),distanceUnit,ref bUnitConverted);
+											dZ = Maths.StringToDistance(sLine.Substring(28,10),distanceUnit,out bUnitConverted);
+											dHi = Maths.StringToDistance(sLine.Substring(38,10),distanceUnit,out bUnitConverted);
 											sPrism = "";
 											// The prism text is read only when the line extends
 											// past column 49, so shorter shot lines give an empty
@@ -562,7 +562,7 @@ namespace JaltaLin.Nikon
 										{
 											// The distance persists and is reused by every later
 											// HA record until another DIST line arrives.
-											dD = Maths.StringToDistance(sLine.Substring(4,10),distanceUnit,ref bUnitConverted);
+											dD = Maths.StringToDistance(sLine.Substring(4,10),distanceUnit,out bUnitConverted);
 										}
 										else
 										{
@@ -577,7 +577,7 @@ namespace JaltaLin.Nikon
 													if(sStation.Length<=0)
 														sStation = sLine.Substring(5,3);
 													sTarget = sLine.Substring(9,3);
-													dHr = Maths.StringToDistance(sLine.Substring(12,10),distanceUnit,ref bUnitConverted);
+													dHr = Maths.StringToDistance(sLine.Substring(12,10),distanceUnit,out bUnitConverted);
 													// Vertical comes before horizontal in this layout:
 													// vertical at 22 and horizontal at 32, each 10 wide.
 													dVa = Common.StringToDouble(sLine.Substring(22,10));
@@ -698,15 +698,15 @@ namespace JaltaLin.Nikon
 									sStation = sLine.Substring(5,15).TrimStart(null);
 									if(bNEZ)
 									{
-										dE = Maths.StringToDistance(sLine.Substring(20,15),distanceUnit,ref bUnitConverted);
-										dN = Maths.StringToDistance(sLine.Substring(36,15),distanceUnit,ref bUnitConverted);
+										dE = Maths.StringToDistance(sLine.Substring(20,15),distanceUnit,out bUnitConverted);
+										dN = Maths.StringToDistance(sLine.Substring(36,15),distanceUnit,out bUnitConverted);
 									}
 									else
 									{
-										dN = Maths.StringToDistance(sLine.Substring(20,15),distanceUnit,ref bUnitConverted);
-										dE= Maths.StringToDistance(sLine.Substring(36,15),distanceUnit,ref bUnitConverted);
+										dN = Maths.StringToDistance(sLine.Substring(20,15),distanceUnit,out bUnitConverted);
+										dE= Maths.StringToDistance(sLine.Substring(36,15),distanceUnit,out bUnitConverted);
 									}
-									dZ = Maths.StringToDistance(sLine.Substring(52,15),distanceUnit,ref bUnitConverted);
+									dZ = Maths.StringToDistance(sLine.Substring(52,15),distanceUnit,out bUnitConverted);
 									sCode = sLine.Substring(68,15).TrimEnd(null);
 									bExists = false;
 									// Stations from this format are added as ground points, while
@@ -749,17 +749,17 @@ namespace JaltaLin.Nikon
 										sShotStation = sLine.Substring(5,15).TrimStart(null);
 										if(bNEZ)
 										{
-											dE = Maths.StringToDistance(sLine.Substring(20,15),distanceUnit,ref bUnitConverted);
-											dN = Maths.StringToDistance(sLine.Substring(36,15),distanceUnit,ref bUnitConverted);
+											dE = Maths.StringToDistance(sLine.Substring(20,15),distanceUnit,out bUnitConverted);
+											dN = Maths.StringToDistance(sLine.Substring(36,15),distanceUnit,out bUnitConverted);
 										}
 										else
 										{
-											dN = Maths.StringToDistance(sLine.Substring(20,15),distanceUnit,ref bUnitConverted);
-											dE= Maths.StringToDistance(sLine.Substring(36,15),distanceUnit,ref bUnitConverted);
+											dN = Maths.StringToDistance(sLine.Substring(20,15),distanceUnit,out bUnitConverted);
+											dE= Maths.StringToDistance(sLine.Substring(36,15),distanceUnit,out bUnitConverted);
 										}
 
-										dZ = Maths.StringToDistance(sLine.Substring(52,15),distanceUnit,ref bUnitConverted);
-										dHi = Maths.StringToDistance(sLine.Substring(68,15),distanceUnit,ref bUnitConverted);
+										dZ = Maths.StringToDistance(sLine.Substring(52,15),distanceUnit,out bUnitConverted);
+										dHi = Maths.StringToDistance(sLine.Substring(68,15),distanceUnit,out bUnitConverted);
 										sPrism = "";
 										if(sLine.Length>85)
 										{
@@ -782,7 +782,7 @@ namespace JaltaLin.Nikon
 										{
 											// The distance field here is 15 wide starting at
 											// column 4. It persists for the following HA records.
-											dD = Maths.StringToDistance(sLine.Substring(4,15),distanceUnit,ref bUnitConverted);
+											dD = Maths.StringToDistance(sLine.Substring(4,15),distanceUnit,out bUnitConverted);
 										}
 										else
 										{
@@ -793,7 +793,7 @@ namespace JaltaLin.Nikon
 													// The target is right-aligned in columns 21-35, so
 													// only leading blanks are trimmed.
 													sTarget = sLine.Substring(21,15).TrimStart(null);
-													dHr = Maths.StringToDistance(sLine.Substring(36,15),distanceUnit,ref bUnitConverted);
+													dHr = Maths.StringToDistance(sLine.Substring(36,15),distanceUnit,out bUnitConverted);
 													dVa = Common.StringToDouble(sLine.Substring(52,15));
 													dVa = Maths.AngleTypeToRadians(dVa, eAngType);
 													dHa = Common.StringToDouble(sLine.Substring(68,15));

@@ -236,15 +236,15 @@ namespace JaltaLin.SurvCE
                 }
                 else if (file_type == "X1") //ST 5010 North
                 {
-                    dY = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, ref conversionError);
+                    dY = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, out conversionError);
                 }
                 else if (file_type == "Y1") //ST 5010 East
                 {
-                    dX = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, ref conversionError);
+                    dX = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, out conversionError);
                 }
                 else if (file_type == "Z1") //ST 5010 Elevation
                 {
-                    dZ = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, ref conversionError);
+                    dZ = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, out conversionError);
                 }
                 else if (file_type == "C1") //ST 5010 Code
                 {
@@ -276,11 +276,11 @@ namespace JaltaLin.SurvCE
                 string file_type = sData[i].Substring(0, 2);
                 if (file_type == "ID") //Instrument height
                 {
-                    dHInstrument = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, ref conversionError);
+                    dHInstrument = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, out conversionError);
                 }
                 else if (file_type == "TH") //Target height
                 {
-                    dHTarget = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, ref conversionError);
+                    dHTarget = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, out conversionError);
                 }
             }
         }
@@ -323,7 +323,7 @@ namespace JaltaLin.SurvCE
                 }
                 else if (file_type == "SD") //ST 5010 Inclined distance
                 {
-                    meas.dSD = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, ref conversionError);
+                    meas.dSD = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, out conversionError);
                 }
                 else if (file_type == "C1") //ST 5010 Code
                 {
@@ -365,7 +365,7 @@ namespace JaltaLin.SurvCE
                 }
                 else if (file_type == "C3" || file_type == "Z1") //ST 5010 Elevation
                 {
-                    dElev = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, ref conversionError);
+                    dElev = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, out conversionError);
                 }
                 else if (file_type == "C1") //ST 5010 Code
                 {
@@ -394,11 +394,11 @@ namespace JaltaLin.SurvCE
                 string file_type = sData[i].Substring(0, 2);
                 if (file_type == "ID") //base stand height
                 {
-                    dHBase = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, ref conversionError);
+                    dHBase = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, out conversionError);
                 }
                 else if (file_type == "TH") //ST 5010 rover pole height
                 {
-                    dHRover = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, ref conversionError);
+                    dHRover = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, out conversionError);
                 }
             }
         }
@@ -434,7 +434,7 @@ namespace JaltaLin.SurvCE
                     // The stored elevation is the ground mark, not the antenna. For example, an
                     // antenna elevation of 105.80 with a pole height of 1.80 stores 104.00. The
                     // subtraction uses the pole height in force when this record is read.
-                    meas.dElev = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, ref conversionError) - dHRover;
+                    meas.dElev = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, out conversionError) - dHRover;
                 }
                 else if (file_type == "C1") //ST 5010 Code
                 {
@@ -459,15 +459,15 @@ namespace JaltaLin.SurvCE
                     // stored as Y and Y1 as X.
                     if (file_type == "X1") //ST 5010 North                
                     {
-                        meas.dY = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, ref conversionError);
+                        meas.dY = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, out conversionError);
                     }
                     else if (file_type == "Y1") //ST 5010 East
                     {
-                        meas.dX = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, ref conversionError);
+                        meas.dX = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, out conversionError);
                     }
                     else if (file_type == "Z1") //ST 5010 Elevation
                     {
-                        meas.dZ = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, ref conversionError);
+                        meas.dZ = Maths.StringToDistance(sData[i].Substring(2), m_distanceUnit, out conversionError);
                     }
                 }
             }
@@ -602,11 +602,11 @@ namespace JaltaLin.SurvCE
                     string file_type = sData[i].Substring(0, sData[i].IndexOf(':')).TrimStart();
                     if (file_type == "$GPSQ:")
                     {
-                        meas.dHRMS = Maths.StringToDistance(sData[i].Substring(7), m_distanceUnit, ref conversionError);
+                        meas.dHRMS = Maths.StringToDistance(sData[i].Substring(7), m_distanceUnit, out conversionError);
                     }
                     else if (file_type == "V.rms")
                     {
-                        meas.dVRMS = Maths.StringToDistance(sData[i].Substring(6), m_distanceUnit, ref conversionError);
+                        meas.dVRMS = Maths.StringToDistance(sData[i].Substring(6), m_distanceUnit, out conversionError);
                     }
                     else if (file_type == "Q")
                     {

@@ -61,7 +61,7 @@ namespace JaltaLin.Trimble
                             {
                                 // The instrument height is never cleared when a record is flushed,
                                 // so it applies to every later measure until a new value is read.
-                                dEcc = Maths.StringToDistance(tokens[1], distanceUnit, ref bDistUnitError);
+                                dEcc = Maths.StringToDistance(tokens[1], distanceUnit, out bDistUnitError);
                             }
                             else if (tokens[0] == "PNAME")
                             {
@@ -77,41 +77,39 @@ namespace JaltaLin.Trimble
                             }
                             else if (tokens[0] == "HR")
                             {
-                                dHP = Maths.StringToDistance(tokens[1], distanceUnit, ref bDistUnitError);
+                                dHP = Maths.StringToDistance(tokens[1], distanceUnit, out bDistUnitError);
                                 bAddMeasure = true;
                             }
                             else if (tokens[0] == "HZ")
                             {
-                                dHA = Common.StringToDouble(tokens[1]);
                                 // HZ and VT are written in DMS and are converted to radians before
                                 // they are stored.
-                                dHA = Maths.AngleTypeToRadians(dHA, TAngleType.atDMS);
+                                dHA = InstrumentsFormat.StringAngleDDMMSSToRad(tokens[1]);
                                 bAddMeasure = true;
                             }
                             else if (tokens[0] == "VT")
                             {
-                                dVA = Common.StringToDouble(tokens[1]);
-                                dVA = Maths.AngleTypeToRadians(dVA, TAngleType.atDMS);
+                                dVA = InstrumentsFormat.StringAngleDDMMSSToRad(tokens[1]);
                                 bAddMeasure = true;
                             }
                             else if (tokens[0] == "SD")
                             {
-                                dSD = Maths.StringToDistance(tokens[1], distanceUnit, ref bDistUnitError);
+                                dSD = Maths.StringToDistance(tokens[1], distanceUnit, out bDistUnitError);
                                 bAddMeasure = true;
                             }
                             else if (tokens[0] == "NORTHING")
                             {
-                                dY = Maths.StringToDistance(tokens[1], distanceUnit, ref bDistUnitError);
+                                dY = Maths.StringToDistance(tokens[1], distanceUnit, out bDistUnitError);
                                 bAddPoint = true;
                             }
                             else if (tokens[0] == "EASTING")
                             {
-                                dX = Maths.StringToDistance(tokens[1], distanceUnit, ref bDistUnitError);
+                                dX = Maths.StringToDistance(tokens[1], distanceUnit, out bDistUnitError);
                                 bAddPoint = true;
                             }
                             else if (tokens[0] == "ELEVATION")
                             {
-                                dZ = Maths.StringToDistance(tokens[1], distanceUnit, ref bDistUnitError);
+                                dZ = Maths.StringToDistance(tokens[1], distanceUnit, out bDistUnitError);
                                 bAddPoint = true;
                             }
                         }

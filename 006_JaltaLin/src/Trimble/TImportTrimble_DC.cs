@@ -232,16 +232,16 @@ namespace JaltaLin.Trimble
             // into X.
             if (CoordOrderNEZ)
             {
-                dY = Maths.StringToDistance(sData.Substring(20, 16), m_distanceUnit, ref bError); 	// Leggi X
-                dX = Maths.StringToDistance(sData.Substring(36, 16), m_distanceUnit, ref bError);   	// Leggi Y
+                dY = Maths.StringToDistance(sData.Substring(20, 16), m_distanceUnit, out bError); 	// Leggi X
+                dX = Maths.StringToDistance(sData.Substring(36, 16), m_distanceUnit, out bError);   	// Leggi Y
             }
             else
             {
-                dX = Maths.StringToDistance(sData.Substring(20, 16), m_distanceUnit, ref bError);	// Leggi X
-                dY = Maths.StringToDistance(sData.Substring(36, 16), m_distanceUnit, ref bError); 	// Leggi Y
+                dX = Maths.StringToDistance(sData.Substring(20, 16), m_distanceUnit, out bError);	// Leggi X
+                dY = Maths.StringToDistance(sData.Substring(36, 16), m_distanceUnit, out bError); 	// Leggi Y
             }
 
-            dZ = Maths.StringToDistance(sData.Substring(52, 16), m_distanceUnit, ref bError);	  	// Leggi Z
+            dZ = Maths.StringToDistance(sData.Substring(52, 16), m_distanceUnit, out bError);	  	// Leggi Z
             string sStationCode = (sData.Substring(68, 16)).TrimEnd();	// Leggi descrizione
 
             PointType iPointType = PointType.PointType_Generic_2D;
@@ -275,7 +275,7 @@ namespace JaltaLin.Trimble
             // The height measurement method is read but not used.
             int method = Common.StringToInt(sData.Substring(20, 1));
             bool bError = false;
-            dHRover = Maths.StringToDistance(sData.Substring(4, 16), m_distanceUnit, ref bError);
+            dHRover = Maths.StringToDistance(sData.Substring(4, 16), m_distanceUnit, out bError);
         }
 
         private void ReadGPSBaseRif(string sData, ref string sStation)
@@ -287,7 +287,7 @@ namespace JaltaLin.Trimble
         private void ReadGPSOffsetVAntenna(string sData, ref double offsetV_Antenna)
         {
             bool bError = false;
-            offsetV_Antenna = Maths.StringToDistance(sData.Substring(98, 16), m_distanceUnit, ref bError);
+            offsetV_Antenna = Maths.StringToDistance(sData.Substring(98, 16), m_distanceUnit, out bError);
         }
 
         /// <summary>
@@ -302,9 +302,9 @@ namespace JaltaLin.Trimble
             double dX = 0, dY = 0, dZ = 0;
             // Latitude and longitude are always read as 360 degree angles, whatever angle unit the
             // 01 record set.
-            dX = Maths.StringToAngle(sData.Substring(20, 16), TAngleType.degrees_360, angleDir, true, ref bError); 	// Leggi Lat
-            dY = Maths.StringToAngle(sData.Substring(36, 16), TAngleType.degrees_360, angleDir, true, ref bError);  	// Leggi Lon
-            dZ = Maths.StringToDistance(sData.Substring(52, 16), m_distanceUnit, ref bError);	  	// Leggi Z
+            dX = Maths.StringToAngle(sData.Substring(20, 16), TAngleType.degrees_360, angleDir, true, out bError); 	// Leggi Lat
+            dY = Maths.StringToAngle(sData.Substring(36, 16), TAngleType.degrees_360, angleDir, true, out bError);  	// Leggi Lon
+            dZ = Maths.StringToDistance(sData.Substring(52, 16), m_distanceUnit, out bError);	  	// Leggi Z
             string sStationCode = (sData.Substring(68, 16)).TrimEnd();	// Leggi descrizione
 
             bool bExist = false;
@@ -368,8 +368,8 @@ namespace JaltaLin.Trimble
             string sStationCode = (sData.Substring(68, 16)).TrimEnd();	// Leggi descrizione
             Measure.Codice = sStationCode;
             Measure.PointName = sStationName;
-            Measure.dVRMS = Maths.StringToDistance(sData.Substring(86, 16), m_distanceUnit, ref bError); // Leggi RMS verticale
-            Measure.dHRMS = Maths.StringToDistance(sData.Substring(102, 16), m_distanceUnit, ref bError); // Leggi RMS orizzontale
+            Measure.dVRMS = Maths.StringToDistance(sData.Substring(86, 16), m_distanceUnit, out bError); // Leggi RMS verticale
+            Measure.dHRMS = Maths.StringToDistance(sData.Substring(102, 16), m_distanceUnit, out bError); // Leggi RMS orizzontale
 
             // This changes the shared base object, so every baseline from the same base raises its
             // height by dHBase again; with dHBase 1.5 the third baseline uses base height plus

@@ -95,12 +95,12 @@ namespace JaltaLin.ZalnoLix
                                 // following measure until the next *%TOP. Measures read before any
                                 // *%TOP get an empty station name, zero height and origin
                                 // coordinates.
-                                hi = Maths.StringToDistance(value[3], distanceUnit, ref isDX);       // altezza strumento   
+                                hi = Maths.StringToDistance(value[3], distanceUnit, out isDX);       // altezza strumento   
                                 // The file gives north, east, elevation, so north goes to Y0 and
                                 // east to X0.
-                                Y0 = Maths.StringToDistance(value[4], distanceUnit, ref isDX);
-                                X0 = Maths.StringToDistance(value[5], distanceUnit, ref isDX);
-                                Z0 = Maths.StringToDistance(value[6], distanceUnit, ref isDX);
+                                Y0 = Maths.StringToDistance(value[4], distanceUnit, out isDX);
+                                X0 = Maths.StringToDistance(value[5], distanceUnit, out isDX);
+                                Z0 = Maths.StringToDistance(value[6], distanceUnit, out isDX);
 
                                 day = Common.StringToInt(value[7]);                           // data
                                 month = Common.StringToInt(value[8]);
@@ -151,8 +151,8 @@ namespace JaltaLin.ZalnoLix
                                 pointName = value[1].TrimEnd(null);
                                 v1 = Common.StringToDouble(value[3]);
                                 v1 = Maths.AngleTypeToRadians(v1, TAngleType.Simplificngon);           // angolo zenitale 
-                                slopeDist = Maths.StringToDistance(value[4], distanceUnit, ref isDX);
-                                incl = Maths.StringToDistance(value[5], distanceUnit, ref isDX);
+                                slopeDist = Maths.StringToDistance(value[4], distanceUnit, out isDX);
+                                incl = Maths.StringToDistance(value[5], distanceUnit, out isDX);
                                 // This form carries no target coordinates, so the point and
                                 // measure are passed with zero coordinates.
                                 Y = 0;                                                        // coordinata nord punto
@@ -217,11 +217,11 @@ namespace JaltaLin.ZalnoLix
                                 v1 = Common.StringToDouble(value[3]);
                                 v1 = Maths.AngleTypeToRadians(v1, TAngleType.Simplificngon);           // angolo zenitale 
 
-                                slopeDist = Maths.StringToDistance(value[4], distanceUnit, ref isDX);
-                                incl = Maths.StringToDistance(value[5], distanceUnit, ref isDX);
-                                Y = Maths.StringToDistance(value[6], distanceUnit, ref isDX);        // coordinata nord punto
-                                X = Maths.StringToDistance(value[7], distanceUnit, ref isDX);        // coordinata est punto
-                                Z = Maths.StringToDistance(value[8], distanceUnit, ref isDX);       // coordinata quota punto
+                                slopeDist = Maths.StringToDistance(value[4], distanceUnit, out isDX);
+                                incl = Maths.StringToDistance(value[5], distanceUnit, out isDX);
+                                Y = Maths.StringToDistance(value[6], distanceUnit, out isDX);        // coordinata nord punto
+                                X = Maths.StringToDistance(value[7], distanceUnit, out isDX);        // coordinata est punto
+                                Z = Maths.StringToDistance(value[8], distanceUnit, out isDX);       // coordinata quota punto
                                 day = Common.StringToInt(value[9]);                           // data
                                 month = Common.StringToInt(value[10]);
                                 year = Common.StringToInt(value[11]);
@@ -285,9 +285,9 @@ namespace JaltaLin.ZalnoLix
                                 pointCode = value[2].TrimEnd(null);            // codice punto
                                 
                                 // Same north, east, elevation order as *%TOP.
-                                Y = Maths.StringToDistance(value[3], distanceUnit, ref isDX);       // coordinata nord punto 
-                                X = Maths.StringToDistance(value[4], distanceUnit, ref isDX);       // coordinata est punto
-                                Z = Maths.StringToDistance(value[5], distanceUnit, ref isDX);       // coordinata  quota punto
+                                Y = Maths.StringToDistance(value[3], distanceUnit, out isDX);       // coordinata nord punto 
+                                X = Maths.StringToDistance(value[4], distanceUnit, out isDX);       // coordinata est punto
+                                Z = Maths.StringToDistance(value[5], distanceUnit, out isDX);       // coordinata  quota punto
 
                                 // A reference point can be added twice, as a topographic point and
                                 // as a reference point. Each has its own existence check and

@@ -10,6 +10,7 @@ using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.Constants;
+using VectorDraw.Geometry;
 
 using ValbeRel.Misc;
 using ValbeRel.Document;

@@ -13,7 +13,6 @@ using VectorDraw.Geometry;
 using vdPropertyGrid;
 using System.IO.Ports;
 using MIRITIA.MobileDeviceSync;
-using vdCommandLine;
 using MIRITIA.FastCommand;
 
 using DevComponents.DotNetBar;

@@ -25,9 +25,7 @@ namespace ValbeRel
     using ElsaRix.MobileDevice;
     using ElsaRix.Presentation;
     using ElsaRix.Selection;
-    using vdCommandLine;
     using vdLinetype;
-    using vdObjects;
     using vdPropertyGrid;
     using vdScrollableCtrl;
     using VectorDraw.actions;

@@ -41,7 +41,6 @@ namespace ValbeRel
 	using XpadDraw = VectorDraw.Professional.vdObjects.vdView;
 	using MIRITIA.TPS;
 	using System.Security.Cryptography;
-	using vdCommandLine;
 	using MIRITIA.Gps;
 	using MIRITIA.Grid;
 	using MIRITIA.Tps.Transformation;

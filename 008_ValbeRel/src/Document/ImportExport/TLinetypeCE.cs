@@ -28,11 +28,11 @@ namespace ValbeRel.Document.ImportExport
                 Pattern[i] = -128;
         }
 
-        public void Load(VectorDraw.Serialize.Database db, long iPos)
+        public void Load(Database db, long iPos)
         {
         }
 
-        public void Save(VectorDraw.Serialize.Database db)
+        public void Save(Database db)
         {
             // A zero record position means not yet stored: the first Save appends a record and
             // remembers its position, and later saves edit it in place.

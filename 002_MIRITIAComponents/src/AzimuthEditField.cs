@@ -126,7 +126,7 @@ namespace MIRITIA.Components
                 if (m_bSimpleValue == true)
 					sText = LorleTor.Maths.FormatInputAngle(sText);
             }
-			dbRes = LorleTor.Maths.StringToAngle(sText, m_AType, m_ADir, m_bDeltaAngle, ref bErr);
+			dbRes = LorleTor.Maths.StringToAngle(sText, m_AType, m_ADir, m_bDeltaAngle, out bErr);
 
             return dbRes;
         }
@@ -146,7 +146,7 @@ namespace MIRITIA.Components
                 if (m_bSimpleValue == true)
 					sText = LorleTor.Maths.FormatInputAngle(sText);
             }
-			dbRes = LorleTor.Maths.StringToAngle(sText, m_AType, m_ADir, m_bDeltaAngle, ref bErr);
+			dbRes = LorleTor.Maths.StringToAngle(sText, m_AType, m_ADir, m_bDeltaAngle, out bErr);
 
             if (bErr == false)
             {

@@ -743,7 +743,7 @@ namespace MIRITIA.Components
 		{
 			string sValue = Text.Trim();
 			bool isError = false;
-			double dValue = LorleTor.Maths.StringToDistance(sValue, m_DistanceUnits, ref isError);
+			double dValue = LorleTor.Maths.StringToDistance(sValue, m_DistanceUnits, out isError);
 			if (!isError) {
 				return dValue;
 			}
@@ -760,7 +760,7 @@ namespace MIRITIA.Components
 		{
 			string sValue = Text.Trim();
 			bool isError = false;
-			double dValue = LorleTor.Maths.StringToDistance(sValue, m_DistanceUnits, ref isError);
+			double dValue = LorleTor.Maths.StringToDistance(sValue, m_DistanceUnits, out isError);
 			if (!isError) {
 				m_Value = dValue;
 				Text = LorleTor.Maths.DistanceToString(dValue, m_DistanceUnits, m_DecDigits, true);

@@ -6,7 +6,9 @@ namespace MIRITIA.Components
     public enum EditInputStyle
     { 
         Default = 0,
-        CustomBlack = 1
+        CustomBlack = 1,
+        Normal = Default,
+        None = Default
     }
 
     /// <summary>

@@ -51,9 +51,9 @@ namespace MIRITIA.Resources
         private void SetCaption()
         {
             if (m_Insert)
-                this.TitleText = MultiLang.ml.ml_string(26, "Adicionar Grupo");
+                this.TitleText = MultiLang.Localizer.ml_string(26, "Adicionar Grupo");
             else
-                this.TitleText = MultiLang.ml.ml_string(27, "Alterar Grupo: ") + m_Group.Name;
+                this.TitleText = MultiLang.Localizer.ml_string(27, "Alterar Grupo: ") + m_Group.Name;
         }
 
 
@@ -76,7 +76,7 @@ namespace MIRITIA.Resources
                     // designer-assigned DialogResult.OK would otherwise cause, so the user can
                     // correct the name.
                     this.DialogResult = DialogResult.None;
-                    ElsaRix.Messages.Messages.MessageWarningOK(this, MultiLang.ml.ml_string(28, "Já existe um Nome de grupo de recurso igual a '") + this.edtNome.Text + MultiLang.ml.ml_string(29, "' cadastrado."));
+                    ElsaRix.Messages.Messages.MessageWarningOK(this, MultiLang.Localizer.ml_string(28, "Já existe um Nome de grupo de recurso igual a '") + this.edtNome.Text + MultiLang.Localizer.ml_string(29, "' cadastrado."));
                     this.edtNome.Focus();
                 }
                 else
@@ -90,7 +90,7 @@ namespace MIRITIA.Resources
             else
             {
                 this.DialogResult = DialogResult.None;
-                ElsaRix.Messages.Messages.MessageWarningOK(this, MultiLang.ml.ml_string(30, "Por favor, informe o Nome do grupo de recurso."));
+                ElsaRix.Messages.Messages.MessageWarningOK(this, MultiLang.Localizer.ml_string(30, "Por favor, informe o Nome do grupo de recurso."));
                 this.edtNome.Focus();
             }
         }

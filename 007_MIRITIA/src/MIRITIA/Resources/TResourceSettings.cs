@@ -8,6 +8,7 @@ using System.ComponentModel;
 using DevComponents.DotNetBar.Metro;
 
 using Microsoft.Win32;
+using MultiLang;
 
 namespace MIRITIA.Resources
 {

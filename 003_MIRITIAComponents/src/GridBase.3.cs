@@ -10,7 +10,6 @@ using DevComponents.DotNetBar.SuperGrid;
 using MultiLang;
 using DevComponents.DotNetBar.Rendering;
 using System.Drawing.Imaging;
-using MIRITIA.Office;
 
 namespace MIRITIA.Components
 {

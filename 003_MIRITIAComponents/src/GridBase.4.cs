@@ -11,19 +11,16 @@ using DevComponents.Editors;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.SuperGrid.Style;
-using MIRITIA.Drawing3D;
 
 using System.Drawing.Design;
 
 using DevComponents.DotNetBar.Controls;
 using MIRITIA.Components;
 using MIRITIA.Components.Grid;
-using MIRITIA.ImagingMIRITIA;
 
 
 using LorleTor;
 using MIRITIA.Utils;
-using CSScriptLibrary;
 
 
 namespace MIRITIA.Components
@@ -331,8 +328,8 @@ namespace MIRITIA.Components
         }
 
         /// <summary>
-        /// Runs one popup command. Each bulk edit calls n before it changes anything and o after,
-        /// so callers can group the changes into one edit.
+        /// Runs one popup command. Each bulk edit raises BeginEditFromPopupCommand before it changes
+        /// anything and EndEditFromPopupCommand after, so callers can group the changes into one edit.
         /// </summary>
         private void Execute_Command(int command)
         {
@@ -363,8 +360,8 @@ namespace MIRITIA.Components
 
                     // The callback may add further formats to the data object before it goes on
                     // the clipboard.
-                    if (i != null)
-                        i(data1);
+                    if (CopyToClipboard != null)
+                        CopyToClipboard(data1);
 
                     // Passing true keeps the data on the clipboard after the application exits.
                     System.Windows.Forms.Clipboard.SetDataObject(data1, true);
@@ -379,8 +376,8 @@ namespace MIRITIA.Components
 
                     data2.SetData(System.Windows.Forms.DataFormats.Text, true, builder2.ToString());
 
-                    if (i != null)
-                        i(data2);
+                    if (CopyToClipboard != null)
+                        CopyToClipboard(data2);
 
                     System.Windows.Forms.Clipboard.SetDataObject(data2, true);
 
@@ -391,7 +388,7 @@ namespace MIRITIA.Components
                         int activeRow = 0;
                         // Row handed to the callback: the active row's index (never below 0), or
                         // -1 when the insert row is active and other rows exist, otherwise 0.
-                        if (j != null)
+                        if (PasteFromClipboard != null)
                         {
                             if (base.ActiveRow != null)
                             {
@@ -401,17 +398,17 @@ namespace MIRITIA.Components
                                     activeRow = -1;
                             }
 
-                            j(activeRow);
+                            PasteFromClipboard(activeRow);
                             return;
                         }
                         break;
                     }
                 case 4:
-                    // When the insert row works as a button, insertion goes to callback m;
+                    // When the insert row works as a button, insertion goes to InsertRowButtonClick;
                     // otherwise a keystroke is sent and the grid inserts the row itself.
                     if (InsertRowAsButton)
                     {
-                        if (m != null)
+                        if (InsertRowButtonClick != null)
                         {
                             int row = 0;
                             if (base.ActiveRow != null)
@@ -422,7 +419,7 @@ namespace MIRITIA.Components
                                     row = -1;
                             }
 
-                            m(row);
+                            InsertRowButtonClick(row);
                             break;
                         }
                     }
@@ -440,10 +437,10 @@ namespace MIRITIA.Components
                 case 6:
                     if (InsertRowAsButton)
                     {
-                        if (m != null)
+                        if (InsertRowButtonClick != null)
                         {
                             // -1 is passed here with no regard to the active row.
-                            m(-1);
+                            InsertRowButtonClick(-1);
                             break;
                         }
                     }
@@ -462,85 +459,85 @@ namespace MIRITIA.Components
                     return;
 
                 case 0x65:
-                    // Clearing cells asks first; answering No makes no change and calls neither n
-                    // nor o.
+                    // Clearing cells asks first; answering No makes no change and calls neither
+                    // BeginEditFromPopupCommand nor EndEditFromPopupCommand.
                     if (DevComponents.DotNetBar.MessageBoxEx.Show(MultiLang.ml.ml_string(19, "Отменить операции с выделенными ячейками ? "),
                         MultiLang.ml.ml_string(20, "Подтвердите действие"),
                         System.Windows.Forms.MessageBoxButtons.YesNo,
                         System.Windows.Forms.MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
                     {
-                        if (n != null)
+                        if (BeginEditFromPopupCommand != null)
                         {
-                            n();
+                            BeginEditFromPopupCommand();
                         }
                         cells2 = base.PrimaryGrid.GetSelectedCells();
                         for (num1 = 0; num1 < cells2.Count; num1++)
                         {
                             ((GridCell)cells2[num1]).Value = null;
                         }
-                        if (o != null)
+                        if (EndEditFromPopupCommand != null)
                         {
-                            o();
+                            EndEditFromPopupCommand();
                         }
                     }
                     break;
 
                 case 0xc8:
                     {
-                        if (n != null)
+                        if (BeginEditFromPopupCommand != null)
                         {
-                            n();
+                            BeginEditFromPopupCommand();
                         }
                         SelectedElementCollection cells = base.PrimaryGrid.GetSelectedCells();
                         for (num2 = 0; num2 < cells.Count; num2++)
                         {
                             ((GridCell)cells[num2]).Value = edtReplaceText.Text;
                         }
-                        if (o != null)
+                        if (EndEditFromPopupCommand != null)
                         {
-                            o();
+                            EndEditFromPopupCommand();
                         }
                         return;
                     }
                 case 0xc9:
                     {
-                        if (n != null)
+                        if (BeginEditFromPopupCommand != null)
                         {
-                            n();
+                            BeginEditFromPopupCommand();
                         }
                         SelectedElementCollection cells = base.PrimaryGrid.GetSelectedCells();
                         for (num3 = 0; num3 < cells.Count; num3++)
                         {
                             ((GridCell)cells[num3]).Value = edtFirstText.Text + ((GridCell)cells[num3]).Value;
                         }
-                        if (o != null)
+                        if (EndEditFromPopupCommand != null)
                         {
-                            o();
+                            EndEditFromPopupCommand();
                         }
                         break;
                     }
                 case CMD_CELL_TEXT_ADDLAST:
                     {
-                        if (n != null)
+                        if (BeginEditFromPopupCommand != null)
                         {
-                            n();
+                            BeginEditFromPopupCommand();
                         }
                         cells2 = base.PrimaryGrid.GetSelectedCells();
                         for (num4 = 0; num4 < cells2.Count; num4++)
                         {
                             ((GridCell)cells2[num4]).Value = ((GridCell)cells2[num4]).Value + edtLastText.Text;
                         }
-                        if (o != null)
+                        if (EndEditFromPopupCommand != null)
                         {
-                            o();
+                            EndEditFromPopupCommand();
                         }
                         return;
                     }
                 case 300:
                     {
-                        if (n != null)
+                        if (BeginEditFromPopupCommand != null)
                         {
-                            n();
+                            BeginEditFromPopupCommand();
                         }
                         SelectedElementCollection cells = base.PrimaryGrid.GetSelectedCells();
                         int testcolumnIndex = 0;
@@ -557,9 +554,9 @@ namespace MIRITIA.Components
                                     ((GridCell)cells[num2]).Value = edtReplaceValueDouble.Value;
                             }
                         }
-                        if (o != null)
+                        if (EndEditFromPopupCommand != null)
                         {
-                            o();
+                            EndEditFromPopupCommand();
                         }
                         return;
                     }
@@ -569,49 +566,49 @@ namespace MIRITIA.Components
                 case 0x12e:
                 case 0x12f:
                     {
-                        if (n != null)
+                        if (BeginEditFromPopupCommand != null)
                         {
-                            n();
+                            BeginEditFromPopupCommand();
                         }
                         CalcNewValue(command);
-                        if (o != null)
+                        if (EndEditFromPopupCommand != null)
 
                         {
-                            o();
+                            EndEditFromPopupCommand();
                         }
                         break;
                     }
                 case 400:
                     {
-                        if (n != null)
+                        if (BeginEditFromPopupCommand != null)
                         {
-                            n();
+                            BeginEditFromPopupCommand();
                         }
                         SelectedElementCollection cells = base.PrimaryGrid.GetSelectedCells();
                         for (num2 = 0; num2 < cells.Count; num2++)
                         {
                             ((GridCell)cells[num2]).Value = chbReplace.Checked;
                         }
-                        if (o != null)
+                        if (EndEditFromPopupCommand != null)
                         {
-                            o();
+                            EndEditFromPopupCommand();
                         }
                         return;
                     }
                 case 500:
                     
-                    if (n != null)
+                    if (BeginEditFromPopupCommand != null)
                     {
-                        n();
+                        BeginEditFromPopupCommand();
                     }
                     cells2 = base.PrimaryGrid.GetSelectedCells();
                     for (num5 = 0; num5 < cells2.Count; num5++)
                     {
                         ((GridCell)cells2[num5]).Value = this.cbReplace.Text;
                     }
-                    if (o != null)
+                    if (EndEditFromPopupCommand != null)
                     {
-                        o();
+                        EndEditFromPopupCommand();
                     }
                     break;
             }            

@@ -283,11 +283,11 @@ namespace MIRITIA.Components
 
 		private void GridBase_CellClick(object sender, GridCellClickEventArgs e)
 		{
-			// Calls p only for a non-empty cell in an image column; ColumnIndex -1 means no
-			// column.
-			if (e.GridCell.ColumnIndex > -1 && e.GridPanel.Columns[e.GridCell.ColumnIndex].EditorType == typeof(GridImageEditControl) && e.GridCell.Value != null && p != null)
+			// Raises ClickImageColumn only for a non-empty cell in an image column; ColumnIndex -1
+			// means no column.
+			if (e.GridCell.ColumnIndex > -1 && e.GridPanel.Columns[e.GridCell.ColumnIndex].EditorType == typeof(GridImageEditControl) && e.GridCell.Value != null && ClickImageColumn != null)
 			{
-				p();
+				ClickImageColumn();
 			}
 		}
 
@@ -354,7 +354,7 @@ namespace MIRITIA.Components
 
 		private void GridBase_RowClick(object sender, GridRowClickEventArgs e)
 		{
-			if (m_InsertRowAsButton && ((GridRow)e.GridRow).IsInsertRow && e.MouseEventArgs.Button == MouseButtons.Left && m != null)
+			if (m_InsertRowAsButton && ((GridRow)e.GridRow).IsInsertRow && e.MouseEventArgs.Button == MouseButtons.Left && InsertRowButtonClick != null)
 			{
 				// The insert-row button runs command 6 and then scrolls to the last row so the
 				// result is visible.

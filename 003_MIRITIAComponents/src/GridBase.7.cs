@@ -112,8 +112,8 @@ namespace MIRITIA.Components
 
         /// <summary>
         /// Unlike the image columns, audio columns are not set read-only. The Play and Stop buttons
-        /// of the editor are forwarded to the k and l callbacks, and nothing happens when those are
-        /// unset.
+        /// of the editor raise ClipEditPlayButtonClick and ClipEditStopButtonClick, and nothing
+        /// happens when those have no handlers.
         /// </summary>
         public void AddClipAudioColumn(string name, string caption, int width, bool fixedWidth)
         {
@@ -130,17 +130,17 @@ namespace MIRITIA.Components
 
         private void btnPlay_Click(object sender, EventArgs e)
         {
-            if (k != null)
+            if (ClipEditPlayButtonClick != null)
             {
-                k();
+                ClipEditPlayButtonClick();
             }
         }
 
         private void btnStop_Click(object sender, EventArgs e)
         {
-            if (l != null)
+            if (ClipEditStopButtonClick != null)
             {
-                l();
+                ClipEditStopButtonClick();
             }
         }
 
@@ -154,8 +154,8 @@ namespace MIRITIA.Components
 
         /// <summary>
         /// Unlike the image columns, audio columns are not set read-only. The Play and Stop buttons
-        /// of the editor are forwarded to the k and l callbacks, and nothing happens when those are
-        /// unset.
+        /// of the editor raise ClipEditPlayButtonClick and ClipEditStopButtonClick, and nothing
+        /// happens when those have no handlers.
         /// </summary>
         public void AddDBClipAudioColumn(string name, string caption, int width, bool fixedWidth, string fieldName)
         {

@@ -7,7 +7,6 @@ using DevComponents.Editors;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using MIRITIA.Application;
 
 namespace MIRITIA.Components {
 	public partial class GridBase: SuperGridControl {
@@ -39,14 +38,14 @@ namespace MIRITIA.Components {
 		private TextBoxX edtReplaceText;
 		private TextBoxX edtFirstText;
 		private TextBoxX edtLastText;
-		private IntegerInput edtReplaceValueInt;
-		private IntegerInput edtAddValueInt;
-		private IntegerInput edtMolValueInt;
-		private IntegerInput edtDivValueInt;
-		private DoubleInput edtReplaceValueDouble;
-		private DoubleInput edtAddValueDouble;
-		private DoubleInput edtMolValueDouble;
-		private DoubleInput edtDivValueDouble;
+		private DevComponents.Editors.IntegerInput edtReplaceValueInt;
+		private DevComponents.Editors.IntegerInput edtAddValueInt;
+		private DevComponents.Editors.IntegerInput edtMolValueInt;
+		private DevComponents.Editors.IntegerInput edtDivValueInt;
+		private DevComponents.Editors.DoubleInput edtReplaceValueDouble;
+		private DevComponents.Editors.DoubleInput edtAddValueDouble;
+		private DevComponents.Editors.DoubleInput edtMolValueDouble;
+		private DevComponents.Editors.DoubleInput edtDivValueDouble;
 		private CheckBoxX chbReplace;
 		private ComboBoxEx cbReplace;
 		/// <summary>

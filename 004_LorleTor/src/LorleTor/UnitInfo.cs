@@ -7,6 +7,7 @@ namespace LorleTor
         AngleToZenith = 2,
         TurnedRight = 3,
         TurnedLeft = 4,
+        DD = 5,
         Clockwise = adNorthClockwise,
         adClockwise = adNorthClockwise,
         adClockWise = adNorthClockwise,

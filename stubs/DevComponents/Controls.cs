@@ -25,7 +25,7 @@ namespace DevComponents.DotNetBar
 
     public class MarkupLinkClickEventArgs : EventArgs
     {
-        public MarkupLinkClickEventArgs(string href) { HRef = href; }
+        internal MarkupLinkClickEventArgs(string href) { HRef = href; }
         public string HRef { get; private set; }
     }
 

@@ -16,7 +16,7 @@ namespace DevComponents.Editors
         private string m_text;
         internal event EventHandler Changed;
 
-        public InputButtonSettings() { }
+        internal InputButtonSettings() { }
         internal InputButtonSettings(bool visible) { m_visible = visible; }
 
         public bool Visible { get { return m_visible; } set { m_visible = value; Changed?.Invoke(this, EventArgs.Empty); } }
@@ -318,13 +318,7 @@ namespace DevComponents.Editors
         }
     }
 
-    public class ComboItem : Component
-    {
-        public ComboItem() { }
-        public ComboItem(string text) { Text = text; }
-        public string Text { get; set; }
-        public override string ToString() { return Text ?? ""; }
-    }
+    public class ComboItem : Component { }
 }
 
 namespace DevComponents.Editors.DateTimeAdv
@@ -357,7 +351,7 @@ namespace DevComponents.Editors.DateTimeAdv
         {
             Size = new Size(120, 20);
             Controls.Add(m_picker);
-            m_picker.ValueChanged += (s, e) => OnValueChanged(e);
+            m_picker.ValueChanged += (s, e) => ValueChanged?.Invoke(this, e);
             m_picker.DropDown += (s, e) => IsPopupCalendarOpen = true;
             m_picker.CloseUp += (s, e) => IsPopupCalendarOpen = false;
             ApplyFormat();
@@ -368,7 +362,7 @@ namespace DevComponents.Editors.DateTimeAdv
         public MonthCalendarItem MonthCalendar { get; } = new MonthCalendarItem();
         public eDotNetBarStyle Style { get; set; }
         public bool IsPopupCalendarOpen { get; set; }
-        public event EventHandler ValueChanged;
+        internal event EventHandler ValueChanged;
 
         public DateTime Value { get { return m_picker.Value; } set { m_picker.Value = value; } }
         public string CustomFormat { get { return m_picker.CustomFormat; } set { m_picker.CustomFormat = value; } }
@@ -398,8 +392,6 @@ namespace DevComponents.Editors.DateTimeAdv
         public override Color BackColor { get { return base.BackColor; } set { base.BackColor = value; m_picker.CalendarMonthBackground = value; } }
         public override Color ForeColor { get { return base.ForeColor; } set { base.ForeColor = value; m_picker.CalendarForeColor = value; } }
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); m_picker.Font = Font; }
-
-        protected virtual void OnValueChanged(EventArgs e) { ValueChanged?.Invoke(this, e); }
 
         public void BeginInit() { }
         public void EndInit() { }

@@ -11,7 +11,7 @@ namespace DevComponents.DotNetBar
     public class Office2007RibbonForm : Form
     {
         public bool EnableGlass { get; set; }
-        public bool IsGlassEnabled { get { return false; } }
+        public bool IsGlassEnabled { get { return EnableGlass; } }
 
         /// <summary>The ribbon placed on the form.</summary>
         public RibbonControl RibbonControl
@@ -22,7 +22,7 @@ namespace DevComponents.DotNetBar
 
     public class LocalizeEventArgs : EventArgs
     {
-        public LocalizeEventArgs(string key, string localizedValue) { Key = key; LocalizedValue = localizedValue; }
+        internal LocalizeEventArgs(string key, string localizedValue) { Key = key; LocalizedValue = localizedValue; }
         public string Key { get; private set; }
         public string LocalizedValue { get; set; }
         public bool Handled { get; set; }

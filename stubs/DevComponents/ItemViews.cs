@@ -183,7 +183,7 @@ namespace DevComponents.DotNetBar
             SuperTabItem st = m_item as SuperTabItem;
             if (st != null)
             {
-                Image = st.Image ?? (st.ImageIndex >= 0 && (st.ContainerControl as SuperTabControl)?.ImageList != null && st.ImageIndex < ((SuperTabControl)st.ContainerControl).ImageList.Images.Count ? ((SuperTabControl)st.ContainerControl).ImageList.Images[st.ImageIndex] : null);
+                Image = (st.ImageIndex >= 0 && (st.ContainerControl as SuperTabControl)?.ImageList != null && st.ImageIndex < ((SuperTabControl)st.ContainerControl).ImageList.Images.Count ? ((SuperTabControl)st.ContainerControl).ImageList.Images[st.ImageIndex] : null);
                 TextImageRelation = TextImageRelation.ImageBeforeText;
                 if (!st.FixedTabSize.IsEmpty) { AutoSize = false; Size = st.FixedTabSize; }
                 BackColor = st.IsSelected ? Color.FromArgb(120, StyleManager.MetroColorGeneratorParameters.BaseColor) : Color.Transparent;

@@ -10,13 +10,12 @@ namespace DevComponents.DotNetBar
 {
     public class ItemPaintArgs
     {
-        public ItemPaintArgs(Graphics g) { Graphics = g; }
+        internal ItemPaintArgs(Graphics g) { Graphics = g; }
         public Graphics Graphics { get; private set; }
     }
 
     public class PopupOpenEventArgs : EventArgs
     {
-        public bool Cancel { get; set; }
     }
 
     public class DotNetBarManager : Component
@@ -177,7 +176,7 @@ namespace DevComponents.DotNetBar
     public class SubItemsCollection : CollectionBase
     {
         private List<BaseItem> m_clearing;
-        public SubItemsCollection(object owner) { Owner = owner; }
+        internal SubItemsCollection(object owner) { Owner = owner; }
         internal object Owner { get; private set; }
         internal event EventHandler CollectionChanged;
         private int m_suspend;
@@ -433,9 +432,7 @@ namespace DevComponents.DotNetBar
         /// <summary>Shows the sub-items as a popup menu at the screen point.</summary>
         public void Popup(Point screenPoint)
         {
-            PopupOpenEventArgs e = new PopupOpenEventArgs();
-            PopupOpen?.Invoke(this, e);
-            if (e.Cancel) return;
+            PopupOpen?.Invoke(this, new PopupOpenEventArgs());
             ClosePopup();
             m_popup?.Dispose();
             m_popup = new ContextMenuStrip();
@@ -515,8 +512,6 @@ namespace DevComponents.DotNetBar
 
     public class ControlContainerItem : BaseItem
     {
-        public ControlContainerItem() { }
-        public ControlContainerItem(string name) : base(name) { }
         public bool AllowItemResize { get; set; }
         public Control Control { get; set; }
         public eMenuVisibility MenuVisibility { get; set; }

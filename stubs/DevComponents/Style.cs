@@ -250,7 +250,7 @@ namespace DevComponents.DotNetBar.Rendering
 
     public class Office2007ButtonItemColorTableCollection : List<Office2007ButtonItemColorTable>
     {
-        public Office2007ButtonItemColorTableCollection()
+        internal Office2007ButtonItemColorTableCollection()
         {
             // The checked colours follow the Metro accent colour of StyleManager.
             Add(new Office2007ButtonItemColorTable());
@@ -266,9 +266,8 @@ namespace DevComponents.DotNetBar.Rendering
     {
         private readonly bool m_accent;
         private Color m_text = Color.Empty;
-        public Office2007ButtonItemStateColorTable() { }
         internal Office2007ButtonItemStateColorTable(bool accent) { m_accent = accent; Background = new LinearGradientColorTable(accent); }
-        public LinearGradientColorTable Background { get; set; } = new LinearGradientColorTable();
+        public LinearGradientColorTable Background { get; set; }
         public Color Text
         {
             get { return !m_text.IsEmpty ? m_text : (m_accent ? Color.White : SystemColors.ControlText); }
@@ -280,7 +279,6 @@ namespace DevComponents.DotNetBar.Rendering
     {
         private readonly bool m_accent;
         private Color m_start = Color.Empty;
-        public LinearGradientColorTable() { }
         internal LinearGradientColorTable(bool accent) { m_accent = accent; }
         public Color Start
         {

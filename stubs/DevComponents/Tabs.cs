@@ -10,7 +10,7 @@ namespace DevComponents.DotNetBar
 {
     public class SuperTabStripSelectedTabChangedEventArgs : EventArgs
     {
-        public SuperTabStripSelectedTabChangedEventArgs(BaseItem oldValue, BaseItem newValue) { OldValue = oldValue; NewValue = newValue; }
+        internal SuperTabStripSelectedTabChangedEventArgs(BaseItem oldValue, BaseItem newValue) { OldValue = oldValue; NewValue = newValue; }
         public BaseItem OldValue { get; private set; }
         public BaseItem NewValue { get; private set; }
     }
@@ -26,16 +26,14 @@ namespace DevComponents.DotNetBar
     /// <summary>A tab: clicking it selects it in its SuperTabControl, which shows its AttachedControl.</summary>
     public class SuperTabItem : BaseItem
     {
-        private Image m_image;
         public SuperTabItem() { }
         public Control AttachedControl { get; set; }
         public Size FixedTabSize { get; set; }
         public int ImageIndex { get; set; } = -1;
         public Font SelectedTabFont { get; set; }
         public Font TabFont { get; set; }
-        public Image Image { get { return m_image; } set { m_image = value; OnChanged(); } }
 
-        public bool IsSelected
+        internal bool IsSelected
         {
             get { SuperTabControl t = ContainerControl as SuperTabControl; return t != null && t.SelectedTab == this; }
         }

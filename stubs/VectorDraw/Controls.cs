@@ -11,8 +11,8 @@ using VectorDraw.Render;
 
 namespace VectorDraw.Actions
 {
-    public enum StatusCode { Success = 0, Normal = Success, Cancel = 1, Error = 2 }
-    public enum ActionValueFlag { point = 1, distance = 2, entity = 4, text = 8 }
+    public enum StatusCode { Success = 0, Normal = Success, Cancel = 1 }
+    public enum ActionValueFlag { point = 1, distance = 2, entity = 4 }
 
     /// <summary>The user input an ActionUtility call is waiting for.</summary>
     public class BaseAction
@@ -236,7 +236,6 @@ namespace VectorDraw.Professional.vdCommandLine
         private readonly Label m_prompt = new Label { Dock = DockStyle.Top, Height = 18, Text = "Command:" };
         private readonly TextBox m_text = new TextBox { Dock = DockStyle.Bottom, BorderStyle = BorderStyle.FixedSingle };
         private vdDocument m_doc;
-        private string m_commandsFile;
 
         public vdCommandLine()
         {
@@ -255,11 +254,10 @@ namespace VectorDraw.Professional.vdCommandLine
             if (doc != null) doc.PromptSink = s => m_prompt.Text = s;
         }
 
-        /// <summary>Remembers the commands file; the stand-in passes every unknown name to CommandExecute.</summary>
+        /// <summary>True when the commands file exists; the stand-in reads no command table and passes every name it does not run itself to CommandExecute.</summary>
         public bool LoadCommands(string path, string fileName)
         {
-            m_commandsFile = Path.Combine(path ?? "", fileName ?? "");
-            return true;
+            return File.Exists(Path.Combine(path ?? "", fileName ?? ""));
         }
 
         /// <summary>Runs a built-in command, then raises CommandExecute(name, built-in?, ref success).</summary>
@@ -363,7 +361,7 @@ namespace vdScrollableControl
     {
         public class vdRuler
         {
-            public enum SizePercentage { Percentage50 = 50, Percentage75 = 75, Percentage100 = 100 }
+            public enum SizePercentage { Percentage75 = 75 }
             public Color BackColor { get; set; }
             public Color CursorColor { get; set; }
             public Color TextColor { get; set; }
@@ -383,12 +381,10 @@ namespace vdScrollableControl
         public VectorDrawBaseControl BaseControl { get; private set; }
         public vdRuler RulerObject { get; } = new vdRuler();
         public bool ShowLayoutPopupMenu { get; set; }
-        public bool ShowHscroll { get; private set; }
-        public bool ShowVscroll { get; private set; }
-        public bool ShowLayoutTab { get; private set; }
 
-        public void SetShowHscroll(bool show) { ShowHscroll = show; }
-        public void SetShowVscroll(bool show) { ShowVscroll = show; }
-        public void SetShowLayoutTab(bool show) { ShowLayoutTab = show; }
+        /// <summary>The stand-in view has no scroll bars or layout tabs to show.</summary>
+        public void SetShowHscroll(bool show) { }
+        public void SetShowVscroll(bool show) { }
+        public void SetShowLayoutTab(bool show) { }
     }
 }

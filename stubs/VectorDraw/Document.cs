@@ -247,7 +247,7 @@ namespace VectorDraw.Professional.vdObjects
     {
         public vdHatchProperties() { FillMode = VdConstFill.VdFillModeEmpty; }
         public vdHatchProperties(VdConstFill mode) { FillMode = mode; }
-        public VdConstFill FillMode { get; set; }
+        internal VdConstFill FillMode { get; set; }
         public vdColor FillColor { get; set; } = new vdColor();
         public void Update() { }
     }
@@ -279,13 +279,13 @@ namespace VectorDraw.Professional.vdObjects
         public Color TextColor { get; set; }
         public Color FrameColor { get; set; }
         public Font FontStyle { get; set; }
-        public Point Offset { get; private set; }
-        public void SetOffsetXY(int x, int y) { Offset = new Point(x, y); }
+        /// <summary>The stand-in draws no tooltip box, so the offset is not kept.</summary>
+        public void SetOffsetXY(int x, int y) { }
     }
 
     public class AUnits
     {
-        public enum AUnitType { DecimalDegrees, DegreesMinutesSeconds, Gradians, Radians }
+        public enum AUnitType { DecimalDegrees, Gradians = 2 }
         public enum AngleDirection { CounterClockWise, ClockWise }
         public AUnitType UType { get; set; }
         public AngleDirection Direction { get; set; }
@@ -294,7 +294,7 @@ namespace VectorDraw.Professional.vdObjects
 
     public class GridMeasured
     {
-        [Flags] public enum GridMeasuredValuesPlacementFlag { None = 0, OuterLeft = 1, OuterTop = 2, OuterRight = 4, OuterBottom = 8 }
+        [Flags] public enum GridMeasuredValuesPlacementFlag { None = 0, OuterLeft = 1, OuterTop = 2 }
         public bool Visible { get; set; }
         public double LockGridLineDistance { get; set; }
         public GridMeasuredValuesPlacementFlag Placement { get; set; }
@@ -437,7 +437,7 @@ namespace VectorDraw.Professional.vdObjects
         public vdLayer ActiveLayer { get; set; }
         public vdColor ActivePenColor { get; set; }
         public VdConstLineWeight ActiveLineWeight { get; set; }
-        public vdLineType ActiveLineType { get; set; }
+        internal vdLineType ActiveLineType { get; set; }
 
         public vdUndoHistory UndoHistory { get; private set; }
         public vdCommandAction CommandAction { get; private set; }
@@ -656,12 +656,13 @@ namespace VectorDraw.Professional.vdObjects
             return m_doc.Model.Entities.AddItem(ins);
         }
 
-        /// <summary>Appends the insert's block entities, transformed, after it; the insert stays in place, soft-deleted.</summary>
+        /// <summary>Appends the figure's Explode() entities (an insert's block entities, transformed) after it; the figure stays in place, soft-deleted.</summary>
         public bool CmdExplode(object entity)
         {
-            vdInsert ins = entity as vdInsert;
-            if (ins == null || ins.Block == null || ins.Deleted) return false;
+            vdFigure ins = entity as vdFigure;
+            if (ins == null || ins.Deleted) return false;
             vdEntities exploded = ins.Explode();
+            if (exploded == null || (ins is vdInsert && ((vdInsert)ins).Block == null)) return false;
             m_doc.UndoHistory.PushEnable(false);
             ins.Deleted = true;
             m_doc.UndoHistory.PopEnable();

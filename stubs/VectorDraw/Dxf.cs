@@ -249,7 +249,8 @@ namespace vdDXF
             {
                 using (m_w = new StreamWriter(fileName, false, new UTF8Encoding(false)))
                 {
-                    Pair(0, "SECTION"); Pair(2, "HEADER"); Pair(9, "$ACADVER"); Pair(1, "AC1009"); Pair(0, "ENDSEC");
+                    Pair(0, "SECTION"); Pair(2, "HEADER"); Pair(9, "$ACADVER"); Pair(1, "AC1009");
+                    Pair(9, "$PDMODE"); Pair(70, doc.PointStyleMode == PointModeType.TDPTVIS_None ? 1 : 0); Pair(0, "ENDSEC");
                     Pair(0, "SECTION"); Pair(2, "TABLES");
                     Pair(0, "TABLE"); Pair(2, "LTYPE"); Pair(70, doc.LineTypes.Count);
                     foreach (vdLineType lt in doc.LineTypes)

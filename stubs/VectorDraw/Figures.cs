@@ -13,21 +13,17 @@ using VectorDraw.Serialize;
 
 namespace VectorDraw.Professional.Constants
 {
-    public enum VdConstFill { VdFillModeEmpty = 0, VdFillModeSolid = 1, vdFillModeSolid = VdFillModeSolid, VdFillModeHatch = 2 }
+    public enum VdConstFill { VdFillModeEmpty = 0, VdFillModeSolid = 1, vdFillModeSolid = VdFillModeSolid }
     public enum VdConstHorJust { VdTextHorLeft = 0, VdTextHorCenter = 1, VdTextHorRight = 2 }
     public enum VdConstVerJust { VdTextVerBaseLine = 0, VdTextVerBottom = 1, VdTextVerHalf = 2, VdTextVerTop = 3 }
     [Flags] public enum VdConstPlineFlag { PlFlagOPEN = 0, PlFlagCLOSE = 1 }
-    public enum VdConstFilterFig { Highlight, Select, Osnap }
-    public enum DxfVersion { AutoCad12, AutoCad14, AutoCad2000 }
+    public enum VdConstFilterFig { Highlight }
+    public enum DxfVersion { AutoCad14 = 1 }
 
     /// <summary>Line weights in hundredths of a millimetre (DXF group 370 values).</summary>
     public enum VdConstLineWeight
     {
-        VdLnW_BYLAYER = -1, VdLnW_BYBLOCK = -2, VdLnW_DEFAULT = -3,
-        VdLnW_0 = 0, VdLnW_5 = 5, VdLnW_9 = 9, VdLnW_13 = 13, VdLnW_15 = 15, VdLnW_18 = 18, VdLnW_20 = 20,
-        VdLnW_25 = 25, VdLnW_30 = 30, VdLnW_35 = 35, VdLnW_40 = 40, VdLnW_50 = 50, VdLnW_53 = 53, VdLnW_60 = 60,
-        VdLnW_70 = 70, VdLnW_80 = 80, VdLnW_90 = 90, VdLnW_100 = 100, VdLnW_106 = 106, VdLnW_120 = 120,
-        VdLnW_140 = 140, VdLnW_158 = 158, VdLnW_200 = 200, VdLnW_211 = 211,
+        VdLnW_BYLAYER = -1, VdLnW_DEFAULT = -3, VdLnW_100 = 100,
         LW_100 = VdLnW_100,
     }
 
@@ -450,6 +446,14 @@ namespace VectorDraw.Professional.vdPrimaries
                 foreach (gPoint[] s in f.Segments()) yield return s;
         }
 
+        /// <summary>Draws each entity FillShapeEntities built, through its own Draw.</summary>
+        public override vdRender.DrawStatus Draw(vdRender render)
+        {
+            if (render == null || Deleted || visibility == VisibilityEnum.Invisible) return vdRender.DrawStatus.Successed;
+            foreach (vdFigure f in ShapeEntities) f.Draw(render);
+            return vdRender.DrawStatus.Successed;
+        }
+
         internal override IEnumerable<gPoint> OsnapCandidates(OsnapMode mode)
         {
             foreach (vdFigure f in ShapeEntities)
@@ -817,10 +821,10 @@ namespace VectorDraw.Professional.vdFigures
     /// <summary>A block reference: block entities scaled, rotated, then moved to the insertion point.</summary>
     public class vdInsert : vdFigure
     {
-        public vdBlock Block { get; set; }
+        internal vdBlock Block { get; set; }
         public gPoint InsertionPoint { get; set; } = new gPoint();
-        public double Xscale { get; set; } = 1;
-        public double Yscale { get; set; } = 1;
+        internal double Xscale { get; set; } = 1;
+        internal double Yscale { get; set; } = 1;
         public double Rotation { get; set; }
 
         internal Matrix BlockMatrix
@@ -924,7 +928,7 @@ namespace VectorDraw.Render
         public vdGdiPenStyle() { }
         public vdGdiPenStyle(vdGdiPenStyle src) { CopyFrom(src); }
         public Color color { get; set; } = Color.Black;
-        public double LineWidth { get; set; }
+        internal double LineWidth { get; set; }
         public void CopyFrom(vdGdiPenStyle src) { color = src.color; LineWidth = src.LineWidth; }
     }
 
@@ -940,7 +944,7 @@ namespace VectorDraw.Render
     /// <summary>Draws figures as plain lines on a Graphics through the layout's world-to-pixel transform.</summary>
     public class vdRender
     {
-        public enum DrawStatus { Successed = 0, Failed = 1 }
+        public enum DrawStatus { Successed = 0 }
         public enum GridDrawingStyle { GridDotted, GridLine, GridCross }
         public enum HighLightFilter { Default, NoHighLightGdi }
 
@@ -976,7 +980,7 @@ namespace VectorDraw.Render
             if (graphics == null || m_toPixel == null) return;
             gPoint a = m_toPixel.Transform(CurrentMatrix.Transform(p1)), b = m_toPixel.Transform(CurrentMatrix.Transform(p2));
             if (Math.Abs(a.x) > 1e6 || Math.Abs(a.y) > 1e6 || Math.Abs(b.x) > 1e6 || Math.Abs(b.y) > 1e6) return;
-            using (Pen pen = new Pen(PenStyle.color))
+            using (Pen pen = new Pen(PenStyle.color, (float)Math.Max(1, PenStyle.LineWidth * m_toPixel.ScaleFactor)))
             {
                 if (a.x == b.x && a.y == b.y) graphics.DrawRectangle(pen, (float)a.x - 1, (float)a.y - 1, 2, 2);
                 else graphics.DrawLine(pen, (float)a.x, (float)a.y, (float)b.x, (float)b.y);
@@ -997,7 +1001,7 @@ namespace VectorDraw.Render
                 PenStyle = new vdGdiPenStyle { color = m_layout.BkColorEx.GetBrightness() > 0.5f ? Color.Black : Color.White };
                 foreach (vdFigure f in m_layout.Entities)
                 {
-                    if (f.Layer != null && f.Layer.Frozen) continue;
+                    if (f.Deleted || (f.Layer != null && f.Layer.Frozen)) continue;
                     if (f.ShowGrips && withEvents && doc != null && doc.RaiseDrawGrips(f, this)) continue;
                     f.Draw(this);
                 }

@@ -16,19 +16,13 @@ namespace DevComponents.AdvTree
 
     public class TreeNodeMouseEventArgs : EventArgs
     {
-        public TreeNodeMouseEventArgs(Node node, MouseButtons button, int clicks, int delta, int x, int y)
+        internal TreeNodeMouseEventArgs(Node node, int x, int y)
         {
             Node = node;
-            Button = button;
-            Clicks = clicks;
-            Delta = delta;
             X = x;
             Y = y;
         }
         public Node Node { get; private set; }
-        public MouseButtons Button { get; private set; }
-        public int Clicks { get; private set; }
-        public int Delta { get; private set; }
         public int X { get; private set; }
         public int Y { get; private set; }
     }
@@ -38,28 +32,21 @@ namespace DevComponents.AdvTree
         internal ColumnHeader Owner;
         private int _Absolute;
         public int Absolute { get { return _Absolute; } set { _Absolute = value; if (Owner != null) Owner.Changed(); } }
-        public int Relative { get; set; }
-        public bool AutoSize { get; set; }
     }
 
     public class ColumnHeader : Component
     {
         private bool _Visible = true;
-        private string _Text;
         internal AdvTree Tree;
         internal int LayoutX, LayoutWidth;
 
         public ColumnHeader() { Width = new ColumnWidth { Owner = this }; }
-        public ColumnHeader(string text) : this() { _Text = text; }
 
         public string Name { get; set; }
-        public string Text { get { return _Text; } set { _Text = value; Changed(); } }
         public ColumnWidth Width { get; private set; }
         public int MinimumWidth { get; set; }
-        public int MaximumWidth { get; set; }
         public bool StretchToFill { get; set; }
         public bool Visible { get { return _Visible; } set { _Visible = value; Changed(); } }
-        public object Tag { get; set; }
 
         internal void Changed() { if (Tree != null) Tree.InvalidateNodesSize(); }
     }
@@ -82,7 +69,6 @@ namespace DevComponents.AdvTree
     public class NodeConnector : Component
     {
         public Color LineColor { get; set; } = SystemColors.ControlDark;
-        public int LineWidth { get; set; } = 1;
     }
 
     public class CellImages
@@ -91,7 +77,7 @@ namespace DevComponents.AdvTree
         private int _ImageIndex = -1;
         private Image _Image;
         public int ImageIndex { get { return _ImageIndex; } set { _ImageIndex = value; Owner?.Changed(); } }
-        public Image Image { get { return _Image; } set { _Image = value; Owner?.Changed(); } }
+        internal Image Image { get { return _Image; } set { _Image = value; Owner?.Changed(); } }
     }
 
     public class Cell : Component
@@ -107,11 +93,6 @@ namespace DevComponents.AdvTree
         public string Text { get { return _Text; } set { _Text = value; Changed(); } }
         public CellImages Images { get; private set; }
         public BaseItem HostedItem { get { return _HostedItem; } set { _HostedItem = value; Changed(); } }
-        public Node Parent { get { return _Parent; } }
-        public object Tag { get; set; }
-        public string Name { get; set; }
-        public ElementStyle StyleNormal { get; set; }
-        public bool Visible { get; set; } = true;
 
         internal void Changed() { AdvTree t = _Parent != null ? _Parent.TreeControl : null; if (t != null) t.OnModelChanged(); }
     }
@@ -121,7 +102,6 @@ namespace DevComponents.AdvTree
         private readonly Node _Owner;
         internal CellCollection(Node owner) { _Owner = owner; }
         public new int Add(Cell cell) { base.Add(cell); return Count - 1; }
-        public void AddRange(Cell[] cells) { foreach (Cell c in cells) Add(c); }
         protected override void InsertItem(int index, Cell item) { item._Parent = _Owner; base.InsertItem(index, item); item.Changed(); }
         protected override void RemoveItem(int index) { Cell c = this[index]; base.RemoveItem(index); c._Parent = null; _Owner.Changed(); }
     }
@@ -209,16 +189,12 @@ namespace DevComponents.AdvTree
 
         public string Name { get; set; }
         public object Tag { get; set; }
-        public object DataKey { get; set; }
         public CellCollection Cells { get; private set; }
         public NodeCollection Nodes { get; private set; }
-        public Node Parent { get { return _ParentNode; } }
         public string Text { get { return Cells[0].Text; } set { Cells[0].Text = value; } }
         public ElementStyle Style { get { return _Style; } set { _Style = value; Changed(); } }
         public int ImageIndex { get { return _ImageIndex; } set { _ImageIndex = value; Changed(); } }
         public Image Image { get { return _Image; } set { _Image = value; Changed(); } }
-        public bool Visible { get; set; } = true;
-        public bool Selectable { get; set; } = true;
 
         public bool Expanded
         {
@@ -226,7 +202,7 @@ namespace DevComponents.AdvTree
             set { if (_Expanded != value) { _Expanded = value; Changed(); } }
         }
 
-        public AdvTree TreeControl
+        internal AdvTree TreeControl
         {
             get
             {
@@ -240,25 +216,7 @@ namespace DevComponents.AdvTree
 
         public int Index { get { return _Collection != null ? _Collection.IndexOf(this) : -1; } }
 
-        public bool IsSelected { get { AdvTree t = TreeControl; return t != null && t.SelectedNodes.Contains(this); } }
-
-        public string FullPath
-        {
-            get
-            {
-                AdvTree t = TreeControl;
-                string sep = t != null ? t.PathSeparator : "\\";
-                return _ParentNode != null ? _ParentNode.FullPath + sep + Text : Text;
-            }
-        }
-
-        public Rectangle Bounds { get { AdvTree t = TreeControl; Rectangle r = _Bounds; if (t != null) r.Offset(t.AutoScrollPosition); return r; } }
-
         public void Expand() { Expanded = true; }
-        public void Collapse() { Expanded = false; }
-        public void Toggle() { Expanded = !Expanded; }
-        public void ExpandAll() { Expanded = true; foreach (Node n in Nodes) n.ExpandAll(); }
-        public void Remove() { if (_Collection != null) _Collection.Remove(this); }
 
         public void EnsureVisible()
         {
@@ -295,7 +253,6 @@ namespace DevComponents.AdvTree
         private int _UpdateCount;
         private bool _LayoutValid;
         private Node _Anchor;
-        private int _HeaderHeight;
 
         public AdvTree()
         {
@@ -314,13 +271,11 @@ namespace DevComponents.AdvTree
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public ElementStyle NodeStyle { get; set; }
         public ElementStyle NodeStyleSelected { get; set; }
-        public ElementStyle CellStyleDefault { get; set; }
         public NodeConnector NodesConnector { get; set; }
         public ImageList ImageList { get; set; }
         public string LicenseKey { get; set; }
         public string PathSeparator { get; set; } = "\\";
         public bool AllowUserToResizeColumns { get; set; } = true;
-        public bool ColumnsVisible { get; set; } = true;
         public bool DoubleClickTogglesNode { get; set; } = true;
         public bool DragDropEnabled { get; set; }
         public bool DragDropNodeCopyEnabled { get; set; }
@@ -334,18 +289,8 @@ namespace DevComponents.AdvTree
 
         public event TreeNodeMouseEventHandler NodeClick;
         public event TreeNodeMouseEventHandler NodeDoubleClick;
-        public event EventHandler AfterNodeSelect;
 
-        public Node SelectedNode
-        {
-            get { return SelectedNodes.Count > 0 ? SelectedNodes[0] : null; }
-            set
-            {
-                SelectedNodes.Clear();
-                if (value != null) SelectedNodes.Add(value);
-                if (AfterNodeSelect != null) AfterNodeSelect(this, EventArgs.Empty);
-            }
-        }
+        public Node SelectedNode { get { return SelectedNodes.Count > 0 ? SelectedNodes[0] : null; } }
 
         public void BeginInit() { }
         public void EndInit() { InvalidateNodesSize(); }
@@ -381,9 +326,7 @@ namespace DevComponents.AdvTree
 
         public Cell GetCellAt(Point p) { return GetCellAt(p.X, p.Y); }
 
-        public Node GetNodeAt(Point p) { return GetNodeAt(p.Y); }
-
-        public Node GetNodeAt(int y)
+        internal Node GetNodeAt(int y)
         {
             EnsureLayout();
             int vy = y - AutoScrollPosition.Y;
@@ -413,7 +356,6 @@ namespace DevComponents.AdvTree
             _LayoutValid = true;
             _Rows.Clear();
             List<ColumnHeader> cols = VisibleColumns;
-            _HeaderHeight = cols.Count > 0 && ColumnsVisible && cols.Any(c => !string.IsNullOrEmpty(c.Text)) ? Font.Height + 8 : 0;
             int x = 0, fixedW = cols.Where(c => !c.StretchToFill).Sum(c => Math.Max(c.MinimumWidth, c.Width.Absolute));
             int stretch = cols.Count(c => c.StretchToFill);
             foreach (ColumnHeader c in cols)
@@ -424,7 +366,7 @@ namespace DevComponents.AdvTree
                 c.LayoutWidth = w;
                 x += w;
             }
-            int y = _HeaderHeight;
+            int y = 0;
             int h = RowHeight;
             int width = Math.Max(x, 0);
             foreach (Node n in Nodes) LayoutNode(n, cols, ref y, h, ref width);
@@ -434,7 +376,6 @@ namespace DevComponents.AdvTree
 
         private void LayoutNode(Node n, List<ColumnHeader> cols, ref int y, int h, ref int width)
         {
-            if (!n.Visible) return;
             foreach (Cell c in n.Cells) if (c.HostedItem != null) h = Math.Max(h, c.HostedItem.Size.Height + 2);
             int total = cols.Count > 0 ? cols.Last().LayoutX + cols.Last().LayoutWidth : ClientSize.Width;
             n._Bounds = new Rectangle(0, y, Math.Max(total, ClientSize.Width), h);
@@ -479,17 +420,9 @@ namespace DevComponents.AdvTree
             {
                 Rectangle r = n._Bounds;
                 r.Offset(off);
-                if (r.Bottom < _HeaderHeight || r.Top > ClientSize.Height) continue;
+                if (r.Bottom < 0 || r.Top > ClientSize.Height) continue;
                 PaintNode(g, n, off);
             }
-            if (_HeaderHeight > 0)
-                foreach (ColumnHeader c in VisibleColumns)
-                {
-                    Rectangle r = new Rectangle(c.LayoutX + off.X, 0, c.LayoutWidth, _HeaderHeight);
-                    g.FillRectangle(SystemBrushes.Control, r);
-                    g.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width - 1, r.Height - 1);
-                    TextRenderer.DrawText(g, c.Text ?? "", Font, Rectangle.Inflate(r, -3, 0), SystemColors.ControlText, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
-                }
             base.OnPaint(e);
         }
 
@@ -590,7 +523,7 @@ namespace DevComponents.AdvTree
             if (!_Rows.Contains(n)) return;
             int top = -AutoScrollPosition.Y;
             int y = top;
-            if (n._Bounds.Top - _HeaderHeight < top) y = Math.Max(0, n._Bounds.Top - _HeaderHeight);
+            if (n._Bounds.Top < top) y = Math.Max(0, n._Bounds.Top);
             else if (n._Bounds.Bottom > top + ClientSize.Height) y = n._Bounds.Bottom - ClientSize.Height;
             if (y != top) AutoScrollPosition = new Point(-AutoScrollPosition.X, y);
             Invalidate();
@@ -624,7 +557,6 @@ namespace DevComponents.AdvTree
 
         private void Select(Node n, bool ctrl, bool shift)
         {
-            if (!n.Selectable) return;
             if (MultiSelect && shift && _Anchor != null && _Rows.Contains(_Anchor))
             {
                 int a = _Rows.IndexOf(_Anchor), b = _Rows.IndexOf(n);
@@ -642,7 +574,6 @@ namespace DevComponents.AdvTree
                 SelectedNodes.Add(n);
                 _Anchor = n;
             }
-            if (AfterNodeSelect != null) AfterNodeSelect(this, EventArgs.Empty);
         }
 
         protected override void OnMouseClick(MouseEventArgs e)
@@ -652,7 +583,7 @@ namespace DevComponents.AdvTree
             if (n == null) return;
             Cell cell = n.GetCellAt(e.X, e.Y);
             if (cell != null && cell.HostedItem != null && e.Button == MouseButtons.Left && cell.HostedItem.Enabled) cell.HostedItem.RaiseClick();
-            if (NodeClick != null) NodeClick(this, new TreeNodeMouseEventArgs(n, e.Button, e.Clicks, e.Delta, e.X, e.Y));
+            if (NodeClick != null) NodeClick(this, new TreeNodeMouseEventArgs(n, e.X, e.Y));
         }
 
         protected override void OnMouseDoubleClick(MouseEventArgs e)
@@ -661,7 +592,7 @@ namespace DevComponents.AdvTree
             Node n = GetNodeAt(e.Y);
             if (n == null) return;
             if (DoubleClickTogglesNode && n.Nodes.Count > 0 && !OnExpandButton(n, e.Location)) n.Expanded = !n.Expanded;
-            if (NodeDoubleClick != null) NodeDoubleClick(this, new TreeNodeMouseEventArgs(n, e.Button, e.Clicks, e.Delta, e.X, e.Y));
+            if (NodeDoubleClick != null) NodeDoubleClick(this, new TreeNodeMouseEventArgs(n, e.X, e.Y));
         }
 
         protected override bool IsInputKey(Keys keyData)
@@ -683,7 +614,7 @@ namespace DevComponents.AdvTree
             {
                 case Keys.Up: if (i > 0) { Select(_Rows[i - 1], false, e.Shift); _Rows[i - 1].EnsureVisible(); } break;
                 case Keys.Down: if (i + 1 < _Rows.Count) { Select(_Rows[i + 1], false, e.Shift); _Rows[i + 1].EnsureVisible(); } break;
-                case Keys.Left: if (n != null) { if (n.Expanded) n.Expanded = false; else if (n.Parent != null) Select(n.Parent, false, false); } break;
+                case Keys.Left: if (n != null) { if (n.Expanded) n.Expanded = false; else if (n._ParentNode != null) Select(n._ParentNode, false, false); } break;
                 case Keys.Right: if (n != null && n.Nodes.Count > 0) n.Expanded = true; break;
             }
         }

@@ -361,7 +361,6 @@ namespace DevComponents.DotNetBar.SuperGrid
 
         public ImageList ImageList { get; set; }
         public ImageSizeMode ImageSizeMode { get; set; }
-        public Image Image { get { return _Value as Image; } set { _Value = value; Invalidate(); } }
 
         protected override void OnPaint(PaintEventArgs e)
         {

@@ -21,7 +21,7 @@ namespace DevComponents.DotNetBar.SuperGrid
 
         public GridElement Parent { get { return _Parent; } }
 
-        public virtual SuperGridControl SuperGrid
+        internal virtual SuperGridControl SuperGrid
         {
             get
             {
@@ -66,7 +66,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             if (g != null) g.EnsureElementVisible(this);
         }
 
-        public void InvalidateRender()
+        internal void InvalidateRender()
         {
             SuperGridControl g = SuperGrid;
             if (g != null) g.Invalidate();
@@ -151,7 +151,7 @@ namespace DevComponents.DotNetBar.SuperGrid
 
         internal bool HasRows { get { return _Rows != null && _Rows.Count > 0; } }
 
-        public bool Expanded { get { return _Expanded; } set { if (_Expanded != value) { _Expanded = value; InvalidateLayout(); } } }
+        internal bool Expanded { get { return _Expanded; } set { if (_Expanded != value) { _Expanded = value; InvalidateLayout(); } } }
 
         public int Index { get { return _Index; } }
 
@@ -187,7 +187,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             }
         }
 
-        public bool IsDeleted { get; set; }
+        internal bool IsDeleted;
 
         public GridRow LastSelectableRow
         {
@@ -207,8 +207,6 @@ namespace DevComponents.DotNetBar.SuperGrid
             }
         }
 
-        public void Expand() { Expanded = true; }
-        public void Collapse() { Expanded = false; }
     }
 
     public class GridColumnHeader
@@ -220,7 +218,6 @@ namespace DevComponents.DotNetBar.SuperGrid
     public class GridHeader
     {
         public int RowHeight { get; set; }
-        public bool Visible { get; set; }
     }
 
     public class GridFilter
@@ -230,7 +227,6 @@ namespace DevComponents.DotNetBar.SuperGrid
 
     public class SelectedElementCollection : List<GridElement>
     {
-        public SelectedElementCollection() { }
         internal SelectedElementCollection(IEnumerable<GridElement> items) : base(items) { }
     }
 
@@ -323,7 +319,7 @@ namespace DevComponents.DotNetBar.SuperGrid
         public int ColumnIndex { get { return _ColumnIndex; } }
         public int DisplayIndex { get; set; } = -1;
         public int Width { get { return _Width; } set { _Width = value; InvalidateLayout(); } }
-        public int MinimumWidth { get; set; } = 5;
+        internal int MinimumWidth = 5;
         public int FillWeight { get; set; } = 100;
         public ColumnAutoSizeMode AutoSizeMode { get; set; }
         public bool ReadOnly { get { return _ReadOnly; } set { _ReadOnly = value; } }
@@ -333,22 +329,8 @@ namespace DevComponents.DotNetBar.SuperGrid
         public ColumnHeaderVisualStyles HeaderStyles { get; set; } = new ColumnHeaderVisualStyles();
         public Tbool EnableFiltering { get; set; }
         public bool EnableHeaderMarkup { get; set; }
-        public object DefaultNewRowCellValue { get; set; }
         public string FilterExpr { get { return _FilterExpr; } set { _FilterExpr = value; InvalidateLayout(); } }
 
-        public bool IsSelected
-        {
-            get { return _IsSelected; }
-            set
-            {
-                if (_IsSelected != value)
-                {
-                    _IsSelected = value;
-                    SuperGridControl g = SuperGrid;
-                    if (g != null) g.RaiseSelectionChanged(GridPanel);
-                }
-            }
-        }
         internal bool _IsSelected;
 
         public override GridPanel GridPanel { get { return _Parent as GridPanel; } }
@@ -473,9 +455,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         public bool IsInsertRow { get; internal set; }
         public bool EditorDirty { get; internal set; }
         public bool ReadOnly { get; set; }
-        public int RowHeight { get; set; }
-
-        public bool IsActive { get { SuperGridControl g = SuperGrid; return g != null && g.ActiveRow == this; } }
 
         public bool SetActive()
         {
@@ -564,8 +543,6 @@ namespace DevComponents.DotNetBar.SuperGrid
             }
         }
 
-        public bool IsActiveCell { get { SuperGridControl g = SuperGrid; return g != null && g.ActiveCell == this; } }
-
         public bool IsValueExpression { get { return false; } }
 
         public object GetExpValue(string exp) { return exp; }
@@ -627,15 +604,6 @@ namespace DevComponents.DotNetBar.SuperGrid
             }
         }
 
-        public string FormattedValue
-        {
-            get
-            {
-                SuperGridControl g = SuperGrid;
-                return g != null ? g.GetFormattedValue(this) : Convert.ToString(Value, CultureInfo.CurrentCulture);
-            }
-        }
-
         internal static object ConvertTo(object value, Type type)
         {
             Type t = Nullable.GetUnderlyingType(type) ?? type;
@@ -655,12 +623,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         {
             SuperGridControl g = SuperGrid;
             return g != null && g.BeginCellEdit(this, selectAll);
-        }
-
-        public bool EndEdit()
-        {
-            SuperGridControl g = SuperGrid;
-            return g == null || g.EndCellEdit(true);
         }
 
         public bool CancelEdit()

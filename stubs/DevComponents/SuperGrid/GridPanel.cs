@@ -16,7 +16,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         internal SuperGridControl _SuperGrid;
         private GridColumnCollection _Columns;
         private object _DataSource;
-        private string _DataMember;
         private IList _List;
         private IBindingList _BindingList;
         private bool _SuspendListChanged;
@@ -62,7 +61,7 @@ namespace DevComponents.DotNetBar.SuperGrid
         public NullValue NullValue { get; set; }
         public bool ReadOnly { get; set; }
         public int RowHeaderIndexOffset { get; set; }
-        public int RowHeaderWidth { get; set; } = 40;
+        internal int RowHeaderWidth = 40;
         public SelectionGranularity SelectionGranularity { get; set; }
         public bool ShowColumnHeader { get; set; } = true;
         public bool ShowRowDirtyMarker { get; set; } = true;
@@ -74,7 +73,7 @@ namespace DevComponents.DotNetBar.SuperGrid
         public TopLeftHeaderSelectBehavior TopLeftHeaderSelectBehavior { get; set; } = TopLeftHeaderSelectBehavior.SelectAll;
         public bool UseAlternateRowStyle { get; set; }
 
-        public override SuperGridControl SuperGrid { get { return _SuperGrid ?? base.SuperGrid; } }
+        internal override SuperGridControl SuperGrid { get { return _SuperGrid ?? base.SuperGrid; } }
 
         public GridContainer ActiveRow { get { return _ActiveRow != null && _ActiveRow.GridPanel == this ? _ActiveRow : null; } }
 
@@ -95,12 +94,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         {
             get { return _DataSource; }
             set { _DataSource = value; Bind(); }
-        }
-
-        public string DataMember
-        {
-            get { return _DataMember; }
-            set { _DataMember = value; Bind(); }
         }
 
         public void DetachDataSource(bool clearRows)
@@ -131,7 +124,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             _List = null;
             if (_DataSource != null)
             {
-                object list = ListBindingHelper.GetList(_DataSource, _DataMember);
+                object list = ListBindingHelper.GetList(_DataSource);
                 _List = list as IList;
                 if (_List == null && list is IEnumerable)
                     _List = ((IEnumerable)list).Cast<object>().ToList();
@@ -262,7 +255,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         /// <summary>Turns the insert row into a real row (adding a new item to the bound list). False if no item can be made.</summary>
         internal bool CommitInsertRow(GridRow row)
         {
-            int index = Rows.IndexOf(row);
             if (_List != null)
             {
                 object item = NewItem(-1);
@@ -272,7 +264,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             row.IsInsertRow = false;
             EnsureInsertRow();
             SuperGridControl g = SuperGrid;
-            if (g != null) g.DoRowAdded(this, index);
+            if (g != null) g.DoRowAdded(this);
             return true;
         }
 
@@ -325,7 +317,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             }
             Rows.Insert(index, row);
             SuperGridControl g = SuperGrid;
-            if (g != null) g.DoRowAdded(this, index);
+            if (g != null) g.DoRowAdded(this);
             return row;
         }
 
@@ -413,16 +405,15 @@ namespace DevComponents.DotNetBar.SuperGrid
             if (g != null)
             {
                 if (!g.EndCellEdit(true)) return false;
-                if (!g.DoRowActivating(this, _ActiveRow, row)) return false;
+                g.DoRowActivating(this, row);
             }
-            GridContainer old = _ActiveRow;
             _ActiveRow = row;
             if (_ActiveCell != null && _ActiveCell.GridRow != row) _ActiveCell = null;
             if (g != null)
             {
                 g.SetActivePanel(this);
                 SyncPosition(g, row as GridRow);
-                g.DoRowActivated(this, old, row);
+                g.DoRowActivated(this, row);
                 g.Invalidate();
             }
             return true;
@@ -432,7 +423,7 @@ namespace DevComponents.DotNetBar.SuperGrid
         private void SyncPosition(SuperGridControl g, GridRow row)
         {
             if (row == null || row.DataItem == null || _List == null || !(_DataSource is IList || _DataSource is IListSource)) return;
-            CurrencyManager cm = g.BindingContext[_DataSource, _DataMember ?? ""] as CurrencyManager;
+            CurrencyManager cm = g.BindingContext[_DataSource] as CurrencyManager;
             int i = _List.IndexOf(row.DataItem);
             if (cm != null && i >= 0 && i < cm.Count && cm.Position != i) cm.Position = i;
         }
@@ -517,12 +508,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         public void ClearSelectedColumns()
         {
             foreach (GridColumn c in Columns) c._IsSelected = false;
-            Changed();
-        }
-
-        public void ClearSelectedRows()
-        {
-            foreach (GridContainer c in Rows.OfType<GridContainer>()) c._IsSelected = false;
             Changed();
         }
 

@@ -65,23 +65,17 @@ namespace DevComponents.DotNetBar.SuperGrid
         internal GridPanel ActivePanel { get { return _ActivePanel; } }
         internal void SetActivePanel(GridPanel p) { _ActivePanel = p; }
 
-        public bool IsEditing { get { return _Editor != null; } }
-
         /// <summary>Closes the editor when its cell's row has been removed from the grid.</summary>
         internal void DropDetachedEditor()
         {
-            if (_Editor != null && _EditCell.SuperGrid != this) { _Editor.CancelEdit(); CloseEditor(CancelEdit); }
+            if (_Editor != null && _EditCell.SuperGrid != this) { _Editor.CancelEdit(); CloseEditor(); }
         }
-        public GridCell EditorCell { get { return _EditCell; } }
 
         #region Events
 
         public event EventHandler<GridBeforeExpandEventArgs> BeforeExpand;
         public event EventHandler<GridEditEventArgs> BeginEdit;
-        public event EventHandler<GridEditEventArgs> EndEdit;
-        public event EventHandler<GridEditEventArgs> CancelEdit;
         public event EventHandler<GridCellClickEventArgs> CellClick;
-        public event EventHandler<GridCellDoubleClickEventArgs> CellDoubleClick;
         public event EventHandler<GridCellMouseEventArgs> CellMouseMove;
         public event EventHandler<GridCellValidatedEventArgs> CellValidated;
         public event EventHandler<GridCellValidatingEventArgs> CellValidating;
@@ -112,7 +106,7 @@ namespace DevComponents.DotNetBar.SuperGrid
 
         internal void DoCellValueChanged(GridCell cell, object oldValue, object newValue)
         {
-            if (CellValueChanged != null) CellValueChanged(this, new GridCellValueChangedEventArgs(cell.GridPanel, cell, oldValue, newValue));
+            if (CellValueChanged != null) CellValueChanged(this, new GridCellValueChangedEventArgs(cell.GridPanel, cell, newValue));
         }
 
         internal void DoDataBindingComplete(GridPanel panel)
@@ -121,9 +115,9 @@ namespace DevComponents.DotNetBar.SuperGrid
             if (DataBindingComplete != null) DataBindingComplete(this, new GridDataBindingCompleteEventArgs(panel));
         }
 
-        internal void DoRowAdded(GridPanel panel, int index)
+        internal void DoRowAdded(GridPanel panel)
         {
-            if (RowAdded != null) RowAdded(this, new GridRowAddedEventArgs(panel, index));
+            if (RowAdded != null) RowAdded(this, new GridRowAddedEventArgs(panel));
         }
 
         internal bool DoBeforeExpand(GridPanel panel, GridContainer c)
@@ -134,17 +128,14 @@ namespace DevComponents.DotNetBar.SuperGrid
             return !a.Cancel;
         }
 
-        internal bool DoRowActivating(GridPanel panel, GridContainer oldRow, GridContainer newRow)
+        internal void DoRowActivating(GridPanel panel, GridContainer newRow)
         {
-            if (RowActivating == null) return true;
-            GridRowActivatingEventArgs a = new GridRowActivatingEventArgs(panel, oldRow, newRow);
-            RowActivating(this, a);
-            return !a.Cancel;
+            if (RowActivating != null) RowActivating(this, new GridRowActivatingEventArgs(panel, newRow));
         }
 
-        internal void DoRowActivated(GridPanel panel, GridContainer oldRow, GridContainer newRow)
+        internal void DoRowActivated(GridPanel panel, GridContainer newRow)
         {
-            if (RowActivated != null) RowActivated(this, new GridRowActivatedEventArgs(panel, oldRow, newRow));
+            if (RowActivated != null) RowActivated(this, new GridRowActivatedEventArgs(panel, newRow));
         }
 
         internal void RaiseSelectionChanged(GridPanel panel)
@@ -184,11 +175,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         public SelectedElementCollection GetSelectedRows()
         {
             return new SelectedElementCollection(GridPanel.AllRows(_PrimaryGrid).Where(r => r.IsSelected && r.GridPanel.IsRowShown(r)).Cast<GridElement>());
-        }
-
-        public SelectedElementCollection GetSelectedCells()
-        {
-            return new SelectedElementCollection(GridPanel.AllRows(_PrimaryGrid).OfType<GridRow>().SelectMany(r => r.Cells).Where(c => c.IsSelected).Cast<GridElement>());
         }
 
         protected override void OnResize(EventArgs e)
@@ -236,8 +222,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             if (child != null) { if (child.Visible) LayoutPanel(child, level, ref y, ref width); return; }
             GridContainer row = e as GridContainer;
             if (row == null || !panel.IsRowShown(row)) return;
-            GridRow gr = row as GridRow;
-            int h = gr != null && gr.RowHeight > 0 ? gr.RowHeight : panel.DefaultRowHeight;
+            int h = panel.DefaultRowHeight;
             _Lines.Add(new Line { Panel = panel, Row = row, Y = y, Height = h });
             int w = panel._Displayed.Count > 0 ? panel._Displayed.Last()._LayoutX + panel._Displayed.Last()._LayoutWidth : 0;
             row._VBounds = new Rectangle(panel._X0, y, panel._RowHeaderW + w, h);
@@ -379,7 +364,7 @@ namespace DevComponents.DotNetBar.SuperGrid
                 if (c.SortDirection != SortDirection.None) text += c.SortDirection == SortDirection.Ascending ? " \u25B2" : " \u25BC";
                 TextRenderer.DrawText(g, text, HeaderFont, Rectangle.Inflate(r, -3, 0), SystemColors.ControlText,
                     TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak | TextFormatFlags.EndEllipsis);
-                if (PostRenderColumnHeader != null) PostRenderColumnHeader(this, new GridPostRenderColumnHeaderEventArgs(g, p, c, r));
+                if (PostRenderColumnHeader != null) PostRenderColumnHeader(this, new GridPostRenderColumnHeaderEventArgs(p, c));
             }
         }
 
@@ -391,9 +376,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             Rectangle bounds = row.Bounds;
             if (PreRenderRow != null)
             {
-                GridPreRenderRowEventArgs pre = new GridPreRenderRowEventArgs(g, p, row, bounds);
-                PreRenderRow(this, pre);
-                if (pre.Cancel) return;
+                PreRenderRow(this, new GridPreRenderRowEventArgs(g, p, row));
             }
             int level = RowLevel(row, p);
             Rectangle head = new Rectangle(p._X0 + off.X, bounds.Y, p._RowHeaderW, bounds.Height);
@@ -441,7 +424,7 @@ namespace DevComponents.DotNetBar.SuperGrid
                     PaintCell(g, p, gr, c, r, alt == 1);
                 }
             }
-            if (PostRenderRow != null) PostRenderRow(this, new GridPostRenderRowEventArgs(g, p, row, bounds));
+            if (PostRenderRow != null) PostRenderRow(this, new GridPostRenderRowEventArgs(g, p, row));
         }
 
         private static int RowLevel(GridContainer row, GridPanel p)
@@ -739,7 +722,7 @@ namespace DevComponents.DotNetBar.SuperGrid
 
         private void HeaderClick(GridPanel p, GridColumn col, MouseEventArgs e, bool ctrl)
         {
-            GridColumnHeaderClickEventArgs a = new GridColumnHeaderClickEventArgs(p, col, e);
+            GridColumnHeaderClickEventArgs a = new GridColumnHeaderClickEventArgs(p, col);
             if (ColumnHeaderClick != null) ColumnHeaderClick(this, a);
             if (a.Cancel || e.Button != MouseButtons.Left) return;
             switch (p.ColumnHeaderClickBehavior)
@@ -842,7 +825,7 @@ namespace DevComponents.DotNetBar.SuperGrid
                     SelectRange(cell.GridPanel, _AnchorCell, cell);
                 }
             }
-            if (CellMouseMove != null) CellMouseMove(this, new GridCellMouseEventArgs(cell.GridPanel, cell, e));
+            if (CellMouseMove != null) CellMouseMove(this, new GridCellMouseEventArgs(cell.GridPanel, cell));
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
@@ -856,7 +839,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             if (l == null || l.Row == null || (area != HitArea.Cell && area != HitArea.RowHeader)) return;
             if (RowClick != null) RowClick(this, new GridRowClickEventArgs(l.Panel, l.Row, e));
             GridRow row = l.Row as GridRow;
-            if (area == HitArea.Cell && row != null && CellClick != null) CellClick(this, new GridCellClickEventArgs(l.Panel, row[col.ColumnIndex], e));
+            if (area == HitArea.Cell && row != null && CellClick != null) CellClick(this, new GridCellClickEventArgs(l.Panel, row[col.ColumnIndex]));
         }
 
         protected override void OnMouseDoubleClick(MouseEventArgs e)
@@ -868,17 +851,9 @@ namespace DevComponents.DotNetBar.SuperGrid
             if (l == null || l.Row == null || (area != HitArea.Cell && area != HitArea.RowHeader)) return;
             GridRow row = l.Row as GridRow;
             GridCell cell = area == HitArea.Cell && row != null ? row[col.ColumnIndex] : null;
-            if (cell != null && CellDoubleClick != null)
-            {
-                GridCellDoubleClickEventArgs ca = new GridCellDoubleClickEventArgs(l.Panel, cell, e);
-                CellDoubleClick(this, ca);
-                if (ca.Cancel) return;
-            }
             if (RowDoubleClick != null)
             {
-                GridRowDoubleClickEventArgs ra = new GridRowDoubleClickEventArgs(l.Panel, l.Row, e);
-                RowDoubleClick(this, ra);
-                if (ra.Cancel) return;
+                RowDoubleClick(this, new GridRowDoubleClickEventArgs(l.Panel, l.Row, e));
             }
             if (cell != null && e.Button == MouseButtons.Left && l.Panel.MouseEditMode == MouseEditMode.DoubleClick && cell.GridPanel != null && cell == ActiveCell)
                 BeginCellEdit(cell, true);
@@ -1043,7 +1018,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             GridPanel p = cell.GridPanel;
             GridColumn col = cell.GridColumn;
             if (p == null || col == null) return false;
-            GridEditEventArgs a = new GridEditEventArgs(p, cell, col.EditControl);
+            GridEditEventArgs a = new GridEditEventArgs(p, cell);
             if (BeginEdit != null) BeginEdit(this, a);
             if (a.Cancel) return false;
             if (!p.SetActiveCell(cell)) return false;
@@ -1085,14 +1060,14 @@ namespace DevComponents.DotNetBar.SuperGrid
                         GridCellValidatingEventArgs va = new GridCellValidatingEventArgs(p, cell, ed.EditorValue, ed.EditorFormattedValue);
                         if (CellValidating != null) CellValidating(this, va);
                         if (session != _EditSession) return false;
-                        if (va.Cancel) { ed.CancelEdit(); CloseEditor(CancelEdit); return false; }
+                        if (va.Cancel) { ed.CancelEdit(); CloseEditor(); return false; }
                         GridRow row = cell.GridRow;
-                        if (row != null && row.IsInsertRow && !p.CommitInsertRow(row)) { ed.CancelEdit(); CloseEditor(CancelEdit); return false; }
+                        if (row != null && row.IsInsertRow && !p.CommitInsertRow(row)) { ed.CancelEdit(); CloseEditor(); return false; }
                         try { cell.Value = va.Value; }
                         catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is ArgumentException)
                         {
                             ed.CancelEdit();
-                            CloseEditor(CancelEdit);
+                            CloseEditor();
                             return false;
                         }
                         if (CellValidated != null) CellValidated(this, new GridCellValidatedEventArgs(p, cell));
@@ -1101,15 +1076,15 @@ namespace DevComponents.DotNetBar.SuperGrid
                     ed.EndEdit();
                 }
                 finally { _Committing = false; }
-                if (session == _EditSession) CloseEditor(EndEdit);
+                if (session == _EditSession) CloseEditor();
                 return true;
             }
             ed.CancelEdit();
-            CloseEditor(CancelEdit);
+            CloseEditor();
             return true;
         }
 
-        private void CloseEditor(EventHandler<GridEditEventArgs> evt)
+        private void CloseEditor()
         {
             IGridCellEditControl ed = _Editor;
             GridCell cell = _EditCell;
@@ -1123,7 +1098,6 @@ namespace DevComponents.DotNetBar.SuperGrid
             if (cell.GridRow != null) cell.GridRow.EditorDirty = false;
             if (focused) Focus();
             Invalidate();
-            if (evt != null) evt(this, new GridEditEventArgs(cell.GridPanel, cell, ed));
         }
 
         protected override void OnLeave(EventArgs e)

@@ -28,5 +28,15 @@ namespace MIRITIA.Communication
         File = 3,         // use FileStream
         USB_GeoComS2K = 4, // USB directamente sobre Geocom
         USB_USTMDev = 5,   // USB sobre Ustmd.Lib
+        TCPIP = 6,         // controller cradle, no port settings
+        External = 7,      // files of the controller itself, no port settings
+        COM = Serial,
+        USB = Serial,
+        Bluetooth = BlueTooth,
+        BLUETOOTH = BlueTooth,
+        Cradle = TCPIP,
+        DownLink = TCPIP,
+        Local = External,
+        XPState = External,
     }
 }

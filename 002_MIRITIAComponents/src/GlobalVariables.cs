@@ -8,7 +8,14 @@ namespace MIRITIA.Components
         Default = 0,
         CustomBlack = 1,
         Normal = Default,
-        None = Default
+        None = Default,
+        Flat = Default,
+        Mini = Default,
+        Text_Button = Default,
+        Array = Default,
+        esUser = Default,
+        NoBouble = Default,
+        TypeCustomIconRounded = Default
     }
 
     /// <summary>
@@ -18,7 +25,11 @@ namespace MIRITIA.Components
     {
         None = 0,
         SpinUpDown = 1,
-        Options = 2    
+        Options = 2,
+        Custom = Options,
+        Input = None,
+        none = None,
+        Clear = 3
     }
 
     public delegate void EventHandler_OnDropDownControl();

@@ -18,25 +18,13 @@ using VectorDraw.Render;
 using VectorDraw.Actions;
 using VectorDraw.Professional.Control;
 using Microsoft.Win32;
-using MIRITIA.Utils;
 using ValbeRel.Misc;
 using ValbeRel.Document;
-using ValbeRel.GIS;
-using ValbeRel.CAD;
-using ValbeRel.Survey;
-using ValbeRel.TechnicalIndicators;
 
 namespace ValbeRel
 {
     public partial class FormDocument : DevComponents.DotNetBar.Office2007Form
     {
-        public ValbeRel.Document.OfficeDocument OfficeDocument
-        {
-            get
-            {
-                return m_document;
-            }
-        }
 
         public vdFigure LastOsnapFigure
         {

@@ -16,7 +16,6 @@ using VectorDraw.Professional.vdEventArgs;
 using VectorDraw.Render;
 using ValbeRel.Document.Survey;
 using ValbeRel.Document.CAD;
-using MIRITIACoordTransf;
 using LorleTor;
 
 namespace ValbeRel
@@ -24,32 +23,6 @@ namespace ValbeRel
     public partial class FormDocument : DevComponents.DotNetBar.Office2007Form
     {
 
-        #region Variables
-
-        private vdCommandLine m_cadCmdLine;
-        private DevComponents.DotNetBar.ButtonItem popupTopoPoint;
-        private DevComponents.DotNetBar.ButtonItem popupEntityData;
-        private DevComponents.DotNetBar.ButtonItem popupInfoMessage;
-        private System.Windows.Forms.Timer tmPopup;
-        private DevComponents.DotNetBar.ButtonItem m_popupCurrent = null;
-        private DevComponents.DotNetBar.ButtonItem popupMeasure;
-        private DevComponents.DotNetBar.ItemContainer popupEntityDataPanelTool;
-        private Document.ucTablePoint m_ucTablePoint;
-        private Document.ucTablePoint m_ucTablePointRif;
-
-        private ValbeRel.Document.OfficeDocument m_document;
-        private VectorDraw.Professional.Control.VectorDrawBaseControl m_cadMain = new VectorDraw.Professional.Control.VectorDrawBaseControl();
-        private Point m_popupCurrentPos;
-        private vdFigure m_currentFigure = null;
-        private vdFigure m_osnapFigure = null;
-        private CADActionType m_actionType = CADActionType.None;
-        private gPoint m_actionFirstPos = null;
-        private String m_sLastCommand = "";
-        private bool m_bDeleting = false;
-        private List<vdFigure> m_overlayLst;
-        private bool m_FileReport;
-
-        #endregion
 
         #region CAD
 
@@ -333,7 +306,7 @@ namespace ValbeRel
                 vdRender.DrawStatus s = Entity.Draw(pAction.Render);
 
                 double x0 = 0, y0 = 0, xp = 0, yp = 0;
-                Maths.XY2DistSq(refPoint.x, refPoint.y, m_actionFirstPos.x, m_actionFirstPos.y, p.x, p.y, ref x0, ref y0, ref xp, ref yp);
+                Maths.XY2DistSq(refPoint.x, refPoint.y, m_actionFirstPos.x, m_actionFirstPos.y, p.x, p.y, out x0, out y0, out xp, out yp);
 
                 vdArc Arc = new vdArc();
                 Arc.SetUnRegisterDocument(m_cadMain.ActiveDocument);

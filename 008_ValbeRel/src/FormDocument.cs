@@ -28,44 +28,22 @@ using VectorDraw.Professional.vdActions;
 
 using VectorDraw.Professional.ConstantsEnumerator;
 
-using MIRITIA.Utility;
-using MIRITIA.Utility.Adapter;
-using MIRITIA.Utility.Classes;
-using MIRITIA.Utility.Constants;
-using MIRITIA.Utility.XPAD;
-using MIRITIA.External.MIRITIAEditInput;
 
 
-using ValbeRel.Adapter;
 
 
-using MIRITIA.Components.CAD.Resources;
 
-using MIRITIA.Stru.Core;
 
-using MIRITIA.Transform;
 
 using ValbeRel.Document;
-using MIRITIA.Components.Report.Calculus;
 
-using MIRITIA.Stru.Mypt.Layer;
 using MIRITIA.Components.CAD;
-using MIRITIA.Stru.FMGeoid;
-using MIRITIA.Stru.Mypt;
-using MIRITIA.Stru.MyptJD;
 
 using vdPropertyGrid;
 using DevComponents.AdvTree;
 
-using MIRITIA.Stru.TSP;
-using MIRITIA.Stru.TSP.TopoPoint;
 
-using MIRITIA.Propertygrid;
-using MIRITIA.Components.CAD.Interfaces;
 
-using MIRITIA.Components.CAD.Figures;
-using ValbeRel.Dialogs;
-using MIRITIA.Stru;
 using DevComponents.DotNetBar.SuperGrid;
 
 namespace ValbeRel

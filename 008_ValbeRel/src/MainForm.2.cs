@@ -7,7 +7,6 @@ using System.Management;
 using System.Windows.Forms;
 
 using MIRITIA;
-using MIRITIA.Settings;
 
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
@@ -18,12 +17,10 @@ using VectorDraw.WinCtrl;
 
 using LorleTor;
 
-using ValbeRel.Settings;
 using ValbeRel.Document;
 using ValbeRel.Misc;
 
 using OfficeDocument = ValbeRel.Document.OfficeDocument;
-using DocumentObject = ValbeRel.Document.DocumentObject;
 using System.Security;
 using System.Resources;
 
@@ -32,6 +29,7 @@ namespace ValbeRel
 	public partial class MainForm : Office2007RibbonForm
 	{
         private string m_UpdateUrl = "";
+        public const string SEND_FILE_UPDATE = "Update/";
 
         public MainForm(string[] args)
 		{

@@ -11,16 +11,8 @@ using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
 
-using MIRITIA.Grid;
-using MIRITIA.Office;
-using MIRITIA.Base32;
-using MIRITIA.Config;
-using MIRITIA.ErrArgs;
-using MIRITIA.Utils;
-using MIRITIA.Licensing;
 using MIRITIA.Communication;
 using MIRITIA.MobileDeviceSync;
-using MIRITIA.VectorDrawDXF;
 using ElsaRix.Messages;
 using VectorDraw.Actions;
 using VectorDraw.NetRunTime;
@@ -34,13 +26,8 @@ using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Serialize;
 
-using ValbeRel.Action;
 using ValbeRel.Document;
-using ValbeRel.Document.Grid;
-using ValbeRel.Document.Controls;
-using ValbeRel.Const;
 using ValbeRel.Misc;
-using ValbeRel.Misc.Export;
 using ExtraMethods;
 using MIRITIA;
 
@@ -485,6 +472,9 @@ namespace ValbeRel
             StyleManager.Style = eStyle.Metro;
         }
         #endregion
+
+        // Image indexes in imageList32x32 that the code names (the designer gives btnGFDIn the same index).
+        private static class ImageList { internal enum Images { DBEsterniAtt = 33 } }
 
         #region set software parameters
         private void SetApplicationParameters()

@@ -13,11 +13,9 @@ using VectorDraw.Geometry;
 using vdPropertyGrid;
 using System.IO.Ports;
 using MIRITIA.MobileDeviceSync;
-using MIRITIA.FastCommand;
 
 using DevComponents.DotNetBar;
 
-using MIRITIA.Locks;
 
 namespace ValbeRel
 {
@@ -427,7 +425,7 @@ namespace ValbeRel
                         ButtonItem8.Command = selectFile;
                         ButtonItem8.ImagePaddingHorizontal = 16;
                         ButtonItem8.ImagePaddingVertical = 20;
-                        int ccc = itemPanelOpenSub.Items.Add(ButtonItem8);
+                        ccc = itemPanelOpenSub.Items.Add(ButtonItem8);
                     }
                 }
             }

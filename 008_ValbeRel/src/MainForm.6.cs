@@ -440,6 +440,8 @@ namespace ValbeRel
             }
         }
 
+    private void btnOptXPadCloud_CheckedChanged(object sender, EventArgs e) { btnOptGarvaToCloud_CheckedChanged(sender, e); }
+
     private void btnOptGarvaToCloud_CheckedChanged(object sender, EventArgs e)
     {
       lblOption.Text = ((ButtonItem)sender).Text;
@@ -463,7 +465,7 @@ namespace ValbeRel
           return;
         case 3: //GARVATO
           {
-            webBrowserInfo.Parent = superTabControlPanelGARVATO;
+            webBrowserInfo.Parent = superTabControlPanelXPAD;
             // A fresh GUID goes into the query string on each visit, presumably so the browser
             // does not serve a cached page.
             webBrowserInfo.Navigate("http://www.software-portal.example/software?tmpuid=" + Guid.NewGuid().ToString());
@@ -493,7 +495,7 @@ namespace ValbeRel
 
         private void tabOptions_SelectedTabChanged(object sender, SuperTabStripSelectedTabChangedEventArgs e)
         {
-          btnSaveOption.Visible = (tabOptions.SelectedTab == tabItemSettings || tabOptions.SelectedTab == tabItemGARVATOCloud);
+          btnSaveOption.Visible = (tabOptions.SelectedTab == tabItemSettings || tabOptions.SelectedTab == tabItemXPADCloud);
           if (tabOptions.SelectedTab == tabItemAbout)
           {
             lblSWName.Text = OFFICE_SOFTWARE_NAME;

@@ -9,7 +9,6 @@ namespace ValbeRel
 	using Microsoft.Win32;
 
 	using System.Xml.Serialization;
-	using LicenseControl;
 	using System.Data;
 
 	using VectorDraw.Generics;
@@ -23,8 +22,6 @@ namespace ValbeRel
 	using VectorDraw.Professional.ActionUtilities;
 	using VectorDraw.Professional.Ribbon;
 
-	using MIRITIA.Instruments;
-	using MIRITIA.MDB;
 
 	using VectorDraw.Professional.vdFigures.polyCollection;
 	using VectorDraw.Form;
@@ -34,18 +31,11 @@ namespace ValbeRel
 	using Microsoft.Win32.SafeHandles;
 	using System.Management;
 
-	using ND;
 
-	using MIRITIA.XpadXml;
 	using CadDraw = VectorDraw.Professional.vdObjects.vdView;
 	using XpadDraw = VectorDraw.Professional.vdObjects.vdView;
-	using MIRITIA.TPS;
 	using System.Security.Cryptography;
-	using MIRITIA.Gps;
-	using MIRITIA.Grid;
-	using MIRITIA.Tps.Transformation;
 	using System.Diagnostics.Eventing.Reader;
-	using MIRITIA.Printing;
 	using VectorDraw.Geometry.Cuts;
 	using vdPanels;
 

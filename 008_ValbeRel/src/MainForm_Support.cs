@@ -21,10 +21,6 @@ using DevComponents.DotNetBar;
 using ElsaRix;
 using LorleTor;
 using MIRITIA.Components;
-using TreeLib.Action;
-using TreeLib.TreeViewForm;
-using DXFTreeListNode;
-using TreeLib;
 
 using MultiLang;
 

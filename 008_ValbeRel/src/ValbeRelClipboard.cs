@@ -1,6 +1,5 @@
 using VectorDraw.Professional.ActionCollectionObjects;
 using VectorDraw.Professional.ActionCollections;
-using MIRITIA.Xml;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -62,7 +62,9 @@ namespace DevComponents.DotNetBar
     public enum eTaskDialogResult { None, Ok, Yes, No, Cancel, Close, Custom1, Custom2, Custom3 }
     public enum eToastGlowColor { None, Red, Blue, Green, Orange, Custom }
     public enum eToastPosition { TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
-    public enum eTooltipColor { Default, System, Gray, Blue, Yellow, Green, Red, Magenta, Lemon, Silver, Tan, Office2003, BlueMist, Apple, Orange, Teal }
+    // A class, not an enum: the program only casts resource values to it and hands them to SuperTooltipInfo,
+    // so a colour whose key a hidden name holds (a lookup that finds nothing) reads as null instead of failing to unbox.
+    [System.Serializable] public class eTooltipColor { }
     public enum eVerticalItemsAlignment { Top, Middle, Bottom }
     public enum eWatermarkBehavior { HideOnFocus, HideNonEmpty }
 }

@@ -103,6 +103,12 @@ namespace LorleTor
     {
         public System.Globalization.NumberFormatInfo nfi;
 
+        /// <summary>
+        /// Format of plain values in measure summaries (baseline components, DOP, covariance): at
+        /// least three decimals, up to six when the value needs them.
+        /// </summary>
+        public string base_format = "0.000###";
+
         public NumberFormatSettings()
         {
             // The culture is built without user overrides, so local Control Panel settings cannot
@@ -131,6 +137,19 @@ namespace LorleTor
         static public string CRCR = Common.CR + Common.CR;
         static public NumberFormatSettings nfs = new NumberFormatSettings();
         static public string DecimalSeparator = ",";
+
+        static public string FILTER_XPAD_GFD = " (*.gfd)|*.gfd";
+        static public string TAB_FILTER_XPAD_GFD = "XPAD (*.gfd)|*.gfd";
+        static public string GFD_FILE_DEFAULT_EXTENSION = "gfd";
+        static public string FILTER_TAB_BMP = "*.bmp";
+
+        /// <summary>
+        /// Record types of the document database files (OfficeDocument.RECTYPE_*).
+        /// </summary>
+        public enum DatabaseFiles : short
+        {
+            xdr_DocSettings = 105
+        }
 
         /// <summary>
         /// Increments the trailing digit run and keeps its width when it has leading zeros: "P009"
@@ -354,6 +373,10 @@ namespace LorleTor
         static public Font FONT_SEGOE_REGULAR28 = new Font("Segoe UI", 27.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
     } 
     
+    public class TConst
+    {
+        public const double avPI = Math.PI;
+    }
 
     static public class SoundInfo
     {

@@ -18,7 +18,9 @@ namespace LorleTor
         adCW = adNorthClockwise,
         tadHarizantalClock = adNorthClockwise,
         Azimuth = adNorthClockwise,
+        NE = adNorthClockwise,
         CGeodesicRelativeToNorth = adNorthClockwise,
+        angDirNorth = adNorthClockwise,
         AntiClockwise = adEastCounterclockwise,
         CounterClockwise = adEastCounterclockwise,
         adCounterClockWise = adEastCounterclockwise,
@@ -67,7 +69,9 @@ namespace LorleTor
         Sessagesimal = atDegreeDMS,
         atSexagesimalDMS = atDegreeDMS,
         atDegreeMinSec = atDegreeDMS,
-        anSexagesimalR = atDegreeDMS
+        anSexagesimalR = atDegreeDMS,
+        angGeoSys = atDegreeDMS,
+        dmsNE = atDegreeDMS
     }
 
     public enum TDistanceUnits
@@ -95,7 +99,8 @@ namespace LorleTor
     public enum TStationType
     {
         stStandard,
-        stKm
+        stKm,
+        GED = stStandard
     }
 
     public enum TSlopeType
@@ -217,6 +222,7 @@ namespace LorleTor
         point_vertex = 4194304,
         point_natural = 8388608,
         point_bridge = 16777216,
+        Background = 33554432,
         None = ptUnknown,
         Null = ptUnknown,
         PointTypeUndefined = ptUnknown,

@@ -205,12 +205,12 @@ namespace ValbeRel.Document
         /// </summary>
         public static string GetNewEmptyDocument()
         {
-            string[] folders = Directory.GetDirectories(MainForm.ApplicationSettings.DocumentPath, "Relazione");
+            string[] folders = Directory.GetDirectories(MainForm.ApplicationSettings.DocumentPath, "Relazione*");
             string FolderName = "Relazione";
             int iPrgFolder = 0;
             for (int i = 0; i < folders.Length; ++i)
             {
-                int iConta = Common.StringToInt(Path.GetFileNameWithoutExtension(folders[i]).Substring(8));
+                int iConta = Common.StringToInt(Path.GetFileNameWithoutExtension(folders[i]).Substring(9));
                 if (iConta > iPrgFolder) iPrgFolder = iConta;
             }
             iPrgFolder++;

@@ -1,6 +1,4 @@
 using System.Linq;
-using MIRITIA.Drawings.Depecrated;
-using SysCAD.Export.MapInfo;
 
 namespace ValbeRel.Document
 {

@@ -538,7 +538,7 @@ namespace ValbeRel.Document
                                         measureNew = new MeasureTPS(m_document.ActiveCAD.ActiveDocument, m_document.ActiveSurvey);
                                         break;
                                     case MeasureType.Note:
-                                        measureNew = new Measure(m_document.ActiveCAD.ActiveDocument, m_document.ActiveSurvey);
+                                        measureNew = new MeasureNote(m_document.ActiveCAD.ActiveDocument, m_document.ActiveSurvey);
                                         break;
                                 }
                                 if (measureNew != null)

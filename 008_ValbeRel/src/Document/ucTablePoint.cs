@@ -418,9 +418,9 @@ namespace ValbeRel.Document
 			// Each table reads only its own tag, so topo points and reference points are not
 			// pasted into each other's table.
 			if (m_TableType == TablePointType.tableTopoPoints)
-				iDoc = ValbeRelClipboard.PasteFromClipboard(ValbeRelTags.strTOPO);
+				iDoc = ValbeRelClipboard.PasteFromClipboard(ValbeRelClipboard.TOPOPOINT_FORMAT);
 			else if (m_TableType == TablePointType.tableRefPoints)
-				iDoc = ValbeRelClipboard.PasteFromClipboard(ValbeRelTags.strREF);
+				iDoc = ValbeRelClipboard.PasteFromClipboard(ValbeRelClipboard.DATUMPOINT_FORMAT);
 
 			if (iDoc != null)
 			{
@@ -545,21 +545,21 @@ namespace ValbeRel.Document
 								// is read in the other system.
 								case 3: //F_EAST/LON	
 									if (btnNEZ.Checked)
-										point.X = LorleTor.Maths.StringToDistance(field[j], m_document.DocumentSettings.Units.DistanceUnit, ref isDesign);
+										point.X = LorleTor.Maths.StringToDistance(field[j], m_document.DocumentSettings.Units.DistanceUnit, out isDesign);
 									else
 										point.Longitude = LorleTor.Common.StringToDouble(field[j]);
 									break;
 								case 4: //F_NORTH/LAT
 									if (btnNEZ.Checked)
-										point.Y = LorleTor.Maths.StringToDistance(field[j], m_document.DocumentSettings.Units.DistanceUnit, ref isDesign);
+										point.Y = LorleTor.Maths.StringToDistance(field[j], m_document.DocumentSettings.Units.DistanceUnit, out isDesign);
 									else
 										point.Latitude = LorleTor.Common.StringToDouble(field[j]);
 									break;
 								case 5: //F_ELEV/HEIGHT
 									if (btnNEZ.Checked)
-										point.Z = LorleTor.Maths.StringToDistance(field[j], m_document.DocumentSettings.Units.DistanceUnit, ref isDesign);
+										point.Z = LorleTor.Maths.StringToDistance(field[j], m_document.DocumentSettings.Units.DistanceUnit, out isDesign);
 									else
-										point.Height = LorleTor.Maths.StringToDistance(field[j], m_document.DocumentSettings.Units.DistanceUnit, ref isDesign);
+										point.Height = LorleTor.Maths.StringToDistance(field[j], m_document.DocumentSettings.Units.DistanceUnit, out isDesign);
 									break;
 								case 6: //F_POINTDESC
 									if (field[j].Trim().Length != 0)
@@ -603,9 +603,9 @@ namespace ValbeRel.Document
 		private void grdPoint_CopyToClipboard(IDataObject ido)
         {
             if (m_TableType == TablePointType.tableTopoPoints)
-                ValbeRelClipboard.CopyTopPointToClipboard(ido, ValbeRelTags.strTOPO, m_document.ActiveCAD.ActiveDocument.Id, grdPoint.GetSelectedRows());
+                ValbeRelClipboard.CopyTopPointToClipboard(ido, ValbeRelClipboard.TOPOPOINT_FORMAT, m_document.ActiveCAD.ActiveDocument.Id, grdPoint.GetSelectedRows());
             else if (m_TableType == TablePointType.tableRefPoints)
-                ValbeRelClipboard.CopyTopPointToClipboard(ido, ValbeRelTags.strREF, m_document.ActiveCAD.ActiveDocument.Id, grdPoint.GetSelectedRows());
+                ValbeRelClipboard.CopyTopPointToClipboard(ido, ValbeRelClipboard.DATUMPOINT_FORMAT, m_document.ActiveCAD.ActiveDocument.Id, grdPoint.GetSelectedRows());
         }
         #endregion
 

@@ -326,7 +326,7 @@ namespace ValbeRel.ImportExport
                         }
                         else if (line.IndexOf("Data=") == 0)
                         {
-                            m_DataType = (ValbeRel.Document.ImportExport.TImportExportData)Enum.Parse(typeof(ValbeRel.Document.ImportExport.TImportExportData),line.Substring(9));
+                            m_DataType = (ValbeRel.Document.ImportExport.TImportExportData)Enum.Parse(typeof(ValbeRel.Document.ImportExport.TImportExportData),line.Substring(5));
                         }
                         else if (line.IndexOf("DELIMITED=") == 0 && line.Substring(10).Length > 0)
                         {
@@ -342,7 +342,7 @@ namespace ValbeRel.ImportExport
                         }
                         else if (line.IndexOf("RowsHeader=") == 0)
                         {
-                            m_RowsHeader = LorleTor.Common.StringToInt(line.Substring(8));
+                            m_RowsHeader = LorleTor.Common.StringToInt(line.Substring(11));
                         }
                         else if (line.IndexOf("Field=") == 0 && m_Fields != null)
                         {

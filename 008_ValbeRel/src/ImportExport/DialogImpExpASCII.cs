@@ -114,6 +114,57 @@ namespace ValbeRel.ImportExport
         }
 
         /// <summary>
+        /// Opens the wizard on fileName in the given direction. A non-empty schemaName is loaded
+        /// from the saved layouts and replayed at once when the dialog is shown; an empty one starts
+        /// from the default point layout with the document's coordinate names.
+        /// </summary>
+        public DialogImpExpASCII(OfficeDocument doc, VectorDraw.Professional.Control.VectorDrawBaseControl cad, bool import, string fileName, string schemaName)
+            : this()
+        {
+            m_doc = doc;
+            m_Import = import;
+            m_sASCIIFile = fileName;
+            m_SchemaName = schemaName;
+            m_ImpExpASCII = new ImpExpASCII(doc, cad);
+
+            IMPORT_TITLE = ml.ml_string(850, "Import ASCII file {0}");
+            EXPORT_TITLE = ml.ml_string(851, "Export ASCII file {0}");
+            IMPORT_PROGRESS_TITLE = ml.ml_string(303, "Importing");
+            EXPORT_PROGRESS_TITLE = ml.ml_string(287, "Exporting");
+            IMPORT_STEP = ml.ml_string(711, "Step {0} from {1}");
+            IMPORT_PASSO1 = ml.ml_string(852, "Select data to import");
+            IMPORT_PASSO2 = ml.ml_string(853, "File format");
+            IMPORT_PASSO3 = ml.ml_string(854, "Fields and order");
+            IMPORT_PASSO4 = ml.ml_string(856, "Save schema");
+            IMPORT_PASSO5 = ml.ml_string(857, "Run");
+            EXPORT_PASSO1 = ml.ml_string(852, "Select data to export");
+            EXPORT_PASSO2 = IMPORT_PASSO2;
+            EXPORT_PASSO3 = IMPORT_PASSO3;
+            EXPORT_PASSO4 = IMPORT_PASSO4;
+            EXPORT_PASSO5 = IMPORT_PASSO5;
+
+            if (m_SchemaName != "")
+            {
+                m_schema = new ASCIISchemaData(MainForm.LocalApplicationData);
+                m_schema.Load(m_SchemaName);
+            }
+            else
+            {
+                m_schema = new ASCIISchemaData(MainForm.LocalApplicationData,
+                    import ? TImportExportData.ImportTopoPoints : TImportExportData.ExportTopoPoints,
+                    doc.DocumentSettings.Coordinates.EastName, doc.DocumentSettings.Coordinates.NorthName, doc.DocumentSettings.Coordinates.ElevName);
+            }
+
+            LoadTypeData();
+            LoadSeparator();
+
+            this.Load += new EventHandler(FormImpExpASCII_Load);
+            this.Shown += new EventHandler(FormImpExpASCII_Shown);
+            edtRowHeader.ValueChanged += new EventHandler(edtRowHeader_ValueChanged);
+            cbHeaderRow.ValueChanged += new EventHandler(cbHeaderRow_ValueChanged);
+        }
+
+        /// <summary>
         /// Pulire le risorse in uso.
         /// </summary>
         protected override void Dispose(bool disposing)

@@ -137,7 +137,7 @@ namespace ValbeRel.ImportExport
                                     i++;
                                     if (i < col.Length)
                                     {
-                                        p01.Origin.x = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                        p01.Origin.x = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                         b1 = true;
                                     }
                                     break;
@@ -145,7 +145,7 @@ namespace ValbeRel.ImportExport
                                     i++;
                                     if (i < col.Length)
                                     {
-                                        p01.Origin.y = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                        p01.Origin.y = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                         b2 = true;
                                     }
                                     break;
@@ -153,7 +153,7 @@ namespace ValbeRel.ImportExport
                                     i++;
                                     if (i < col.Length)
                                     {
-                                        p01.Origin.z = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                        p01.Origin.z = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                     }
                                     break;
                                 case 5:
@@ -189,9 +189,9 @@ namespace ValbeRel.ImportExport
                                         // read as decimal degrees. A sign at position 0 does not
                                         // count.
                                         if (sValue.IndexOf('\u00b0') > 0)
-                                            v = Maths.StringToAngle(sValue, TAngleType.tatDMS, TAngleDirection.tadHarizantalClock, true, ref b);
+                                            v = Maths.StringToAngle(sValue, TAngleType.tatDMS, TAngleDirection.tadHarizantalClock, true, out b);
                                         else
-                                            v = Maths.StringToAngle(sValue, TAngleType.tatDECIMAL, TAngleDirection.tadHarizantalClock, true, ref b);
+                                            v = Maths.StringToAngle(sValue, TAngleType.tatDECIMAL, TAngleDirection.tadHarizantalClock, true, out b);
                                         // The latitude is stored only when the parse leaves b
                                         // false. b is shared by every parse in this line and is
                                         // not reset between fields.
@@ -205,9 +205,9 @@ namespace ValbeRel.ImportExport
                                     {
                                         sValue = col[i].Trim();
                                         if (sValue.IndexOf('\u00b0') > 0)
-                                            v = Maths.StringToAngle(sValue, TAngleType.tatDMS, TAngleDirection.tadHarizantalClock, true, ref b);
+                                            v = Maths.StringToAngle(sValue, TAngleType.tatDMS, TAngleDirection.tadHarizantalClock, true, out b);
                                         else
-                                            v = Maths.StringToAngle(sValue, TAngleType.tatDECIMAL, TAngleDirection.tadHarizantalClock, true, ref b);
+                                            v = Maths.StringToAngle(sValue, TAngleType.tatDECIMAL, TAngleDirection.tadHarizantalClock, true, out b);
                                         if (!b)
                                             p01.Longitude = v;
                                     }
@@ -215,22 +215,22 @@ namespace ValbeRel.ImportExport
                                 case 9:
                                     i++;
                                     if (i < col.Length)
-                                        p01.Height = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                        p01.Height = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                     break;
                                 case 10:
                                     i++;
                                     if (i < col.Length)
-                                        pECEF.X = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                        pECEF.X = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                     break;
                                 case 11:
                                     i++;
                                     if (i < col.Length)
-                                        pECEF.Y = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                        pECEF.Y = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                     break;
                                 case 12:
                                     i++;
                                     if (i < col.Length)
-                                        pECEF.Z = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                        pECEF.Z = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                     break;
                                 // Index 100 marks a column in the file that is skipped: it
                                 // advances the cursor without storing anything.
@@ -562,29 +562,29 @@ namespace ValbeRel.ImportExport
                                         // normalised by AdjustAngle. The export applies the same
                                         // two steps, so both sides use the same angle convention.
                                         m01.HorizAngle = Maths.StringToAngle(col[i].Trim(), m_doc.DocumentSettings.Units.AngleType,
-                                            m_doc.DocumentSettings.Units.AngleDirection, false, ref bOk);
+                                            m_doc.DocumentSettings.Units.AngleDirection, false, out bOk);
                                         m01.HorizAngle = Maths.AdjustAngle(Maths.RadToTopoRad(m01.HorizAngle), TAngleType.tatRAD);
                                     }
                                     break;
                                 case 4:
                                     i++;
                                     if (i < col.Length)
-                                        m01.VertAngle = Maths.StringToAngle(col[i].Trim(), m_doc.DocumentSettings.Units.AngleType, TAngleDirection.tadHarizantalClock, false, ref bOk);
+                                        m01.VertAngle = Maths.StringToAngle(col[i].Trim(), m_doc.DocumentSettings.Units.AngleType, TAngleDirection.tadHarizantalClock, false, out bOk);
                                     break;
                                 case 5:
                                     i++;
                                     if (i < col.Length)
-                                        m01.SlopeDist = new TDouble(Maths.StringToDistance(col[i].Trim(), m_doc.DocumentSettings.Units.DistanceUnit, ref bOk), true);
+                                        m01.SlopeDist = new TDouble(Maths.StringToDistance(col[i].Trim(), m_doc.DocumentSettings.Units.DistanceUnit, out bOk), true);
                                     break;
                                 case 6:
                                     i++;
                                     if (i < col.Length)
-                                        m01.InstrumentBaseHeight = (float)Maths.StringToDistance(col[i].Trim(), m_doc.DocumentSettings.Units.DistanceUnit, ref bOk);
+                                        m01.InstrumentBaseHeight = (float)Maths.StringToDistance(col[i].Trim(), m_doc.DocumentSettings.Units.DistanceUnit, out bOk);
                                     break;
                                 case 7:
                                     i++;
                                     if (i < col.Length)
-                                        m01.PrismRoverHeight = (float)Maths.StringToDistance(col[i].Trim(), m_doc.DocumentSettings.Units.DistanceUnit, ref bOk);
+                                        m01.PrismRoverHeight = (float)Maths.StringToDistance(col[i].Trim(), m_doc.DocumentSettings.Units.DistanceUnit, out bOk);
                                     break;
                                 case 8:
                                     i++;
@@ -615,18 +615,18 @@ namespace ValbeRel.ImportExport
                                             // the same order.
                                             if (m_doc.DocumentSettings.Coordinates.CoordOrderXY)
                                             {
-                                                x = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref bOk);
+                                                x = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out bOk);
                                                 i++;
-                                                y = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref bOk); ;
+                                                y = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out bOk); ;
                                             }
                                             else
                                             {
-                                                y = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref bOk); ;
+                                                y = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out bOk); ;
                                                 i++;
-                                                x = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref bOk);
+                                                x = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out bOk);
                                             }
                                             i++;
-                                            z = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref bOk);
+                                            z = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out bOk);
                                             m01.StationPos = new TXYZPoint(x, y, z, true);
 
                                             
@@ -639,19 +639,19 @@ namespace ValbeRel.ImportExport
                                                 // the single triple-width slice at offsets 0,
                                                 // CharNumber and 2 × CharNumber.
                                                 sValue = col[i].Substring(0, schema.Fields[j].CharNumber);
-                                                x = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref bOk);
+                                                x = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out bOk);
                                                 sValue = col[i].Substring(schema.Fields[j].CharNumber, schema.Fields[j].CharNumber);
-                                                y = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref bOk);
+                                                y = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out bOk);
                                             }
                                             else
                                             {
                                                 sValue = col[i].Substring(0, schema.Fields[j].CharNumber);
-                                                y = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref bOk);
+                                                y = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out bOk);
                                                 sValue = col[i].Substring(schema.Fields[j].CharNumber, schema.Fields[j].CharNumber);
-                                                x = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref bOk);
+                                                x = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out bOk);
                                             }
                                             sValue = col[i].Substring(schema.Fields[j].CharNumber * 2, schema.Fields[j].CharNumber);
-                                            z = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref bOk);
+                                            z = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out bOk);
                                             m01.StationPos = new TXYZPoint(x, y, z, true);
                                         }
 
@@ -666,18 +666,18 @@ namespace ValbeRel.ImportExport
                                         {
                                             if (m_doc.DocumentSettings.Coordinates.CoordOrderXY)
                                             {
-                                                x = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref bOk);
+                                                x = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out bOk);
                                                 i++;
-                                                y = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref bOk); ;
+                                                y = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out bOk); ;
                                             }
                                             else
                                             {
-                                                y = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref bOk); ;
+                                                y = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out bOk); ;
                                                 i++;
-                                                x = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref bOk);
+                                                x = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out bOk);
                                             }
                                             i++;
-                                            z = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref bOk);
+                                            z = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out bOk);
                                             m01.PointPos = new TXYZPoint(x, y, z, true);
                                         }
                                         else
@@ -685,19 +685,19 @@ namespace ValbeRel.ImportExport
                                             if (m_doc.DocumentSettings.Coordinates.CoordOrderXY)
                                             {
                                                 sValue = col[i].Substring(0, schema.Fields[j].CharNumber);
-                                                x = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref bOk);
+                                                x = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out bOk);
                                                 sValue = col[i].Substring(schema.Fields[j].CharNumber, schema.Fields[j].CharNumber);
-                                                y = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref bOk);
+                                                y = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out bOk);
                                             }
                                             else
                                             {
                                                 sValue = col[i].Substring(0, schema.Fields[j].CharNumber);
-                                                y = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref bOk);
+                                                y = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out bOk);
                                                 sValue = col[i].Substring(schema.Fields[j].CharNumber, schema.Fields[j].CharNumber);
-                                                x = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref bOk);
+                                                x = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out bOk);
                                             }
                                             sValue = col[i].Substring(schema.Fields[j].CharNumber * 2, schema.Fields[j].CharNumber);
-                                            z = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref bOk);
+                                            z = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out bOk);
                                             m01.PointPos = new TXYZPoint(x, y, z, true);
                                         }
                                     }
@@ -840,18 +840,18 @@ namespace ValbeRel.ImportExport
                                         {
                                             if (m_doc.DocumentSettings.Coordinates.CoordOrderXY)
                                             {
-                                                x = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                                x = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                                 i++;
-                                                y = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                                y = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                             }
                                             else
                                             {
-                                                y = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                                y = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                                 i++;
-                                                x = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                                x = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                             }
                                             i++;
-                                            z = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                            z = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                             m01.BasePos = new TXYZPoint(x, y, z, true);
 
                                         }
@@ -860,19 +860,19 @@ namespace ValbeRel.ImportExport
                                             if (m_doc.DocumentSettings.Coordinates.CoordOrderXY)
                                             {
                                                 sValue = col[i].Substring(0, schema.Fields[j].CharNumber);
-                                                x = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                                x = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                                 sValue = col[i].Substring(schema.Fields[j].CharNumber, schema.Fields[j].CharNumber);
-                                                y = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                                y = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                             }
                                             else
                                             {
                                                 sValue = col[i].Substring(0, schema.Fields[j].CharNumber);
-                                                y = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                                y = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                                 sValue = col[i].Substring(schema.Fields[j].CharNumber, schema.Fields[j].CharNumber);
-                                                x = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                                x = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                             }
                                             sValue = col[i].Substring(schema.Fields[j].CharNumber * 2, schema.Fields[j].CharNumber);
-                                            z = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                            z = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                             m01.BasePos = new TXYZPoint(x, y, z, true);
                                         }
                                     }
@@ -888,18 +888,18 @@ namespace ValbeRel.ImportExport
                                             // appears after the first character. Both tests look
                                             // for the same character in two spellings.
                                             if ((col[i].IndexOf('\u00b0') > 0) || (col[i].IndexOf('°') > 0))
-                                                v = Maths.StringToAngle(col[i], TAngleType.tatDMS, TAngleDirection.tadHarizantalClock, true, ref b);
+                                                v = Maths.StringToAngle(col[i], TAngleType.tatDMS, TAngleDirection.tadHarizantalClock, true, out b);
                                             else
-                                                v = Maths.StringToAngle(col[i], TAngleType.tatDECIMAL, TAngleDirection.tadHarizantalClock, true, ref b);
+                                                v = Maths.StringToAngle(col[i], TAngleType.tatDECIMAL, TAngleDirection.tadHarizantalClock, true, out b);
 
                                             if (!b)
                                                 m01.BaseGPSPos.Latitude = v;
 
                                             i++;
                                             if ((col[i].IndexOf('\u00b0') > 0) || (col[i].IndexOf('°') > 0))
-                                                v = Maths.StringToAngle(col[i], TAngleType.tatDMS, TAngleDirection.tadHarizantalClock, true, ref b);
+                                                v = Maths.StringToAngle(col[i], TAngleType.tatDMS, TAngleDirection.tadHarizantalClock, true, out b);
                                             else
-                                                v = Maths.StringToAngle(col[i], TAngleType.tatDECIMAL, TAngleDirection.tadHarizantalClock, true, ref b);
+                                                v = Maths.StringToAngle(col[i], TAngleType.tatDECIMAL, TAngleDirection.tadHarizantalClock, true, out b);
 
                                             if (!b)
                                                 m01.BaseGPSPos.Longitude = v;
@@ -908,30 +908,30 @@ namespace ValbeRel.ImportExport
                                             // Height is parsed as a distance in the document unit
                                             // and stored without a b check, unlike latitude and
                                             // longitude.
-                                            m01.BaseGPSPos.Height = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                            m01.BaseGPSPos.Height = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                         }
                                         else
                                         {
                                             sValue = col[i].Substring(0, schema.Fields[j].CharNumber);
                                             if ((sValue.IndexOf('\u00b0') > 0) || (sValue.IndexOf('°') > 0))
-                                                v = Maths.StringToAngle(sValue, TAngleType.tatDMS, TAngleDirection.tadHarizantalClock, true, ref b);
+                                                v = Maths.StringToAngle(sValue, TAngleType.tatDMS, TAngleDirection.tadHarizantalClock, true, out b);
                                             else
-                                                v = Maths.StringToAngle(sValue, TAngleType.tatDECIMAL, TAngleDirection.tadHarizantalClock, true, ref b);
+                                                v = Maths.StringToAngle(sValue, TAngleType.tatDECIMAL, TAngleDirection.tadHarizantalClock, true, out b);
 
                                             if (!b)
                                                 m01.BaseGPSPos.Latitude = v;
 
                                             sValue = col[i].Substring(schema.Fields[j].CharNumber, schema.Fields[j].CharNumber);
                                             if ((sValue.IndexOf('\u00b0') > 0) || (sValue.IndexOf('°') > 0))
-                                                v = Maths.StringToAngle(sValue, TAngleType.tatDMS, TAngleDirection.tadHarizantalClock, true, ref b);
+                                                v = Maths.StringToAngle(sValue, TAngleType.tatDMS, TAngleDirection.tadHarizantalClock, true, out b);
                                             else
-                                                v = Maths.StringToAngle(sValue, TAngleType.tatDECIMAL, TAngleDirection.tadHarizantalClock, true, ref b);
+                                                v = Maths.StringToAngle(sValue, TAngleType.tatDECIMAL, TAngleDirection.tadHarizantalClock, true, out b);
 
                                             if (!b)
                                                 m01.BaseGPSPos.Longitude = v;
 
                                             sValue = col[i].Substring(schema.Fields[j].CharNumber * 2, schema.Fields[j].CharNumber);
-                                            m01.BaseGPSPos.Height = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                            m01.BaseGPSPos.Height = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                         }
                                     }
                                     break;
@@ -945,20 +945,20 @@ namespace ValbeRel.ImportExport
                                         pECEF = new TGPSPositionECEF();
                                         if (schema.Delimited)
                                         {
-                                            pECEF.X = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                            pECEF.X = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                             i++;
-                                            pECEF.Y = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                            pECEF.Y = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                             i++;
-                                            pECEF.Z = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                            pECEF.Z = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                         }
                                         else
                                         {
                                             sValue = col[i].Substring(0, schema.Fields[j].CharNumber);
-                                            pECEF.X = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                            pECEF.X = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                             sValue = col[i].Substring(schema.Fields[j].CharNumber, schema.Fields[j].CharNumber);
-                                            pECEF.Y = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                            pECEF.Y = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                             sValue = col[i].Substring(schema.Fields[j].CharNumber * 2, schema.Fields[j].CharNumber);
-                                            pECEF.Z = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                            pECEF.Z = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                         }
                                         m01.BaseGPSPos = MathsTopo.ECEF2LLH(pECEF);
 
@@ -968,7 +968,7 @@ namespace ValbeRel.ImportExport
                                 case 5:  //altezza base
                                     i++;
                                     if (i < col.Length)
-                                        m01.InstrumentBaseHeight = (float)Maths.StringToDistance(col[i].Trim(), m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                        m01.InstrumentBaseHeight = (float)Maths.StringToDistance(col[i].Trim(), m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                     break;
                                 case 6:  //nome punto
                                     i++;
@@ -998,18 +998,18 @@ namespace ValbeRel.ImportExport
                                         {
                                             if (m_doc.DocumentSettings.Coordinates.CoordOrderXY)
                                             {
-                                                x = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                                x = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                                 i++;
-                                                y = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                                y = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                             }
                                             else
                                             {
-                                                y = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                                y = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                                 i++;
-                                                x = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                                x = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                             }
                                             i++;
-                                            z = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                            z = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                             m01.PointPos = new TXYZPoint(x, y, z, true);
                                         }
                                         else
@@ -1017,19 +1017,19 @@ namespace ValbeRel.ImportExport
                                             if (m_doc.DocumentSettings.Coordinates.CoordOrderXY)
                                             {
                                                 sValue = col[i].Substring(0, schema.Fields[j].CharNumber);
-                                                x = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                                x = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                                 sValue = col[i].Substring(schema.Fields[j].CharNumber, schema.Fields[j].CharNumber);
-                                                y = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                                y = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                             }
                                             else
                                             {
                                                 sValue = col[i].Substring(0, schema.Fields[j].CharNumber);
-                                                y = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                                y = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                                 sValue = col[i].Substring(schema.Fields[j].CharNumber, schema.Fields[j].CharNumber);
-                                                x = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                                x = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                             }
                                             sValue = col[i].Substring(schema.Fields[j].CharNumber * 2, schema.Fields[j].CharNumber);
-                                            z = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                            z = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                             m01.PointPos = new TXYZPoint(x, y, z, true);
                                         }
                                     }
@@ -1042,24 +1042,24 @@ namespace ValbeRel.ImportExport
                                         if (schema.Delimited)
                                         {
                                             if ((col[i].IndexOf('\u00b0') > 0) || (col[i].IndexOf('°') > 0))
-                                                v = Maths.StringToAngle(col[i], TAngleType.tatDMS, TAngleDirection.tadHarizantalClock, true, ref b);
+                                                v = Maths.StringToAngle(col[i], TAngleType.tatDMS, TAngleDirection.tadHarizantalClock, true, out b);
                                             else
-                                                v = Maths.StringToAngle(col[i], TAngleType.tatDECIMAL, TAngleDirection.tadHarizantalClock, true, ref b);
+                                                v = Maths.StringToAngle(col[i], TAngleType.tatDECIMAL, TAngleDirection.tadHarizantalClock, true, out b);
 
                                             if (!b)
                                                 m01.PointGPSPos.Latitude = v;
 
                                             i++;
                                             if ((col[i].IndexOf('\u00b0') > 0) || (col[i].IndexOf('°') > 0))
-                                                v = Maths.StringToAngle(col[i], TAngleType.tatDMS, TAngleDirection.tadHarizantalClock, true, ref b);
+                                                v = Maths.StringToAngle(col[i], TAngleType.tatDMS, TAngleDirection.tadHarizantalClock, true, out b);
                                             else
-                                                v = Maths.StringToAngle(col[i], TAngleType.tatDECIMAL, TAngleDirection.tadHarizantalClock, true, ref b);
+                                                v = Maths.StringToAngle(col[i], TAngleType.tatDECIMAL, TAngleDirection.tadHarizantalClock, true, out b);
 
                                             if (!b)
                                                 m01.PointGPSPos.Longitude = v;
 
                                             i++;
-                                            m01.PointGPSPos.Height = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                            m01.PointGPSPos.Height = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
 
                                         }
                                         else
@@ -1067,24 +1067,24 @@ namespace ValbeRel.ImportExport
 
                                             sValue = col[i].Substring(0, schema.Fields[j].CharNumber);
                                             if ((sValue.IndexOf('\u00b0') > 0) || (sValue.IndexOf('°') > 0))
-                                                v = Maths.StringToAngle(sValue, TAngleType.tatDMS, TAngleDirection.tadHarizantalClock, true, ref b);
+                                                v = Maths.StringToAngle(sValue, TAngleType.tatDMS, TAngleDirection.tadHarizantalClock, true, out b);
                                             else
-                                                v = Maths.StringToAngle(sValue, TAngleType.tatDECIMAL, TAngleDirection.tadHarizantalClock, true, ref b);
+                                                v = Maths.StringToAngle(sValue, TAngleType.tatDECIMAL, TAngleDirection.tadHarizantalClock, true, out b);
 
                                             if (!b)
                                                 m01.PointGPSPos.Latitude = v;
 
                                             sValue = col[i].Substring(schema.Fields[j].CharNumber, schema.Fields[j].CharNumber);
                                             if ((sValue.IndexOf('\u00b0') > 0) || (sValue.IndexOf('°') > 0))
-                                                v = Maths.StringToAngle(sValue, TAngleType.tatDMS, TAngleDirection.tadHarizantalClock, true, ref b);
+                                                v = Maths.StringToAngle(sValue, TAngleType.tatDMS, TAngleDirection.tadHarizantalClock, true, out b);
                                             else
-                                                v = Maths.StringToAngle(sValue, TAngleType.tatDECIMAL, TAngleDirection.tadHarizantalClock, true, ref b);
+                                                v = Maths.StringToAngle(sValue, TAngleType.tatDECIMAL, TAngleDirection.tadHarizantalClock, true, out b);
 
                                             if (!b)
                                                 m01.PointGPSPos.Longitude = v;
 
                                             sValue = col[i].Substring(schema.Fields[j].CharNumber * 2, schema.Fields[j].CharNumber);
-                                            m01.PointGPSPos.Height = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                            m01.PointGPSPos.Height = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                         }
 
                                     }
@@ -1096,20 +1096,20 @@ namespace ValbeRel.ImportExport
                                         pECEF = new TGPSPositionECEF();
                                         if (schema.Delimited)
                                         {
-                                            pECEF.X = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                            pECEF.X = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                             i++;
-                                            pECEF.Y = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                            pECEF.Y = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                             i++;
-                                            pECEF.Z = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                            pECEF.Z = Maths.StringToDistance(col[i], m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                         }
                                         else
                                         {
                                             sValue = col[i].Substring(0, schema.Fields[j].CharNumber);
-                                            pECEF.X = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                            pECEF.X = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                             sValue = col[i].Substring(schema.Fields[j].CharNumber, schema.Fields[j].CharNumber);
-                                            pECEF.Y = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                            pECEF.Y = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                             sValue = col[i].Substring(schema.Fields[j].CharNumber * 2, schema.Fields[j].CharNumber);
-                                            pECEF.Z = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                            pECEF.Z = Maths.StringToDistance(sValue, m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                         }
                                         // This replaces any point lat/long read from an earlier
                                         // column in the same row. Which one wins depends on field
@@ -1120,7 +1120,7 @@ namespace ValbeRel.ImportExport
                                 case 12: //altezza prisma/rover
                                     i++;
                                     if (i < col.Length)
-                                        m01.PrismRoverHeight = (float)Maths.StringToDistance(col[i].Trim(), m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                        m01.PrismRoverHeight = (float)Maths.StringToDistance(col[i].Trim(), m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                     break;
                                 case 13:  //numero satelliti
                                     i++;
@@ -1166,12 +1166,12 @@ namespace ValbeRel.ImportExport
                                 case 18:  //HRMS
                                     i++;
                                     if (i < col.Length)
-                                        m01.HRMS = (float)Maths.StringToDistance(col[i].Trim(), m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                        m01.HRMS = (float)Maths.StringToDistance(col[i].Trim(), m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                     break;
                                 case 19:  //VRMS
                                     i++;
                                     if (i < col.Length)
-                                        m01.VRMS = (float)Maths.StringToDistance(col[i].Trim(), m_doc.DocumentSettings.Units.DistanceUnit, ref b);
+                                        m01.VRMS = (float)Maths.StringToDistance(col[i].Trim(), m_doc.DocumentSettings.Units.DistanceUnit, out b);
                                     break;
                                 case 20:  //qualit
                                     i++;

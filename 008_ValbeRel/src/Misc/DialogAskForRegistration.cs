@@ -92,7 +92,7 @@ namespace ValbeRel.Misc
       lbTitle.Text = MainForm.OFFICE_SOFTWARE_NAME + global::MultiLang.ml.ml_string(751, "Beta Version");
       lblMoreInfo.Text = global::MultiLang.ml.ml_string(752, "Pour qu'on vous donner des informations par email sur les nouvelles versions de CalmeToOffice et les nouvelles fonctionnalits offertes.");
 
-      this.Icon = Resources.ICO_GeoPad;
+      this.Icon = Properties.Resources.ICO_GeoPad;
       if (bExpired)
       {
         cbContinue.Visible = false;

@@ -9,7 +9,6 @@ using System.Runtime.InteropServices;
 using LorleTor;
 using MultiLang;
 
-using XPad_CoreOffice;
 using JaltaLin;
 
 using VectorDraw.Render;

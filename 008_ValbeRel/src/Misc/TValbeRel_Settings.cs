@@ -5,6 +5,9 @@ namespace ValbeRel.Misc {
 	public class TValbeRel_Settings {
 		private TAppSettings m_AppSettings;
 		private TInstrumentSettings m_InstrumentSettings;
+
+		public const string DATA_FOLDER = "\\Data";
+		public const string MAPPING_FOLDER = "\\Mapping";
 		
 		// -----
 		public TValbeRel_Settings() {

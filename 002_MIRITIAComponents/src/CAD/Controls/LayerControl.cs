@@ -753,7 +753,8 @@ namespace MIRITIA.Components.CAD.Controls
     {
         lbFrozen = 0,
         lbLock   = 1,
-        lbColor  = 2
+        lbColor  = 2,
+        Color    = lbColor
     }
 
     public delegate void EventHandler_OnChangeCurrentLayer(object sender, TreeNodeMouseEventArgs e, vdLayer layer);

@@ -6,6 +6,7 @@ namespace MIRITIA.Components.CAD.Dialogs
     public enum PickColorDialogType
     {
         pkColorLayer = 0,
-        pkColorPen = 1
+        pkColorPen = 1,
+        Full = pkColorLayer
     }
 }

@@ -255,7 +255,7 @@ namespace ValbeRel.Document.CAD
             double d3D = 0;
             double dXY = 0;
 
-            LorleTor.Maths.Versore(Utilities.vdPoint2XYZPoint(pStart), Utilities.vdPoint2XYZPoint(pEnd), ref dX, ref dY, ref dZ, ref d3D, ref dXY);
+            LorleTor.Maths.Versore(Utilities.vdPoint2XYZPoint(pStart), Utilities.vdPoint2XYZPoint(pEnd), out dX, out dY, out dZ, out d3D, out dXY);
 
             item = new PopupLineMessage();
             item.Label = ml.ml_string(698, "Min.distance");

@@ -5,7 +5,6 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Metro;
 using DevComponents.DotNetBar.SuperGrid;
 using MIRITIA.Components;
-using MIRITIA.Components.Dialogs;
 using MultiLang;
 using System;
 using System.ComponentModel;
@@ -26,17 +25,14 @@ using VectorDraw.Professional.Dialogs;
 using VectorDraw.Professional.dlgs;
 using LorleTor;
 using MIRITIA;
-using ValbeRel.Utils;
 using ValbeRel.Document;
 using VectorDraw.Professional.Extensions;
-using MIRITIA.Components.PopupDialogs;
-using ValbeRel.Utils.Wrappers;
 
 #endregion
 
 namespace ValbeRel.Document.CAD
 {
-	public class DialogCADSettings : Metro.MetroForm
+	public class DialogCADSettings : MetroForm
 	{
 		private IContainer components;
 		private SuperTabControl tabMain;

@@ -116,7 +116,7 @@ namespace ValbeRel.Document.CAD
             else if (fig is TopoPoint)
             {
                 TopoPoint pt = (TopoPoint)fig;
-                if (pt.PointType == TopoPointType.Background)
+                if (pt.PointType == LorleTor.PointType.Background)
                     ln.Label = ml.ml_string(610, "Punto di Fondo");
                 else
                     ln.Label = ml.ml_string(604, "Punto Topografico");

@@ -66,7 +66,7 @@ namespace ValbeRel.Document.Catasto
         /// be at this record's data. Any added, removed or reordered field has to change in both
         /// methods, or documents saved in the other layout are misread.
         /// </summary>
-        public void Load(LorleTor.Database db)
+        public void Load(ValbeRel.Document.Database db)
         {
             // The date is stored as raw ticks, so its DateTimeKind is not kept and comes back as
             // Unspecified.

@@ -13,9 +13,6 @@ using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.Constants;
 
-using MIRITIA.Office.Utility;
-using MIRITIA.Office.Fields;
-using MIRITIA.MobDevice;
 
 using ValbeRel.Document.Survey;
 using ValbeRel.Document.ImportExport;
@@ -1057,7 +1054,7 @@ namespace ValbeRel.Document.Catasto
                     measGPS = (MeasureGPS)m_lstMeasures[i];
                     measGPS.BaseName = sNewBase;
                     measGPS.BaseGPSPos = baseGPSPos;
-                    measGPS.Origin = basePos;
+                    measGPS.BasePos = Utilities.vdPoint2XYZPoint(basePos);
                     measGPS.CovXX = 0.0;
                     measGPS.CovXY = 0.0;
                     measGPS.CovXZ = 0.0;
@@ -1564,7 +1561,7 @@ namespace ValbeRel.Document.Catasto
         private string WriteDescr(string descr)
         {
             bool bRes = false;
-            int iResult = Common.StringToInt(descr, ref bRes);
+            int iResult = Common.StringToInt(descr, out bRes);
             if (!bRes)
             {
                 descr = "_P_" + descr;
@@ -1810,7 +1807,7 @@ namespace ValbeRel.Document.Catasto
                     double dDirAngle = Maths.CalcAngle(gpsMDD.Point1Pos, gpsMDD.Point2Pos, gpsMDD.PointPos);
                     dDirAngle = Maths.RadiansToGrads(dDirAngle);
                     Maths.XY2DistSq(gpsMDD.Point1Pos.X, gpsMDD.Point1Pos.Y, gpsMDD.Point2Pos.X, gpsMDD.Point2Pos.Y, 
-                                    gpsMDD.PointPos.X, gpsMDD.PointPos.Y, ref dDistance1, ref dDistance2, ref dDeltaX, ref dDeltaY);
+                                    gpsMDD.PointPos.X, gpsMDD.PointPos.Y, out dDistance1, out dDistance2, out dDeltaX, out dDeltaY);
                     // The direction angle is truncated to whole gon and signed by dDeltaY.
                     // Example: 123.7 gon with a negative dDeltaY gives -123.
                     int iClockWise = ((int)dDirAngle) * Math.Sign(dDeltaY);

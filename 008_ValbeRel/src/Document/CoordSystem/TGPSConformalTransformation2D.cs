@@ -312,7 +312,7 @@ namespace ValbeRel.Document.CoordSystem
                     // radians; the azimuth between the two is the rotation.
                     bool bOk1 = this.CalculateNE(this.m_lstControlPoints[0].GPSPosition.Latitude + Math.PI / 180, this.m_lstControlPoints[0].GPSPosition.Longitude, out dUTMX1E, out dUTMX1N);
                     double dUX = 0, dUY = 0, dUZ = 0, dUG = 0, dUD = 0;
-                    Maths.Versore(dUTM0E, dUTM0N, dUTMX1E, dUTMX1N, ref dUX, ref dUY, ref dUZ, ref dUG, ref dUD);
+                    Maths.Versore(dUTM0E, dUTM0N, dUTMX1E, dUTMX1N, out dUX, out dUY, out dUZ, out dUG, out dUD);
                     return Maths.Versore2Azimut(dUX, dUY);
                 }
                 else

@@ -666,7 +666,7 @@ namespace ValbeRel.Document.CoordSystem
                             out dZ2);
 
                     // CalculateNEZ always returns zeros, so both points coincide here.
-                    Maths.Versore(dE1, dN1, dE2, dN2, ref dvX, ref dvY, ref dvZ, ref dLen, ref dAzrad);
+                    Maths.Versore(dE1, dN1, dE2, dN2, out dvX, out dvY, out dvZ, out dLen, out dAzrad);
 
                     return Maths.Versore2Azimut(dvX,dvY);
                 }

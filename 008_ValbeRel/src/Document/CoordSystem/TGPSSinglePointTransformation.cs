@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using LorleTor;
 using ProjNet.CoordinateSystems;
 using ProjNet.CoordinateSystems.Transformations;
-using ProjNet.Converters.WellKnownText;
 
 namespace ValbeRel.Document.CoordSystem
 {
@@ -20,8 +19,8 @@ namespace ValbeRel.Document.CoordSystem
         CoordinateSystemFactory cFac;
         ICoordinateTransformation ctWGS84_LocalTM;
         ICoordinateTransformation LocalTM_ctWGS84;
-        IGeographicCoordinateSystem gcsWGS84;
-        IProjectedCoordinateSystem tmLocal;
+        GeographicCoordinateSystem gcsWGS84;
+        ProjectedCoordinateSystem tmLocal;
         IProjection projection;
         CoordinateTransformationFactory ctFac;
         List<ProjectionParameter> parameters;
@@ -109,7 +108,7 @@ namespace ValbeRel.Document.CoordSystem
             {
                 double dux = 0, duy = 0, dun = 0, duz = 0, dd = 0;
                 Maths.Versore(parameters[3].Value, parameters[4].Value,
-                              dE, dN, ref dux, ref duy, ref dun, ref duz, ref dd);
+                              dE, dN, out dux, out duy, out dun, out duz, out dd);
 
 
                 dE = parameters[3].Value + dd * m_dGroundScale * dux;
@@ -134,7 +133,7 @@ namespace ValbeRel.Document.CoordSystem
             if (LocPoint.GroundDistance)
             {
                 Maths.Versore(parameters[3].Value, parameters[4].Value,
-                              dE, dN, ref dlocalx, ref dlocaly, ref dOriginE, ref dOriginN, ref d);
+                              dE, dN, out dlocalx, out dlocaly, out dOriginE, out dOriginN, out d);
                 
                 dE = parameters[3].Value + d * dlocalx / m_dGroundScale;
                 dN = parameters[4].Value + d * dlocaly / m_dGroundScale;                

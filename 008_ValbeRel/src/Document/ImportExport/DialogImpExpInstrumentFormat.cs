@@ -6,14 +6,10 @@ using DevComponents.DotNetBar.Metro;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
 using MIRITIA;
-using MIRITIA.CoordTransf;
 using VectorDraw.Professional.ActionUtilities;
 using VectorDraw.Actions;
-using MIRITIA.Errors;
 using VectorDraw.Professional.Control;
 using VectorDraw.Geometry;
-using MIRITIA.DataBase;
-using MIRITIA.Utility;
 using LorleTor;
 using JaltaLin;
 using JaltaLin.ZalnoLix;
@@ -136,11 +132,11 @@ namespace ValbeRel.Document.ImportExport
 
             if (m_Import)
             {
-                InstrumentsFormat.GetInstrumentsBrand(FormatType.Import, ref lstBrandId, ref lstBrandDesc);
+                InstrumentsFormat.GetInstrumentsBrand(FormatType.Import, out lstBrandId, out lstBrandDesc);
             }
             else
             {
-                InstrumentsFormat.GetInstrumentsBrand(FormatType.Export, ref lstBrandId, ref lstBrandDesc);
+                InstrumentsFormat.GetInstrumentsBrand(FormatType.Export, out lstBrandId, out lstBrandDesc);
             }
 
             cbBrand.ClearItem();
@@ -176,11 +172,11 @@ namespace ValbeRel.Document.ImportExport
             {
                 if (m_Import)
                 {
-                    InstrumentsFormat.GetFormatFromBrand(FormatType.Import, lstBrandId[cbBrand.ItemIndex], ref lstFormatId, ref lstFormatDesc);
+                    InstrumentsFormat.GetFormatFromBrand(FormatType.Import, lstBrandId[cbBrand.ItemIndex], out lstFormatId, out lstFormatDesc);
                 }
                 else
                 {
-                    InstrumentsFormat.GetFormatFromBrand(FormatType.Export, lstBrandId[cbBrand.ItemIndex], ref lstFormatId, ref lstFormatDesc);
+                    InstrumentsFormat.GetFormatFromBrand(FormatType.Export, lstBrandId[cbBrand.ItemIndex], out lstFormatId, out lstFormatDesc);
                 }
 
                 cbFormat.ClearItem();
@@ -217,7 +213,7 @@ namespace ValbeRel.Document.ImportExport
             if (!m_Import)
             {
                 string sFilter = null; string sExt = null;
-                InstrumentsFormat.GetFilterFromFormat(lstFormatId[cbFormat.ItemIndex], ref sFilter, ref sExt);
+                InstrumentsFormat.GetFilterFromFormat(lstFormatId[cbFormat.ItemIndex], out sFilter, out sExt);
                 if (!m_deviceController)
                 {
                     edtFileName.Text = Path.Combine(m_doc.GetDocumentFolder(OfficeDocumentFolder.folderExport), Path.GetFileNameWithoutExtension(m_doc.DocumentName) + sExt);
@@ -264,7 +260,7 @@ namespace ValbeRel.Document.ImportExport
                         bitmap = ValbeRel.Properties.Resources.GeoForce32;
                         break;
                 }
-                if (MainForm.ActiveSyncManager.OpenFileDialog(controllerFolder, ref fileName, "Instrument format (" + sExt + ")|" + sExt, bitmap) == DialogResult.OK)
+                if (MainForm.ActiveSyncManager.OpenFileDialog(controllerFolder, out fileName, "Instrument format (" + sExt + ")|" + sExt, bitmap) == DialogResult.OK)
                 {
                     // Stores the folder just used so the next dialog for this controller and
                     // format opens there.
@@ -308,7 +304,7 @@ namespace ValbeRel.Document.ImportExport
         {
             //Seleção da origem dos dados a serem importados ou onde serão exportados
             string sFilter = null; string sExt = null;
-            InstrumentsFormat.GetFilterFromFormat(lstFormatId[cbFormat.ItemIndex], ref sFilter, ref sExt);
+            InstrumentsFormat.GetFilterFromFormat(lstFormatId[cbFormat.ItemIndex], out sFilter, out sExt);
 
             // With a controller the resource picker is skipped entirely and the controller file
             // dialog is used.
@@ -769,7 +765,7 @@ namespace ValbeRel.Document.ImportExport
 
                             // The distance unit of the document is passed to the reader. The three
                             // flags are the same for every Execute call in this group.
-                            impZoom2030.Execute(m_FileName, m_doc.DocumentSettings.Units.DistanceUnit, true, false, true, ref iNAdd, ref iNIgnore, ref iNRename);
+                            impZoom2030.Execute(m_FileName, m_doc.DocumentSettings.Units.DistanceUnit, true, false, true, out iNAdd, out iNIgnore, out iNRename);
                             lbAdd.Text = ml.ml_string(308, "\t- Points added to the work: ");
                             lbIgnore.Text = ml.ml_string(882, "\t- Points ignored: ");
                             lbRename.Text = ml.ml_string(883, "Points rename: ");
@@ -784,7 +780,7 @@ namespace ValbeRel.Document.ImportExport
                                                                                       new TExternal_ImportMeasureTPS2(m_doc.ActiveSurvey.External_ImportMeasureTPS),
                                                                                        new TExternal_PointExists(m_doc.ActiveSurvey.External_TopoPointExists),
                                                                                        new TExternal_PointExists(m_doc.ActiveSurvey.External_RefPointExists));
-                            impZoom80.Execute(m_FileName, m_doc.DocumentSettings.Units.DistanceUnit, true, false, true, ref iNAdd, ref iNIgnore, ref iNRename);
+                            impZoom80.Execute(m_FileName, m_doc.DocumentSettings.Units.DistanceUnit, true, false, true, out iNAdd, out iNIgnore, out iNRename);
                             lbAdd.Text = ml.ml_string(308, "\t- Points added to the work: ");
                             lbIgnore.Text = ml.ml_string(882, "\t- Points ignored: ");
                             lbRename.Text = ml.ml_string(883, "Points rename: ");
@@ -800,7 +796,7 @@ namespace ValbeRel.Document.ImportExport
                                                                                new TExternal_PointExists(m_doc.ActiveSurvey.External_RefPointExists),
                                                                                new TExternal_ImportMeasureTPS(m_doc.ActiveSurvey.External_ImportMeasureTPS),
                                                                                new TExternal_ImportMeasureGPS(m_doc.ActiveSurvey.External_ImportMeasureGPS));
-                            impAlrinor.Execute(m_FileName, m_doc.DocumentSettings.Units.DistanceUnit, true, false, true, ref iNAdd, ref iNIgnore, ref iNRename);
+                            impAlrinor.Execute(m_FileName, m_doc.DocumentSettings.Units.DistanceUnit, true, false, true, out iNAdd, out iNIgnore, out iNRename);
                             lbAdd.Text = ml.ml_string(308, "\t- Points added to the work: ");
                             lbIgnore.Text = ml.ml_string(882, "\t- Points ignored: ");
                             lbRename.Text = ml.ml_string(883, "Points rename: ");
@@ -819,7 +815,7 @@ namespace ValbeRel.Document.ImportExport
                                 bData2 = false;
                             // For GSI the ignore and rename counts come through the separate GSI
                             // variables, and the fourth counter, iNRename, is shown in edtMeasAdd.
-                            impGSI.Execute(bData2, m_FileName, ref iNAdd, ref iNIgnoreGSI, ref iNRenameGSI, ref iNRename);
+                            impGSI.Execute(bData2, m_FileName, out iNAdd, out iNIgnoreGSI, out iNRenameGSI, out iNRename);
                             // The survey is recalculated only when that fourth counter is above
                             // zero. The same check on iNRename is used for the other readers
                             // below.
@@ -836,7 +832,7 @@ namespace ValbeRel.Document.ImportExport
                         case (int)InstrumentFormatType.TrimbleAIS_SC:
                             TImportTrimble_5600 impTrimble = new TImportTrimble_5600(new TExternal_ImportPoint(m_doc.ActiveSurvey.External_ImportTopoPoint),
                                                                                      new TExternal_ImportMeasureTPS(m_doc.ActiveSurvey.External_ImportMeasureTPS));
-                            bool bRetTrim = impTrimble.Execute(m_FileName, m_doc.DocumentSettings.Units.DistanceUnit, ref iNAdd, ref iNRename);
+                            bool bRetTrim = impTrimble.Execute(m_FileName, m_doc.DocumentSettings.Units.DistanceUnit, out iNAdd, out iNRename);
                             lbAdd.Text = ml.ml_string(308, "\t- Points added to the work: ");
                             lbIgnore.Text = ml.ml_string(882, "\t- Points ignored: ");
                             lbRename.Text = ml.ml_string(883, "Points rename: ");
@@ -866,7 +862,7 @@ namespace ValbeRel.Document.ImportExport
                         case (int)InstrumentFormatType.nikon_raw:
                             TImportNikon_Raw impNikonRaw = new TImportNikon_Raw(new TExternal_ImportPoint(m_doc.ActiveSurvey.External_ImportTopoPoint),
                                                                                new TExternal_ImportMeasureTPS(m_doc.ActiveSurvey.External_ImportMeasureTPS));
-                            bool bRetRaw = impNikonRaw.Execute(m_FileName, m_doc.DocumentSettings.Units.DistanceUnit, ref iNAdd, ref iNRename);
+                            bool bRetRaw = impNikonRaw.Execute(m_FileName, m_doc.DocumentSettings.Units.DistanceUnit, out iNAdd, out iNRename);
                             lbAdd.Text = ml.ml_string(308, "\t- Points added to the work: ");
                             lbIgnore.Text = ml.ml_string(882, "\t- Points ignored: ");
                             lbRename.Text = ml.ml_string(883, "Points rename: ");
@@ -880,7 +876,7 @@ namespace ValbeRel.Document.ImportExport
                         case (int)InstrumentFormatType.sokkia_SDR_2X:
                             TImportSDR2X impSDR2X = new TImportSDR2X(new TExternal_ImportPoint(m_doc.ActiveSurvey.External_ImportTopoPoint),
                                                                      new TExternal_ImportMeasureTPS(m_doc.ActiveSurvey.External_ImportMeasureTPS));
-                            bool bRetSDR2X = impSDR2X.Execute(m_FileName, m_doc.DocumentSettings.Units.DistanceUnit, ref iNAdd, ref iNRename);
+                            bool bRetSDR2X = impSDR2X.Execute(m_FileName, m_doc.DocumentSettings.Units.DistanceUnit, out iNAdd, out iNRename);
                             lbAdd.Text = ml.ml_string(308, "\t- Points added to the work: ");
                             lbIgnore.Text = ml.ml_string(882, "\t- Points ignored: ");
                             lbRename.Text = ml.ml_string(883, "Points rename: ");
@@ -894,7 +890,7 @@ namespace ValbeRel.Document.ImportExport
                         case (int)InstrumentFormatType.sokkiaSDR33:
                             TImportSDR33 impSSD33 = new TImportSDR33(new TExternal_ImportPoint(m_doc.ActiveSurvey.External_ImportTopoPoint),
                                                                      new TExternal_ImportMeasureTPS(m_doc.ActiveSurvey.External_ImportMeasureTPS));
-                            impSSD33.Execute(m_FileName, m_doc.DocumentSettings.Units.DistanceUnit, ref iNAdd, ref iNRename);
+                            impSSD33.Execute(m_FileName, m_doc.DocumentSettings.Units.DistanceUnit, out iNAdd, out iNRename);
                             lbAdd.Text = ml.ml_string(308, "\t- Points added to the work: ");
                             lbIgnore.Text = ml.ml_string(882, "\t- Points ignored: ");
                             lbRename.Text = ml.ml_string(883, "Points rename: ");
@@ -906,7 +902,7 @@ namespace ValbeRel.Document.ImportExport
                             break;
                         case (int)InstrumentFormatType.NikonCoord:
                             TImportNikon_Coord impNikonCoord = new TImportNikon_Coord(new TExternal_ImportPoint(m_doc.ActiveSurvey.External_ImportTopoPoint));
-                            bool bRetCoord = impNikonCoord.Execute(m_FileName, m_doc.DocumentSettings.Units.DistanceUnit, ref iNAdd);
+                            bool bRetCoord = impNikonCoord.Execute(m_FileName, m_doc.DocumentSettings.Units.DistanceUnit, out iNAdd);
                             lbAdd.Text = ml.ml_string(308, "\t- Points added to the work: ");
                             lbIgnore.Text = ml.ml_string(882, "\t- Points ignored: ");
                             lbRename.Text = ml.ml_string(883, "Points rename: ");
@@ -920,7 +916,7 @@ namespace ValbeRel.Document.ImportExport
                                                                         new TExternal_PointExists(m_doc.ActiveSurvey.External_TopoPointExists),
                                                                         new TExternal_ImportMeasureGPS(m_doc.ActiveSurvey.External_ImportMeasureGPS),
                                                                         new TExternal_ImportMeasureTPS(m_doc.ActiveSurvey.External_ImportMeasureTPS));
-                            impSurvCE.Execute(m_FileName, m_doc.DocumentSettings.Units.DistanceUnit, true, true, ref iNAdd, ref iNRename);
+                            impSurvCE.Execute(m_FileName, m_doc.DocumentSettings.Units.DistanceUnit, true, true, out iNAdd, out iNRename);
                             lbAdd.Text = ml.ml_string(308, "\t- Points added to the work: ");
                             lbIgnore.Text = ml.ml_string(882, "\t- Points ignored: ");
                             lbRename.Text = ml.ml_string(883, "Points rename: ");
@@ -937,7 +933,7 @@ namespace ValbeRel.Document.ImportExport
                                                                                    new TExternal_ImportMeasureTPS(m_doc.ActiveSurvey.External_ImportMeasureTPS),
                                                                                    new TExternal_ImportMeasureGPS(m_doc.ActiveSurvey.External_ImportMeasureGPS));
 
-                            bool bRetDC = impTrimbleDC.Execute(m_FileName, m_doc.DocumentSettings.Units.DistanceUnit, ref iNAdd, ref iNRename);
+                            bool bRetDC = impTrimbleDC.Execute(m_FileName, m_doc.DocumentSettings.Units.DistanceUnit, out iNAdd, out iNRename);
                             lbAdd.Text = ml.ml_string(308, "\t- Points added to the work: ");
                             lbIgnore.Text = ml.ml_string(882, "\t- Points ignored: ");
                             lbRename.Text = ml.ml_string(883, "Points rename: ");
@@ -951,7 +947,7 @@ namespace ValbeRel.Document.ImportExport
                                                                                 new TExternal_PointExists(m_doc.ActiveSurvey.External_TopoPointExists),
                                                                                 new TExternal_ImportMeasureTPS(m_doc.ActiveSurvey.External_ImportMeasureTPS),
                                                                                 new TExternal_ImportMeasureGPS(m_doc.ActiveSurvey.External_ImportMeasureGPS));
-                            bool bRetMercurio = impMercurio.Execute(m_FileName, m_doc.DocumentSettings.Units.DistanceUnit, ref iNAdd, ref iNRename);
+                            bool bRetMercurio = impMercurio.Execute(m_FileName, m_doc.DocumentSettings.Units.DistanceUnit, out iNAdd, out iNRename);
                             lbAdd.Text = ml.ml_string(308, "\t- Points added to the work: ");
                             lbIgnore.Text = ml.ml_string(882, "\t- Points ignored: ");
                             lbRename.Text = ml.ml_string(883, "Points rename: ");
@@ -1071,7 +1067,7 @@ namespace ValbeRel.Document.ImportExport
                                                                                  new TExternal_ExportPoint(m_doc.ActiveSurvey.External_ExportTopoPoint),
                                                                                  new TExternal_PointCount(m_doc.ActiveSurvey.External_RefPointCount),
                                                                                  new TExternal_ExportPoint(m_doc.ActiveSurvey.External_ExportRefPoint));
-                        bool bRetTrim = expTrimble.Execute(true, false, m_FileName, ref iNAdd, ref iMeasAdd);
+                        bool bRetTrim = expTrimble.Execute(true, false, m_FileName, out iNAdd, out iMeasAdd);
                         lbAdd.Text = ml.ml_string(874, "Number of points exported: ");
                         lbIgnore.Visible = false;
                         lbRename.Visible = false;
@@ -1087,7 +1083,7 @@ namespace ValbeRel.Document.ImportExport
                                                                        new TExternal_ExportPoint(m_doc.ActiveSurvey.External_ExportTopoPoint),
                                                                        new TExternal_PointCount(m_doc.ActiveSurvey.External_RefPointCount),
                                                                        new TExternal_ExportPoint(m_doc.ActiveSurvey.External_ExportRefPoint));
-                        bool bRetLandXml = expLandXML.Execute(true, false, m_FileName, ref iNAdd, ref iMeasAdd);
+                        bool bRetLandXml = expLandXML.Execute(true, false, m_FileName, out iNAdd, out iMeasAdd);
                         lbAdd.Text = ml.ml_string(874, "Number of points exported: ");
                         lbIgnore.Visible = false;
                         lbRename.Visible = false;
@@ -1115,7 +1111,7 @@ namespace ValbeRel.Document.ImportExport
                             TExportGSI expGSI = new TExportGSI(new TExternal_PointCount(m_doc.ActiveSurvey.External_TopoPointCount),
                                                                new TExternal_ExportPoint(m_doc.ActiveSurvey.External_ExportTopoPoint),
                                                                null, null, null, null);
-                            bExported = expGSI.Execute(true, false, false, m_FileName, ref iNAdd, ref iMeasAdd, ref iNIgnore);
+                            bExported = expGSI.Execute(true, false, false, m_FileName, out iNAdd, out iMeasAdd, out iNIgnore);
                             edtAdd.Text = iNAdd.ToString();
                         }
                         else if (rbData2.Checked)
@@ -1125,7 +1121,7 @@ namespace ValbeRel.Document.ImportExport
                                                               new TExternal_PointCount(m_doc.ActiveSurvey.External_RefPointCount),
                                                               new TExternal_ExportPoint(m_doc.ActiveSurvey.External_ExportRefPoint),
                                                               null, null);
-                            bExported = expGSI.Execute(false, true, false, m_FileName, ref iNAdd, ref iMeasAdd, ref iNIgnore);
+                            bExported = expGSI.Execute(false, true, false, m_FileName, out iNAdd, out iMeasAdd, out iNIgnore);
                             // For reference points the count shown comes from the second counter.
                             edtAdd.Text = iMeasAdd.ToString();
                         }
@@ -1135,7 +1131,7 @@ namespace ValbeRel.Document.ImportExport
                             TExportGSI expGSI = new TExportGSI(null, null, null, null,
                                                                new TExternal_MeasureCount(m_doc.ActiveSurvey.External_MeasureCount),
                                                                new TExternal_ExportMeasure(m_doc.ActiveSurvey.External_ExportMeasureTPS));
-                            bExported = expGSI.Execute(false, false, true, m_FileName, ref iNAdd, ref iMeasAdd, ref iNIgnore);
+                            bExported = expGSI.Execute(false, false, true, m_FileName, out iNAdd, out iMeasAdd, out iNIgnore);
                             // For measures the count shown comes from the third counter, even
                             // though its variable is named iNIgnore.
                             edtAdd.Text = iNIgnore.ToString();
@@ -1147,7 +1143,7 @@ namespace ValbeRel.Document.ImportExport
                     case (int)InstrumentFormatType.NikonCoord:
                         TExportNikon_Coord expCoord = new TExportNikon_Coord(new TExternal_PointCount(m_doc.ActiveSurvey.External_TopoPointCount),
                                                                              new TExternal_ExportPoint(m_doc.ActiveSurvey.External_ExportTopoPoint));
-                        bool bRetCoord = expCoord.Execute(m_FileName, ref iNAdd);
+                        bool bRetCoord = expCoord.Execute(m_FileName, out iNAdd);
                         lbAdd.Text = ml.ml_string(874, "Number of points exported: ");
                         lbIgnore.Visible = false;
                         lbRename.Visible = false;

@@ -16,7 +16,6 @@ using VectorDraw.Generics;
 using VectorDraw.Render;
 using VectorDraw.Professional.Utilities;
 using VectorDraw.Professional.vdFigures;
-using ValbeRel.Instruments.TPS.SokkiaTPS;
 using VectorDraw.Professional.dxfCoreObjects;
 
 using ValbeRel.ImportExport;

@@ -1,6 +1,5 @@
 using System;
 
-using MIRITIAEditInput;
 using LorleTor;
 using VectorDraw.Render;
 
@@ -152,7 +151,7 @@ namespace ValbeRel.Document.ImportExport
             ID = db.GetNextID();
             //
             // Append object to data base
-            long iHPos = db.Append((Int32)vdEntity.VDE_TOPOPOINT, 2, 0);
+            long iHPos = db.Append(TImportExportGFD.RECTYPE_TPOINT, 2, 0);
             //
             // Write drawing data
             WriteDrawingData(db);
@@ -430,7 +429,7 @@ namespace ValbeRel.Document.ImportExport
             // stored positions of points 1 and 2 and the measured point, and a non-negative B1
             // means the right-hand solution.
             double xc = 0, yc = 0, A1 = 0, B1 = 0;
-            LorleTor.Maths.XY2DistSq(meas.Point1Pos.X, meas.Point1Pos.Y, meas.Point2Pos.X, meas.Point2Pos.Y, meas.PointPos.X, meas.PointPos.Y, ref xc, ref yc, ref A1, ref B1);
+            LorleTor.Maths.XY2DistSq(meas.Point1Pos.X, meas.Point1Pos.Y, meas.Point2Pos.X, meas.Point2Pos.Y, meas.PointPos.X, meas.PointPos.Y, out xc, out yc, out A1, out B1);
             meas.RightSolution = B1 >= 0;
 
             //add measure to Survey if not deleted
@@ -678,7 +677,7 @@ namespace ValbeRel.Document.ImportExport
                 ID = db.GetNextID();
                 //
                 // Append object to data base
-                long iHPos = db.Append((Int32)vdEntity.VDE_PARCEL, 2, 0);
+                long iHPos = db.Append(TImportExportGFD.RECTYPE_PARCEL, 2, 0);
                 //
                 // Write drawing data
                 WriteDrawingData(db);

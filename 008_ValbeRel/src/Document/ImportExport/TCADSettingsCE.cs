@@ -67,7 +67,7 @@ namespace ValbeRel.Document.ImportExport
         {
             if (this.iRecPos == 0)
             {
-                this.iRecPos = db.Append((ushort)ImportExportCE.OptionsCode.CAD, 1, 0);
+                this.iRecPos = db.Append((short)ImportExportCE.OptionsCode.CAD, 1, 0);
             }
             else
             {

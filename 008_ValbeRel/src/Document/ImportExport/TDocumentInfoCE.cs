@@ -49,7 +49,7 @@ namespace ValbeRel.Document.ImportExport
         {
             if (this.iRecPos == 0)
             {
-                this.iRecPos = db.Append((ushort)ImportExportCE.OptionsCode.DocInfo, 5, 0);
+                this.iRecPos = db.Append((short)ImportExportCE.OptionsCode.DocInfo, 5, 0);
             }
             else
             {

@@ -16,13 +16,8 @@ using VectorDraw.Serialize;
 using ValbeRel.Document.Survey;
 
 using LorleTor;
-using LorleTor.Drawing;
-using LorleTor.Document;
 using ValbeRel.Document.CAD;
 
-using ValbeRel.Instruments;
-using ValbeRel.Instruments.GPSReceivers;
-using ValbeRel.Instruments.Stations;
 
 using Microsoft.Win32;
 

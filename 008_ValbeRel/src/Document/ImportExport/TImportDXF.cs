@@ -221,7 +221,7 @@ namespace ValbeRel.Document.ImportExport
             string InitialDir = MainForm.ApplicationSettings.GetControllerRecentFolder(MainForm.ActiveSyncManager.ControllerName, "");
             string filename = "";
             Bitmap bitmap = ValbeRel.Properties.Resources.DXF32;
-            if (MainForm.ActiveSyncManager.OpenFileDialog(InitialDir, ref filename, "Archivos DXF(*.dxf)|*.dxf", bitmap) == DialogResult.OK)
+            if (MainForm.ActiveSyncManager.OpenFileDialog(InitialDir, out filename, "Archivos DXF(*.dxf)|*.dxf", bitmap) == DialogResult.OK)
             {
                 if (MainForm.ActiveSyncManager.CopyFileDeviceToPC(filename, MainForm.LocalApplicationData + Path.GetFileName(filename), true))
                     filename = MainForm.LocalApplicationData + Path.GetFileName(filename);

@@ -9,6 +9,7 @@ namespace ValbeRel.Document.ImportExport
         /// Import dei punti topografici
         /// </summary>
         ImportTopoPoints = 0,
+        Unknow = ImportTopoPoints,
         /// <summary>
         /// Import dei punti di riferimento
         /// </summary>

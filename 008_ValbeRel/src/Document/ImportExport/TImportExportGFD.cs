@@ -15,7 +15,6 @@ using VectorDraw.Actions;
 using VectorDraw.Geometry;
 using VectorDraw.Render;
 
-using MIRITIATps;
 using MIRITIA;
 using MIRITIA.MobileDeviceSync;
 using JaltaLin;
@@ -25,16 +24,7 @@ using ValbeRel.Document.CoordSystem;
 using ValbeRel.Document.Survey;
 using ValbeRel.Document.Drawing;
 using ValbeRel.Document.ImportExport;
-using ValbeRel.Document.Raster;
-using ValbeRel.Applications;
-using ValbeRel.Resources;
-using ValbeRel.Calculation;
-using ValbeRel.Calculation.Compensation;
-using ValbeRel.Calculation.LeastSquare.Matrix;
-using ValbeRel.ControlsAndDlgs;
-using ValbeRel.Stakeout.tablet;
 using System.Drawing;
-using MIRITIA.DataListControl;
 
 namespace ValbeRel.Document.ImportExport
 {

@@ -152,7 +152,7 @@ namespace ValbeRel.Document.ImportExport
             string InitialDir = MainForm.ApplicationSettings.GetControllerRecentFolder(MainForm.ActiveSyncManager.ControllerName, "");
             string filename = "";
             Bitmap bitmap = ValbeRel.Properties.Resources.TXT32;
-            if (MainForm.ActiveSyncManager.OpenFileDialog(InitialDir, ref filename, "Archivos ASCII(*.txt)|*.txt", bitmap) == DialogResult.OK)
+            if (MainForm.ActiveSyncManager.OpenFileDialog(InitialDir, out filename, "Archivos ASCII(*.txt)|*.txt", bitmap) == DialogResult.OK)
             {
                 // If the copy fails, the device path is returned unchanged.
                 if (MainForm.ActiveSyncManager.CopyFileDeviceToPC(filename, MainForm.LocalApplicationData + Path.GetFileName(filename), true))

@@ -1,7 +1,6 @@
 using System;
 using ValbeRel.UIObject;
 using LorleTor;
-using MIRITIACoordTransf;
 
 namespace ValbeRel.Document.ImportExport
 {
@@ -117,7 +116,7 @@ namespace ValbeRel.Document.ImportExport
         {
             long iPos;
 
-            iPos = db.Append((ushort)ImportExportCE.OptionsCode.Survey, 10, 0);
+            iPos = db.Append((short)ImportExportCE.OptionsCode.Survey, 10, 0);
             db.WriteInt16(this.EpochsCount);
             // Zero fillers hold slots that older versions expect. Removing one shifts every
             // following field and breaks reading.

@@ -74,7 +74,7 @@ namespace ValbeRel.Document.ImportExport
         public void Save(Database db)
         {
             long iPos;
-            iPos = db.Append((ushort)ImportExportCE.OptionsCode.TPSSetup, 3, 0);
+            iPos = db.Append((short)ImportExportCE.OptionsCode.TPSSetup, 3, 0);
             // The field order is the record layout, and a reader must consume the fields in the
             // same order.
             db.WriteInt16(this.SetupMode);

@@ -6,10 +6,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Metro;
 using MIRITIA.Components;
-using LSEO_XPAD.Resources;
-using LSEO_XPAD_Resources;
 using ValbeRel.Document.Survey;
-using ValbeRel.Tpsm;
 using AdvanceComboBoxDialog = MIRITIA.Components.AdvanceComboBoxDialog;
 using Common = LorleTor.Common;
 using TAngleType = LorleTor.TAngleType;
@@ -703,7 +700,7 @@ namespace ValbeRel.Document.Settings
             // StringToInt sets bRange when the text cannot be taken as an integer. In that case
             // none of the settings below are written, but the button's DialogResult still closes
             // the dialog.
-            int NewScale = LorleTor.Common.StringToInt(cbScale.Text, ref bRange);
+            int NewScale = LorleTor.Common.StringToInt(cbScale.Text, out bRange);
 
             if (!bRange)
             {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using MIRITIA.Utils;
 
 namespace ValbeRel.Document.Settings {
     public partial class DialogSurveySettings : DevComponents.DotNetBar.Metro.MetroForm {

@@ -10,29 +10,18 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Metro;
 
 using MIRITIA; 
-using MIRITIA.Utility;
 using MIRITIA.Components;
-using MIRITIA.CommandLine;
-using MIRITIA.DirectCAD;
 
-using MIRITIACoordTransf;
 
 using LorleTor;
 using ElsaRix;
 
 using JaltaLin;
-using JaltaLin.Measures;
-using JaltaLin.SurveyInstruments.Editing;
 
 using MultiLang;
 
-using ValbeRel.Instruments.GPS.Editing; 
-using ValbeRel.Instruments.Total_Station.Editing;
 
-using MIRITIA.Vector; 
 using VectorDraw.Geometry;
-using JaltaLin.Points;
-using JaltaLin.SurveyInstruments;
 
 #endregion
 

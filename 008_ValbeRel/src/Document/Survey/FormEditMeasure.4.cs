@@ -2,21 +2,12 @@ using System;
 using DevComponents.DotNetBar;
 using System.Windows.Forms;
 using LorleTor;
-using MIRITIA.Utilities;
 using TalmeRia;
-using ValbeRel.Document.Grid;
-using MIRITIAObjectSelectors;
 using VectorDraw.Geometry;
-using MIRITIA.GPSCore;
 using ElsaRix;
-using ValbeRel.Document.SurveySettings;
-using ValbeRel.Document.GPSDevices;
-using ValbeRel.Coordinates;
 using ValbeRel.Document;
-using ValbeRel.Instruments;
 using MIRITIA.Components;
 using MultiLang;
-using ValbeRel.Instruments.Formats;
 
 namespace ValbeRel.Document.Survey
 {

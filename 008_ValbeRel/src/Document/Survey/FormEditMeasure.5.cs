@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using LorleTor;
 using MIRITIA.Components;
-using MIRITIAOfficeLocalization;
 using ElsaRix;
 using DevComponents.DotNetBar.Controls;
 using ExtraMethods;
@@ -539,7 +538,7 @@ namespace ValbeRel.Document.Survey
                             edtAllOffDistA.Value, Fr1, edtAllOffOffset.Value);
             }
 
-            Topo.TopoPoint pt;
+            TopoPoint pt;
             // The message flag is changed only if the point is found under the saved name. It is
             // set when lblMessage.Tag names an existing file and cleared otherwise.
             if (m_doc.ActiveSurvey.FindPointByName(measure.PointName, true, false, out pt) == true)
@@ -564,7 +563,7 @@ namespace ValbeRel.Document.Survey
             double HA, VA, SlopeDist;
             MathsTopo.CalcF1F2(edtHAF1.Value, edtVAF1.Value, edtSDF1.Value,
                 edtHAF2.Value, edtVAF2.Value, edtSDF2.Value,
-                out HA, out VA, out SlopeDist);
+                out HA, out VA, out SlopeDist, out _, out _, out _);
 
             edtTPSHA.Value = HA;
             edtTPSVA.Value = VA;

@@ -1,10 +1,5 @@
 using ExtraMethods;
 using MIRITIA.Components;
-using MIRITIA.Editors;
-using MIRITIAFormat.Instruments;
-using LSEGIS;
-using LSEGIS.Database;
-using MIRITIALanguage;
 using LorleTor;
 using ElsaRix;
 using System;
@@ -17,7 +12,6 @@ using VectorDraw.Professional.ConstantCollection;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using ValbeRel.Document;
-using ValbeRel.Resource;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -45,7 +39,7 @@ namespace ValbeRel.Document.Survey
             this.labelX6 = new DevComponents.DotNetBar.LabelX();
             this.edtVertDist = new MIRITIA.Components.DistanceEditInput();
             this.labelX5 = new DevComponents.DotNetBar.LabelX();
-            this.edtTPSStation = new ValbeRel.Document.TopoPointEditInput();
+            this.edtTPSStation = new ValbeRel.Document.Survey.TopoPointEditInput();
             this.edtTPSVA = new MIRITIA.Components.AzimuthEditField();
             this.edtTPSHA = new MIRITIA.Components.AzimuthEditField();
             this.lblTPSVA = new DevComponents.DotNetBar.LabelX();
@@ -66,7 +60,7 @@ namespace ValbeRel.Document.Survey
             this.tabTPSData = new DevComponents.DotNetBar.SuperTabItem();
             this.tabctrlGPSData = new DevComponents.DotNetBar.SuperTabControlPanel();
             this.pnlGPSData = new MIRITIA.Components.PanelGroup();
-            this.edtGPSBase = new ValbeRel.Document.TopoPointEditInput();
+            this.edtGPSBase = new ValbeRel.Document.Survey.TopoPointEditInput();
             this.edtGPSPointHeight = new MIRITIA.Components.DistanceEditInput();
             this.edtGPSPointLon = new MIRITIA.Components.LatLongEditField();
             this.edtGPSPointLat = new MIRITIA.Components.LatLongEditField();
@@ -204,8 +198,8 @@ namespace ValbeRel.Document.Survey
             this.labelX1 = new DevComponents.DotNetBar.LabelX();
             this.labelX3 = new DevComponents.DotNetBar.LabelX();
             this.pnlGPSOffset2 = new DevComponents.DotNetBar.PanelEx();
-            this.edtAOPointB = new ValbeRel.Document.TopoPointEditInput();
-            this.edtAOPointA = new ValbeRel.Document.TopoPointEditInput();
+            this.edtAOPointB = new ValbeRel.Document.Survey.TopoPointEditInput();
+            this.edtAOPointA = new ValbeRel.Document.Survey.TopoPointEditInput();
             this.cbAllOffRif = new MIRITIA.Components.OnOffButton();
             this.labelX47 = new DevComponents.DotNetBar.LabelX();
             this.labelX45 = new DevComponents.DotNetBar.LabelX();
@@ -218,8 +212,8 @@ namespace ValbeRel.Document.Survey
             this.labelX46 = new DevComponents.DotNetBar.LabelX();
             this.edtGPSOffsetPoint = new MIRITIA.Components.TextEditInput();
             this.pnlGPSOffsetDistDist = new DevComponents.DotNetBar.PanelEx();
-            this.edtDDPuntoB = new ValbeRel.Document.TopoPointEditInput();
-            this.edtDDPuntoA = new ValbeRel.Document.TopoPointEditInput();
+            this.edtDDPuntoB = new ValbeRel.Document.Survey.TopoPointEditInput();
+            this.edtDDPuntoA = new ValbeRel.Document.Survey.TopoPointEditInput();
             this.labelX20 = new DevComponents.DotNetBar.LabelX();
             this.cbDDSolution = new MIRITIA.Components.OnOffButton();
             this.labelX39 = new DevComponents.DotNetBar.LabelX();

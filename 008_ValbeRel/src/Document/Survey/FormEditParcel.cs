@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using DevComponents.DotNetBar;
 using MIRITIA;
-using MIRITIA.Drawings.Depecrated;
 
 using VectorDraw.Actions;
 using VectorDraw.Geometry;

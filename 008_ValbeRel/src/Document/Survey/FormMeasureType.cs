@@ -16,6 +16,15 @@ namespace ValbeRel.Document.Survey
         frmMeasureTPSOffsetVA = 5,
         frmMeasureTPSOffsetDist = 6,
         frmMeasureTPSFIF2 = 7,
-        frmMeasureTPSOnlyHA = 8
+        frmMeasureTPSOnlyHA = 8,
+        MeasureGPS = frmMeasureGPS,
+        MeasureGPSDistDist = frmMeasureGPSDistDist,
+        MeasureGPSAlignOff = frmMeasureGPSOffset,
+        MeasureTPS_Standard = frmMeasureTPS,
+        MeasureTPS_OffsetHA = frmMeasureTPSOffsetHA,
+        MeasureTPS_OffsetVA = frmMeasureTPSOffsetVA,
+        MeasureTPS_OffsetDist = frmMeasureTPSOffsetDist,
+        MeasureTPS_F1F2 = frmMeasureTPSFIF2,
+        MeasureTPS_OnlyHA = frmMeasureTPSOnlyHA
     }
 }

@@ -379,7 +379,7 @@ namespace ValbeRel.Document.Survey
             {
                 // Paired with EndUpdate in the finally block, so the update bracket closes on
                 // every exit, including exceptions.
-                m_doc.ActiveSurvey.BeginUpdate(pack: true);
+                m_doc.ActiveSurvey.BeginUpdate(updateMeasure: true);
                 // Deltas are new minus old, taken from the fields. For example, an old height of
                 // 120.000 and a new one of 120.350 give num3 = 0.350, which is added to every
                 // shifted height.
@@ -429,7 +429,7 @@ namespace ValbeRel.Document.Survey
                             // The target point is shifted only if it is found and carries GPS
                             // data. Shifted points are recorded so that later two-point measures
                             // can depend on them.
-                            if (m_doc.ActiveSurvey.FindPointByName(measureGPS.PointName, deleted: true, defaultPoint: false, out var mPPoint) && mPPoint.GPSData)
+                            if (m_doc.ActiveSurvey.FindPointByName(measureGPS.PointName, bTopoPoints: true, bRefPoints: false, out var mPPoint) && mPPoint.GPSData)
                             {
                                 mPPoint.PointGPSPosition.Latitude += num;
                                 mPPoint.PointGPSPosition.Longitude += num2;
@@ -456,7 +456,7 @@ namespace ValbeRel.Document.Survey
                             measureGPSAlignOffset.PointGPSPos.Latitude += num;
                             measureGPSAlignOffset.PointGPSPos.Longitude += num2;
                             measureGPSAlignOffset.PointGPSPos.Height += num3;
-                            if (m_doc.ActiveSurvey.FindPointByName(measureGPSAlignOffset.PointName, deleted: true, defaultPoint: false, out var mPPoint2) && mPPoint2.GPSData)
+                            if (m_doc.ActiveSurvey.FindPointByName(measureGPSAlignOffset.PointName, bTopoPoints: true, bRefPoints: false, out var mPPoint2) && mPPoint2.GPSData)
                             {
                                 mPPoint2.PointGPSPosition.Latitude += num;
                                 mPPoint2.PointGPSPosition.Longitude += num2;
@@ -483,7 +483,7 @@ namespace ValbeRel.Document.Survey
                             measureGPSDistDist.PointGPSPos.Latitude += num;
                             measureGPSDistDist.PointGPSPos.Longitude += num2;
                             measureGPSDistDist.PointGPSPos.Height += num3;
-                            if (m_doc.ActiveSurvey.FindPointByName(measureGPSDistDist.PointName, deleted: true, defaultPoint: false, out var mPPoint3) && mPPoint3.GPSData)
+                            if (m_doc.ActiveSurvey.FindPointByName(measureGPSDistDist.PointName, bTopoPoints: true, bRefPoints: false, out var mPPoint3) && mPPoint3.GPSData)
                             {
                                 mPPoint3.PointGPSPosition.Latitude += num;
                                 mPPoint3.PointGPSPosition.Longitude += num2;
@@ -496,7 +496,7 @@ namespace ValbeRel.Document.Survey
                             }
                         }
                     }
-                    else if (measure.MeasureType == MeasureType.MeasureTPS && m_doc.ActiveSurvey.FindPointByName(((MeasureTPS)measure).PointName, deleted: true, defaultPoint: false, out var mPPoint4) && mPPoint4.GPSData)
+                    else if (measure.MeasureType == MeasureType.MeasureTPS && m_doc.ActiveSurvey.FindPointByName(((MeasureTPS)measure).PointName, bTopoPoints: true, bRefPoints: false, out var mPPoint4) && mPPoint4.GPSData)
                     {
                         mPPoint4.PointGPSPosition.Latitude += num;
                         mPPoint4.PointGPSPosition.Longitude += num2;
@@ -539,7 +539,7 @@ namespace ValbeRel.Document.Survey
             }
             finally
             {
-                m_doc.ActiveSurvey.EndUpdate(pack: true);
+                m_doc.ActiveSurvey.EndUpdate(updateMeasure: true);
             }
         }
 

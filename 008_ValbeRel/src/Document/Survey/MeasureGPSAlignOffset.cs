@@ -377,7 +377,7 @@ namespace ValbeRel.Document.Survey
             double dw = 0, dw2 = 0;
             
             //the point is projected to the line:
-            Maths.XYZ2DistSq(Point1Pos.X, Point1Pos.Y, Point1Pos.Z,Point2Pos.X,Point2Pos.Y, Point2Pos.Z, m_PointPos.X, m_PointPos.Y, ref dx, ref dy, ref dz, ref dw, ref dw2);
+            Maths.XYZ2DistSq(Point1Pos.X, Point1Pos.Y, Point1Pos.Z,Point2Pos.X,Point2Pos.Y, Point2Pos.Z, m_PointPos.X, m_PointPos.Y, out dx, out dy, out dz, out dw, out dw2);
 
             // This draws the segment from the projected foot (dx, dy, dz) back to Point1. Its
             // length is measured along the reference line.

@@ -7,7 +7,6 @@ using VectorDraw.Geometry;
 using VectorDraw.Professional.vdFigures;
 using MultiLang;
 using LorleTor;
-using ValbeRel.Settings;
 using System.Windows.Forms;
 
 namespace ValbeRel.Document.Survey
@@ -745,7 +744,7 @@ namespace ValbeRel.Document.Survey
                 // Versore fills the east, north and up parts of the station-to-point direction and
                 // the distances used below. The stored coordinates are taken as the true target,
                 // so the offsets themselves are not reapplied here.
-                Maths.Versore(StationPos, m_PointPos, ref dE, ref dN, ref dU, ref dDist, ref dVDist);
+                Maths.Versore(StationPos, m_PointPos, out dE, out dN, out dU, out dDist, out dVDist);
                 // The grid azimuth has the orientation correction removed, so dHA is a circle
                 // reading in the same frame as HorizAngle and is folded into a full circle.
                 dHA = Maths.AdjustAngle(Maths.Versore2Azimut(dE, dN) - AzimutCorr, TAngleType._360);

@@ -13,6 +13,7 @@ namespace ValbeRel.Document.Survey
         OffsetVA = 2,
         OffsetDistance = 3,
         OnlyHA = 4,
-        F1F2 = 5
+        F1F2 = 5,
+        Normal = Standard
     }
 }

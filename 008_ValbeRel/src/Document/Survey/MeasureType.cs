@@ -14,6 +14,7 @@ namespace ValbeRel.Document.Survey
         MeasureGPSDistDist = 2,
         MeasureGPSAlignOff = 3,
         MeasureTPS = 4,
-        Note = 5
+        Note = 5,
+        None = Unknown
     }
 }

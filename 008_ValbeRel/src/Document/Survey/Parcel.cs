@@ -176,7 +176,7 @@ namespace ValbeRel.Document.Survey
                     txt.TextString = m_sParcelName;
                     // In display mode the label uses the point label size; otherwise it is sized
                     // to the view.
-                    if (m_docSurvey.DocumentSettings.DisplayMode == DisplayModeEnum.dmDisplay)
+                    if (m_docSurvey.DocumentSettings.DisplayMode == TDisplayMode.Map)
                     {
                         txt.Height = m_docSurvey.SurveySettings.TopoPointDrawLabelSize;
                     }
@@ -574,7 +574,7 @@ namespace ValbeRel.Document.Survey
 
             bool rc = LorleTor.Maths.CalcArea(coords, (List<double>)null,
                                                    true,
-                                                   ref m_dArea, ref m_dPerimeter, ref strIDSurvey, ref ptCog);
+                                                   out m_dArea, out m_dPerimeter, out strIDSurvey, out ptCog);
         }
 
     }

@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using LorleTor;
-using MIRITIATps.Strutture;
 using VectorDraw.Serialize;
 using VectorDraw.Professional.ComponentModel;
 using VectorDraw.Professional.Control;
@@ -10,7 +9,6 @@ using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Geometry;
-using LorleTor.Survey;
 
 namespace ValbeRel.Document.Survey
 {

@@ -185,7 +185,7 @@ namespace ValbeRel.Document.Survey
                                         double Vxy = 0.0;
                                         double Dxy = 0.0;
                                         Maths.Versore(stationpos.X, stationpos.Y, tpoint.Origin.x, tpoint.Origin.y,
-                                                      ref Vx, ref Vy, ref Vz, ref Vxy, ref Dxy);
+                                                      out Vx, out Vy, out Vz, out Vxy, out Dxy);
                                         // The orientation correction is the grid azimuth from
                                         // station to backsight minus the observed horizontal
                                         // angle. For example, an azimuth of 100 and a reading of
@@ -200,7 +200,7 @@ namespace ValbeRel.Document.Survey
                                                                      measuretps.PrismRoverHeight, measuretps.HorizAngle,
                                                                      corrangle, measuretps.VertAngle,
                                                                      measuretps.SlopeDist.Value,
-                                                                     false, lat, lon, h, ref pTPSpos))
+                                                                     false, lat, lon, h, out pTPSpos))
                                         {
                                             // Once oriented, the station may radiate new points,
                                             // including a first station that already had a
@@ -248,8 +248,8 @@ namespace ValbeRel.Document.Survey
                                                 MathsTopo.CalcF1F2(measuretps.HorizAngle, measuretps.VertAngle,
                                                                    measuretps.SlopeDist.Value, measuretps.HorizAngle2,
                                                                    measuretps.VertAngle2, measuretps.SlopeDist2,
-                                                                   ref horzang, ref vertang, ref slopedist, ref offsetX,
-                                                                   ref offsetY, ref offsetZ);
+                                                                   out horzang, out vertang, out slopedist, out offsetX,
+                                                                   out offsetY, out offsetZ);
                                                 tpsmode = TPSCalcMode.Basic;
                                             }
                                             else
@@ -263,8 +263,8 @@ namespace ValbeRel.Document.Survey
                                                                          measuretps.OffsetDistance,
                                                                          measuretps.OffsetOffset,
                                                                          measuretps.OffsetVertical,
-                                                                         false, lat, lon, h, ref pTPSpos, ref pGPSpos,
-                                                                         ref pAuxpos))
+                                                                         false, lat, lon, h, out pTPSpos, out pGPSpos,
+                                                                         out pAuxpos))
                                             {
                                                 // The auxiliary positions and the computed position
                                                 // are stored on the measure before AddPoint, because
@@ -366,8 +366,8 @@ namespace ValbeRel.Document.Survey
                                     // line. The height is taken from point 1 plus the vertical
                                     // offset. With no vertical offset the point has no height.
                                     Maths.DistSq2XY(tpoint.Origin.x, tpoint.Origin.y, tpoint2.Origin.x, tpoint2.Origin.y,
-                                                    measuregpsofs.Distance, measuregpsofs.HorizOffset, ref pTPSpos.X,
-                                                    ref pTPSpos.Y, ref pGPSpos.X, ref pGPSpos.Y);
+                                                    measuregpsofs.Distance, measuregpsofs.HorizOffset, out pTPSpos.X,
+                                                    out pTPSpos.Y, out pGPSpos.X, out pGPSpos.Y);
                                     if (measuregpsofs.VertOffset.IsValue)
                                     {
                                         pTPSpos.Z.Value = tpoint.Origin.z + measuregpsofs.VertOffset.Value;
@@ -385,8 +385,8 @@ namespace ValbeRel.Document.Survey
                                     // HorizOffset are negated, so the chainage and offset stay
                                     // measured from point 1. The height comes from point 2.
                                     Maths.DistSq2XY(tpoint2.Origin.x, tpoint2.Origin.y, tpoint.Origin.x, tpoint.Origin.y,
-                                                    -measuregpsofs.Distance, -measuregpsofs.HorizOffset, ref pTPSpos.X,
-                                                    ref pTPSpos.Y, ref pGPSpos.X, ref pGPSpos.Y);
+                                                    -measuregpsofs.Distance, -measuregpsofs.HorizOffset, out pTPSpos.X,
+                                                    out pTPSpos.Y, out pGPSpos.X, out pGPSpos.Y);
                                     if (measuregpsofs.VertOffset.IsValue)
                                     {
                                         pTPSpos.Z.Value = tpoint2.Origin.z + measuregpsofs.VertOffset.Value;
@@ -426,7 +426,7 @@ namespace ValbeRel.Document.Survey
                                     Maths.IntersectCircles(Utilities.vdPoint2XYZPoint(tpoint.Origin),
                                                            measuregpsdd.HorizDistanceFrom1,
                                                            Utilities.vdPoint2XYZPoint(tpoint2.Origin),
-                                                           measuregpsdd.HorizDistanceFrom2, ref pTPSpos, ref pGPSpos);
+                                                           measuregpsdd.HorizDistanceFrom2, out pTPSpos, out pGPSpos);
                                 // Zero intersections means the circles neither cross nor touch.
                                 // The measure then falls through to the error lines.
                                 if (nIntersections >= 1)
@@ -465,8 +465,8 @@ namespace ValbeRel.Document.Survey
                                     {
                                         double ddumm = 0.0, ddumm2 = 0.0, ddumm3 = 0.0, ddumm4 = 0.0;
                                         Maths.XY2DistSq(tpoint.Origin.x, tpoint.Origin.y, tpoint2.Origin.x,
-                                                        tpoint2.Origin.y, pTPSpos.X, pTPSpos.Y, ref ddumm, ref ddumm2,
-                                                        ref ddumm3, ref ddumm4);
+                                                        tpoint2.Origin.y, pTPSpos.X, pTPSpos.Y, out ddumm, out ddumm2,
+                                                        out ddumm3, out ddumm4);
                                         // With two intersections, the first candidate is kept only
                                         // when the right-hand solution is requested and the fourth
                                         // XY2DistSq output for it is not negative. Otherwise the

@@ -1,6 +1,4 @@
 using System;
-using MIRITIAOfficeInstruments;
-using MIRITIAOfficeInstruments.Survey;
 using VectorDraw.Professional;
 using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Geometry;
@@ -808,7 +806,7 @@ namespace ValbeRel.Document.Survey
                                                     segStart = m_lstPFLines[iTop];
                                                     segEnd = m_lstPFLines[iTop+1];
 
-                                                    bIntersect = LorleTor.Maths.IntersectSegments(segStart.x, segStart.y, segEnd.x, segEnd.y, TPoints[w].Origin.x, TPoints[w].Origin.y, TPoints[w + 1].Origin.x, TPoints[w + 1].Origin.y, ref xIntersect, ref yIntersect, ref bIsEnd);
+                                                    bIntersect = LorleTor.Maths.IntersectSegments(segStart.x, segStart.y, segEnd.x, segEnd.y, TPoints[w].Origin.x, TPoints[w].Origin.y, TPoints[w + 1].Origin.x, TPoints[w + 1].Origin.y, out xIntersect, out yIntersect, out bIsEnd);
                                                     if (bIntersect)
                                                     {
                                                         // A crossing rejects the new side only when the

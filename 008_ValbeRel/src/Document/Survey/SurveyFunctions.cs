@@ -403,7 +403,7 @@ namespace ValbeRel.Document.Survey
                                 // 100, both heights 1.5, 30 apart in plan, gives a slope distance
                                 // of 30.
                                 double dSlopeDist = Maths.Distance3D(basePoint.Origin.x, basePoint.Origin.y, basePoint.Origin.z + dInstrumentBaseHeight, toptopoint.Origin.x, toptopoint.Origin.y, toptopoint.Origin.z + dPrismRoverHeight);
-                                Maths.Versore(basePoint.Origin.x, basePoint.Origin.y, toptopoint.Origin.x, toptopoint.Origin.y, ref x, ref y, ref z, ref h, ref v);
+                                Maths.Versore(basePoint.Origin.x, basePoint.Origin.y, toptopoint.Origin.x, toptopoint.Origin.y, out x, out y, out z, out h, out v);
                                 double dHorizAngle = Maths.Versore2Azimut(x, y);
                                 // A measurement is only created when both the slope distance and v
                                 // are positive; other targets are skipped without notice.

@@ -16,7 +16,6 @@ using VectorDraw.Geometry;
 using VectorDraw.Serialize;
 using VectorDraw.Professional.vdCollections;
 using LorleTor;
-using ValbeRel.Document.Entities;
 #endregion
 
 namespace ValbeRel.Document.Survey

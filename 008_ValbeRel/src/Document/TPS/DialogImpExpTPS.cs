@@ -22,6 +22,7 @@ using MIRITIA.Instrument.Nikon;
 using MIRITIA.Instrument.Sokkia;
 using MIRITIA.Instrument.ZalnoLix;
 using ElsaRix;
+using Messages = ElsaRix.Messages;
 using ValbeRel.Misc;
 using Common = LorleTor.Common;
 
@@ -1134,7 +1135,7 @@ namespace ValbeRel.Document.TPS
                                                     new JaltaLin.TExternal_ImportMeasureTPS2(m_doc.ActiveSurvey.External_ImportMeasureTPS),
                                                     new JaltaLin.TExternal_PointExists(m_doc.ActiveSurvey.External_TopoPointExists),
                                                     new JaltaLin.TExternal_PointExists(m_doc.ActiveSurvey.External_RefPointExists));
-                                Boolean result = import.Execute(m_FileName, m_doc.DocumentSettings.Units.DistanceUnit,
+                                import.Execute(m_FileName, m_doc.DocumentSettings.Units.DistanceUnit,
                                                             true, true, true, out iPointAdd, out iRefPointAdd, out iMeasAdd);
                             }
                             break;
@@ -1155,12 +1156,12 @@ namespace ValbeRel.Document.TPS
                                 string tmpFileName = m_FileName.Replace(TPSConstants_ZalnoLix.EXTENSION_ZALNOLIX, ".il");
                                 string tmpFileName_rls = m_FileName.Replace(TPSConstants_ZalnoLix.EXTENSION_ZALNOLIX, ".rls");
 
-                                Boolean result = import.Execute(tmpFileName,
-                                                            true, true, true, out iPointAdd, out iRefPointAdd, out iMeasAdd);
+                                import.Execute(tmpFileName,
+                                                            true, true, true, ref iPointAdd, ref iRefPointAdd, ref iMeasAdd);
                                 // The out counters are assigned again by the second Execute, so
                                 // the report shows the counts from the ".rls" pass.
-                                result = import.Execute(tmpFileName_rls,
-                                                           true, true, true, out iPointAdd, out iRefPointAdd, out iMeasAdd);
+                                import.Execute(tmpFileName_rls,
+                                                           true, true, true, ref iPointAdd, ref iRefPointAdd, ref iMeasAdd);
 
                                 // After both files are imported, measurement codes are filled in
                                 // from the imported points.

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using DevComponents.DotNetBar;
 using MIRITIA.Instrument;
-using MIRITIA.Instrument.TPS.V861;
-using ValbeRel.Document.GT2;
 using MultiLang;
 #endregion
 

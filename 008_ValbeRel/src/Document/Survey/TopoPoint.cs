@@ -205,19 +205,27 @@ namespace ValbeRel.Document.Survey
                 return m_docSurvey.TopoPoints.Contains(this);
             }
         }
+        /// <summary>
+        /// Measures are matched to topographic points only (as in SurveyDocument.UpdatePointsPointName),
+        /// so a reference point of the same name leaves them alone.
+        /// </summary>
+        private bool MeasuresFollow
+        {
+            get { return m_PointType != LorleTor.PointType.PointTypeRefPoint && InSurvey; }
+        }
         private void NotifyName(string sOldName, string sNewName)
         {
-            if (sOldName.Length > 0 && InSurvey)
+            if (sOldName.Length > 0 && MeasuresFollow)
                 m_docSurvey.UpdateMeasuresPointName(sOldName, sNewName);
         }
         private void NotifyCode()
         {
-            if (InSurvey)
+            if (MeasuresFollow)
                 m_docSurvey.UpdateMeasuresPointCode(m_sPointName, m_sPointCode);
         }
         private void NotifyDesc()
         {
-            if (InSurvey)
+            if (MeasuresFollow)
                 m_docSurvey.UpdateMeasuresPointDesc(m_sPointName, m_sPointDesc);
         }
         private void NotifyOrigin()

@@ -7,7 +7,7 @@ namespace ValbeRel
     using MIRITIA.Components.CAD.Controls;
     using MIRITIA.Components.CAD.Dialogs;
     using Microsoft.Win32;
-    using MultiLang;
+    using global::MultiLang;
     using System;
     using System.Collections.Generic;
     using System.Drawing;

@@ -14,8 +14,8 @@ namespace MIRITIAOfficeResources
         internal const string CAD_MENU_SURVEYSETTINGS = "SURVEYSETTINGS";
         internal const string CAD_MENU_INSTRUMENTSETTINGS = "INSTRUMENTSETTINGS";
         internal const string CAD_MENU_IMPORT_SURVEY = "IMPORT_SURVEY";
-        /// <summary>Tag of MainForm btnExportDat.</summary>
-        internal const string CAD_MENU_EXPORT_DATCAT = "ExPregeoDat";
+        /// <summary>Tag of MainForm buttonX1, DXF export page: its branch runs ExecuteExport(3), the DXF export.</summary>
+        internal const string CAD_MENU_EXPORT_DATCAT = "DXF";
         internal const string CAD_MENU_IMPORT_POINTSXYZ = "IMPORT_POINTSXYZ";
         internal const string CAD_MENU_IMPORT_POINTSCSV = "IMPORT_POINTSCSV";
         internal const string CAD_MENU_IMPORT_INSTRUMENTFORMAT = "IMPORT_INSTRUMENTFORMAT";
@@ -32,14 +32,14 @@ namespace MIRITIAOfficeResources
         internal const string CAD_MENU_ORTHOMODE = "ORTHOMODE";
         internal const string CAD_MENU_VIEW_OBS = "VIEW_OBS";
         internal const string CAD_MENU_VIEW_MAP = "VIEW_MAP";
-        /// <summary>Tag of MainForm buttonX1, DXF export page.</summary>
-        internal const string CAD_MENU_EXPORT_DXF = "DXF";
+        /// <summary>Tag of MainForm btnExportTXT: its branch runs ExecuteExport(4), the text export.</summary>
+        internal const string CAD_MENU_EXPORT_DXF = "ExASCII";
         /// <summary>Tag of MainForm btnExportInstFormat.</summary>
         internal const string CAD_MENU_EXPORT_INSTRUMENTFORMAT = "ExInstFormat";
         /// <summary>Tag of MainForm btnUploadController.</summary>
         internal const string CAD_MENU_EXPORT_INSTRUMENTFORMAT_NOGPS = "UPLOADCONTROLLER";
-        /// <summary>Tag of MainForm btnExportTXT.</summary>
-        internal const string CAD_MENU_EXPORT_DATA = "ExASCII";
+        /// <summary>Tag of MainForm btnExportDat: its branch runs ExecuteExport(5), the Pregeo DAT export.</summary>
+        internal const string CAD_MENU_EXPORT_DATA = "ExPregeoDat";
         internal const string CAD_MENU_ADDPARCEL = "ADDPARCEL";
         internal const string CAD_MENU_SURVEYELABORATION = "SURVEYELABORATION";
         internal const string CAD_MENU_IMPORT_GPS = "IMPORT_GPS";

@@ -7,7 +7,7 @@ namespace ValbeRel
 
     using ElsaRix;
 
-    using MultiLang;
+    using global::MultiLang;
 
     using DevComponents.DotNetBar;
 

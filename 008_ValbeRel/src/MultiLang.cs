@@ -4,6 +4,22 @@ namespace ValbeRel {
     
     
     internal partial class MultiLang {
+        private static global::System.Resources.ResourceManager resourceMan;
+        private static global::System.Globalization.CultureInfo resourceCulture;
+
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("ValbeRel.MultiLang", typeof(MultiLang).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+
+        // Inside namespace ValbeRel this class's name hides the namespace MultiLang, so MultiLang.ml.ml_string
+        // reaches the string table of that namespace through this nested class.
+        internal class ml : global::MultiLang.ml { }
+
 
         /// <summary>
         /// Every property in this class reads one string from the resource tables each time it is

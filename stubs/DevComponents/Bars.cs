@@ -302,7 +302,13 @@ namespace DevComponents.DotNetBar
     public class Office2007StartButton : ButtonItem
     {
         private bool m_expanded;
-        public SuperTabControl BackstageTab { get; set; }
+        /// <summary>The backstage tab control shows only while the button is expanded.</summary>
+        public SuperTabControl BackstageTab
+        {
+            get { return m_backstage; }
+            set { m_backstage = value; if (value != null) value.Visible = m_expanded; }
+        }
+        private SuperTabControl m_backstage;
         public bool BackstageTabEnabled { get; set; } = true;
         public bool CanCustomize { get; set; }
         public eHotTrackingStyle HotTrackingStyle { get; set; }

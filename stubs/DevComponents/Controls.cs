@@ -244,6 +244,13 @@ namespace DevComponents.DotNetBar
             m_title.Click += (s, e) => Expanded = !Expanded;
         }
 
+        /// <summary>The title stays last in the z-order, so it docks before a filling child and is not covered by it.</summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (e.Control != m_title) m_title.SendToBack();
+        }
+
         public eCollapseDirection CollapseDirection { get; set; }
         public ItemStyle TitleStyle { get; } = new ItemStyle();
 

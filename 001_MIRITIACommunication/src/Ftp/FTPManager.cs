@@ -167,6 +167,31 @@ namespace MIRITIA.Ftp
             return names;
         }
 
+        /// <summary>
+        /// The size of a file as its listing line shows it ("-rw-r--r-- 1 owner group 1234 Dec 14 07:20 name"), for
+        /// servers that answer SIZE only in binary mode, which Mono's FtpWebRequest does not set for SIZE. False
+        /// for a folder.
+        /// </summary>
+        private bool ListedSize(Uri fileUri, string name, out long size)
+        {
+            size = 0;
+            try
+            {
+                FtpWebRequest request = CreateRequest(fileUri, WebRequestMethods.Ftp.ListDirectoryDetails);
+                using (FtpWebResponse response = (FtpWebResponse)request.GetResponse())
+                using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                {
+                    string[] lines = reader.ReadToEnd().Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] fields = lines.Length == 1 ? lines[0].Split((char[])null, 9, StringSplitOptions.RemoveEmptyEntries) : new string[0];
+                    return fields.Length == 9 && fields[0].StartsWith("-") && fields[8] == name && long.TryParse(fields[4], out size);
+                }
+            }
+            catch (WebException)
+            {
+                return false;
+            }
+        }
+
         private void Execute(Uri uri, string method)
         {
             FtpWebRequest request = CreateRequest(uri, method);
@@ -328,7 +353,8 @@ namespace MIRITIA.Ftp
                     catch (WebException)
                     {
                         // A folder has no size: only files are listed.
-                        continue;
+                        if (!ListedSize(fileUri, name, out size))
+                            continue;
                     }
                     try
                     {

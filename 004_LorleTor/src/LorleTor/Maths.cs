@@ -753,7 +753,7 @@ namespace LorleTor
 						sRes = Resources.Resources.GetString("4585") + sRes;
 					else
 					{
-						sRes = sRes.Replace(Resources.Resources.GetString("4456"), ""); //Rimuove il segno '-'
+						if (Resources.Resources.GetString("4456") != null) sRes = sRes.Replace(Resources.Resources.GetString("4456"), ""); //Rimuove il segno '-'
 						sRes = Resources.Resources.GetString("4591") + sRes;
 					}
 				}
@@ -763,7 +763,7 @@ namespace LorleTor
 						sRes = Resources.Resources.GetString("4600") + sRes;
 					else
 					{
-						sRes = sRes.Replace(Resources.Resources.GetString("4456"), ""); //Rimuove il segno '-'
+						if (Resources.Resources.GetString("4456") != null) sRes = sRes.Replace(Resources.Resources.GetString("4456"), ""); //Rimuove il segno '-'
 						sRes = Resources.Resources.GetString("4606") + sRes;
 					}
 

@@ -592,7 +592,6 @@ namespace ValbeRel.Document.Survey
 		}
 
 		#region Class data used
-			uint				IDSubproject;
 			string				m_Point1Name;
 			public TXYZPoint	Point1Pos;
 			public TGPSPosition Point1GPSPos;

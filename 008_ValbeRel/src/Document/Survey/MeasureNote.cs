@@ -60,6 +60,29 @@ namespace ValbeRel.Document.Survey
         {
             get { return MeasureType.Note; }
         }
+
+        public override void Serialize(Serializer serializer)
+        {
+            base.Serialize(serializer);
+            serializer.Serialize(NoteType, "NoteType");
+            serializer.Serialize(Note, "Note");
+            serializer.Serialize(PathSketch, "PathSketch");
+        }
+
+        public override bool DeSerialize(DeSerializer deserializer, string fieldname, object value)
+        {
+            if (base.DeSerialize(deserializer, fieldname, value))
+                return true;
+            if (fieldname == "NoteType")
+                NoteType = (MeasureNoteType)value;
+            else if (fieldname == "Note")
+                Note = (string)value;
+            else if (fieldname == "PathSketch")
+                PathSketch = (string)value;
+            else
+                return false;
+            return true;
+        }
     }
 
     #region Classes

@@ -4,8 +4,6 @@
 /// </summary>
 internal static class A
 {
-    internal static string ʽ(int id) { return string.Empty; }
-
     internal static class StringTable
     {
         internal static string Get(int id) { return string.Empty; }

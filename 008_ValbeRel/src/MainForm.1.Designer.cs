@@ -651,7 +651,7 @@ namespace ValbeRel
             // 
             this.lblTitleOsnap.BorderSide = DevComponents.DotNetBar.eBorderSide.Bottom;
             this.lblTitleOsnap.BorderType = DevComponents.DotNetBar.eBorderType.SingleLine;
-            this.lblTitleOsnap.Font = new System.Drawing.Font(resources.GetString("lblTitleOsnap.Font"), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTitleOsnap.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblTitleOsnap.Name = "lblTitleOsnap";
             this.lblTitleOsnap.PaddingBottom = 4;
             this.lblTitleOsnap.PaddingLeft = 4;

@@ -36,11 +36,6 @@ namespace CloudSignIn
             return Path.Combine(folder, userId.Trim().ToLowerInvariant() + ".account");
         }
 
-        public static bool Available
-        {
-            get { return Folder != null; }
-        }
-
         public static SignInResult SignIn(string userId, string password)
         {
             string folder = Folder;

@@ -95,16 +95,6 @@ namespace Rapi
             return names.ToArray();
         }
 
-        public static long GetFileSize(string devicePath)
-        {
-            return new FileInfo(LocalPath(devicePath)).Length;
-        }
-
-        public static DateTime GetLastWriteTime(string devicePath)
-        {
-            return File.GetLastWriteTime(LocalPath(devicePath));
-        }
-
         public static void CopyToPC(string devicePath, string localPath, bool overwrite)
         {
             File.Copy(LocalPath(devicePath), localPath, overwrite);

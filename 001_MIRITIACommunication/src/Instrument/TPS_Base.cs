@@ -63,8 +63,6 @@ namespace MIRITIA.Instrument
     {
         protected TotalStationDevice m_Device;
         private int m_Model;
-        private Form m_Owner;
-        private bool m_WriteLog;
         private CommunicationType m_CommunicationType;
         private bool m_Abort;
 
@@ -75,8 +73,6 @@ namespace MIRITIA.Instrument
         {
             m_Device = new TotalStationDevice();
             m_Model = idModel;
-            m_Owner = owner;
-            m_WriteLog = writeLog;
             m_CommunicationType = CommunicationType.None;
             m_Abort = false;
         }

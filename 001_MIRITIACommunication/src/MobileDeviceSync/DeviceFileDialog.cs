@@ -80,9 +80,7 @@ namespace MIRITIA.MobileDeviceSync
             lvFiles.FullRowSelect = true;
             lvFiles.MultiSelect = false;
             lvFiles.HideSelection = false;
-            lvFiles.Columns.Add("Name", 260);
-            lvFiles.Columns.Add("Size", 90, HorizontalAlignment.Right);
-            lvFiles.Columns.Add("Date", 140);
+            lvFiles.Columns.Add("Name", 480);
             lvFiles.SelectedIndexChanged += new EventHandler(lvFiles_SelectedIndexChanged);
             lvFiles.DoubleClick += new EventHandler(lvFiles_DoubleClick);
 
@@ -177,8 +175,6 @@ namespace MIRITIA.MobileDeviceSync
                 {
                     ListViewItem item = new ListViewItem("[" + dir + "]");
                     item.Tag = dir;
-                    item.SubItems.Add("<DIR>");
-                    item.SubItems.Add("");
                     lvFiles.Items.Add(item);
                 }
 
@@ -193,13 +189,7 @@ namespace MIRITIA.MobileDeviceSync
                 }
                 files.Sort(StringComparer.OrdinalIgnoreCase);
                 foreach (string file in files)
-                {
-                    string path = ActiveSyncManager.CombineDevicePath(m_Folder, file);
-                    ListViewItem item = new ListViewItem(file);
-                    item.SubItems.Add(Device.GetFileSize(path).ToString("N0"));
-                    item.SubItems.Add(Device.GetLastWriteTime(path).ToString("g"));
-                    lvFiles.Items.Add(item);
-                }
+                    lvFiles.Items.Add(new ListViewItem(file));
             }
             catch (IOException ex)
             {
@@ -257,15 +247,9 @@ namespace MIRITIA.MobileDeviceSync
         {
             string name = edtFileName.Text.Trim();
             if (name.Length == 0)
-            {
-                if (lvFiles.SelectedItems.Count == 1 && lvFiles.SelectedItems[0].Tag != null)
-                    EnterFolder((string)lvFiles.SelectedItems[0].Tag);
                 return;
-            }
 
-            string path = (name.StartsWith("\\") || name.StartsWith("/"))
-                ? ActiveSyncManager.DevicePath(name)
-                : ActiveSyncManager.CombineDevicePath(m_Folder, name);
+            string path = ActiveSyncManager.CombineDevicePath(m_Folder, name);
 
             if (Device.DirectoryExists(path))
             {

@@ -278,7 +278,7 @@ namespace ValbeRel.Document
 		{
 			// Opens a new record of type xdr_DocSettings with subproject 0, and Post closes it;
 			// every write in between belongs to that record.
-			long lID = m_dbDatabase.Append((short)LorleTor.Common.DatabaseFiles.xdr_DocSettings, 1, 0);
+			long lID = m_dbDatabase.Append((int)LorleTor.Common.DatabaseFiles.xdr_DocSettings, 1, 0);
 			
 			m_dbDatabase.WriteDouble(m_dScale);
 

@@ -247,10 +247,7 @@ namespace ValbeRel.Document.Survey
             {
                 TopoPoint point;
                 if (m_docSurvey != null && m_docSurvey.FindPointByName(PointName, true, false, out point))
-                {
-                    if (point.PointImages != null)
-                        return point.PointImages;
-                }
+                    return point.PointImages;
                 return new string[0];
             }
         }

@@ -172,10 +172,6 @@ namespace ValbeRel.Document.Survey
             if (bInvalidate)
                 Invalidate();
         }
-        public bool Updating
-        {
-            get { return m_iUpdating > 0; }
-        }
         #endregion
 
         #region Notifications
@@ -327,7 +323,6 @@ namespace ValbeRel.Document.Survey
             get { return m_Origin; }
             set
             {
-                if (value == null) return;
                 AddHistory("Origin", value);
                 m_Origin = new gPoint(value);
                 OriginChanged("XEast");

@@ -347,4 +347,69 @@ namespace MIRITIA.Instrument
         }
         #endregion
     }
+
+    /// <summary>
+    /// Driver of an instrument that sends its data on its own, in the format set on it (Nikon
+    /// NPL-350, Sokkia SET): no job list, the data received is read by its file extension.
+    /// </summary>
+    public abstract class TPS_SendingInstrument : TPS_Base
+    {
+        private readonly bool m_SendsRaw;
+        private int m_DataFormat;
+
+        protected TPS_SendingInstrument(int idModel, Form owner, bool writeLog, bool sendsRaw)
+            : base(idModel, owner, writeLog)
+        {
+            m_SendsRaw = sendsRaw;
+            m_DataFormat = 0;
+        }
+
+        public override bool EnabledToGetJobList()
+        {
+            return false;
+        }
+
+        public override bool CanManageJob
+        {
+            get { return false; }
+        }
+
+        /// <summary>
+        /// Format of the data last received, as a JaltaLin format code: 500 raw (where the
+        /// instrument sends raw data), 501 SDR2x, 503 SDR33, 504 coordinates; 0 when not known.
+        /// </summary>
+        public int DataFormat
+        {
+            get { return m_DataFormat; }
+        }
+
+        /// <summary>
+        /// Receives the data the instrument sends into folder; fileName is the file written.
+        /// </summary>
+        public bool DownloadJob(string folder, out string fileName)
+        {
+            bool result = ReceiveSentJob(folder, out fileName);
+            m_DataFormat = 0;
+            if (result)
+            {
+                switch (Path.GetExtension(fileName).ToLowerInvariant())
+                {
+                    case ".raw":
+                        if (m_SendsRaw)
+                            m_DataFormat = 500;
+                        break;
+                    case ".sdr20":
+                        m_DataFormat = 501;
+                        break;
+                    case ".sdr33":
+                        m_DataFormat = 503;
+                        break;
+                    case ".crd":
+                        m_DataFormat = 504;
+                        break;
+                }
+            }
+            return result;
+        }
+    }
 }

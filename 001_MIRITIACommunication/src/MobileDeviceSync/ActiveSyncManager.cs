@@ -241,30 +241,19 @@ namespace MIRITIA.MobileDeviceSync
 
         public bool CopyFileDeviceToPC(string devicePath, string localPath, bool overwrite)
         {
-            try
-            {
-                Device.CopyToPC(devicePath, localPath, overwrite);
-                return true;
-            }
-            catch (IOException)
-            {
-                return false;
-            }
-            catch (UnauthorizedAccessException)
-            {
-                return false;
-            }
-            catch (ArgumentException)
-            {
-                return false;
-            }
+            return Copy(() => Device.CopyToPC(devicePath, localPath, overwrite));
         }
 
         public bool CopyFilePCToDevice(string localPath, string devicePath, bool overwrite)
         {
+            return Copy(() => Device.CopyToDevice(localPath, devicePath, overwrite));
+        }
+
+        private static bool Copy(Action copy)
+        {
             try
             {
-                Device.CopyToDevice(localPath, devicePath, overwrite);
+                copy();
                 return true;
             }
             catch (IOException)

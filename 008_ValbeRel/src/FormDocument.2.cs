@@ -150,6 +150,7 @@ namespace ValbeRel
                 if (FileName == "")
                 {
                     bool bRetCode = ((MainForm)this.MdiParent).SaveDocument(this);
+                    e.Cancel = !bRetCode;
                     return;
                 }
                 else if (FileName != "")

@@ -596,9 +596,9 @@ namespace ValbeRel.Document
                     }
                 }
             }
-            // existsRev is true when any matching file exists, revision or not. If no name
-            // contains "_rev", rev stays 0 and revFileName stays empty.
-            existsRev = files.Length > 0;
+            // existsRev is true when a numbered revision was found. If no name contains "_rev",
+            // rev stays 0 and revFileName stays empty.
+            existsRev = rev > 0;
         }
 
         public void SaveFileAsRevision()

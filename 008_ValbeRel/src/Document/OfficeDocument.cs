@@ -691,15 +691,14 @@ namespace ValbeRel.Document
 
             if (copySubDirs)
             {
-                // Only subfolders whose names match one of the three listed names, ignoring case,
-                // are copied; all others are left behind. No file is renamed inside nested
-                // folders.
+                // Only the Import, Export and Images subfolders, ignoring case, are copied; all
+                // others are left behind. No file is renamed inside nested folders.
                 foreach (DirectoryInfo subdir in dirs)
                 {
                     //LI copio solo le sotto directory previste
-                    if (String.Compare(subdir.Name, "ç", true) != 0
-                        && String.Compare(subdir.Name, "?", true) != 0
-                        && String.Compare(subdir.Name, "Alarm", true) != 0)
+                    if (String.Compare(subdir.Name, FOLDER_IMPORT, true) != 0
+                        && String.Compare(subdir.Name, FOLDER_EXPORT, true) != 0
+                        && String.Compare(subdir.Name, FOLDER_IMAGES, true) != 0)
                     {
                         continue;
                     }

@@ -431,7 +431,7 @@ namespace ValbeRel.Misc
 			try {
 				if (File.Exists(sqlitefilename)) {
 					// Crea una copia del file
-					sqlite_filename_copy=@"c:\temp\sync_config_copy.db";
+					sqlite_filename_copy=Path.Combine(Path.GetTempPath(),"sync_config_copy.db");
 					File.Copy(sqlitefilename, sqlite_filename_copy, true);
 
 					string content=File.ReadAllText(sqlite_filename_copy, System.Text.Encoding.ASCII);

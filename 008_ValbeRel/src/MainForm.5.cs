@@ -469,8 +469,7 @@ namespace ValbeRel
                     doc.Text = Path.GetFileNameWithoutExtension(fullName);
                     doc.OfficeDocument.SaveDocument(doc.FileName);
                     UpdateTitle();
-                    // This entry always goes to the rfXPAD list, whatever resource was passed in.
-                    ApplicationSettings.AddRecentFile(Misc.RecentFileResourcesType.rfXPAD, fullName);
+                    ApplicationSettings.AddRecentFile(resource, fullName);
 
                     ret = true;
                 }

@@ -428,7 +428,7 @@ namespace ValbeRel.Document.CAD
                 }
                 else
                 {
-                    if (string.Compare((string)oPoint, ml.ml_string(1184, "Backward")) == 0)
+                    if (string.Compare((string)oPoint, ml.ml_string(706, "Undo")) == 0)
                     {
                         polyRef.Invalidate();
 

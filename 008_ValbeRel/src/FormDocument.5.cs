@@ -147,10 +147,25 @@ namespace ValbeRel
 
         public void UpdateMainLayersCombo()
         {
+            // The ribbon's combo lists the layers in document order, so an item's index is the
+            // layer's index in Layers (and in the layer tree), with the active layer selected.
+            ComboBoxItem cbLayers = ((MainForm)this.MdiParent).GetLayersCombo();
+            cbLayers.Items.Clear();
+            for (int i = 0; i < m_cadMain.ActiveDocument.Layers.Count; i++)
+            {
+                cbLayers.Items.Add(m_cadMain.ActiveDocument.Layers[i].Name);
+                if (m_cadMain.ActiveDocument.Layers[i] == m_cadMain.ActiveDocument.ActiveLayer)
+                    cbLayers.SelectedIndex = i;
+            }
         }
 
         public void ActivateLayer(int iLayerIndex)
         {
+            // As a double click in the layer tree: the layer at that index becomes active, kept
+            // out of the undo history; -1 only repaints.
+            m_cadMain.ActiveDocument.UndoHistory.PushEnable(false);
+            this.treeLayersControl.Update(iLayerIndex);
+            m_cadMain.ActiveDocument.UndoHistory.PopEnable();
         }
 
         private void treeLayersControl_Resize(object sender, EventArgs e)
@@ -188,6 +203,14 @@ namespace ValbeRel
 
         private void btnLayerNew_Click(object sender, EventArgs e)
         {
+            // The new layer takes the first free name Layer1, Layer2, ... and is listed in the
+            // layer tree and in the ribbon's combo.
+            int i = 1;
+            while (m_cadMain.ActiveDocument.Layers.FindName("Layer" + i) != null)
+                i++;
+            m_cadMain.ActiveDocument.Layers.Add("Layer" + i);
+            UpdateLayersList();
+            UpdateMainLayersCombo();
         }
 
         /// <summary>

@@ -1288,6 +1288,7 @@ namespace ValbeRel
             this.btnLayerNew.ImageIndex = 7;
             this.btnLayerNew.Name = "btnLayerNew";
             resources.ApplyResources(this.btnLayerNew, "btnLayerNew");
+            this.btnLayerNew.Click += new System.EventHandler(this.btnLayerNew_Click);
             // 
             // btnLayerDel
             // 

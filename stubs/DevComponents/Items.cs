@@ -525,6 +525,7 @@ namespace DevComponents.DotNetBar
         public int ComboWidth { get { return ComboBoxEx.Width; } set { ComboBoxEx.Width = value; } }
         public int DropDownHeight { get { return ComboBoxEx.DropDownHeight; } set { if (value > 0) ComboBoxEx.DropDownHeight = value; } }
         public int ItemHeight { get { return ComboBoxEx.ItemHeight; } set { if (value > 0) ComboBoxEx.ItemHeight = value; } }
+        public ComboBox.ObjectCollection Items { get { return ComboBoxEx.Items; } }
         public int SelectedIndex { get { return ComboBoxEx.SelectedIndex; } set { ComboBoxEx.SelectedIndex = value; } }
         public event EventHandler SelectedIndexChanged;
     }

@@ -326,31 +326,54 @@ namespace ValbeRel
 
         private void CommandCut_Executed(object sender, System.EventArgs e)
         {
+            // Cut copies the grip selection to the clipboard, then erases it as the Delete key does.
+            if (m_cadMain.ActiveDocument.CommandAction.CmdClipCopy(GetGripSelection(false)))
+                m_cadCmdLine.ExecuteCommand("ERASE");
             this.CommandExecuted();
         }
 
         private void CommandCopy_Executed(object sender, System.EventArgs e)
         {
+            m_cadMain.ActiveDocument.CommandAction.CmdClipCopy(GetGripSelection(false));
             this.CommandExecuted();
         }
 
         private void CommandPaste_Executed(object sender, System.EventArgs e)
         {
+            // The ribbon gives no point: the clipboard figures are pasted centred in the view.
+            m_cadMain.ActiveDocument.CommandAction.CmdClipPaste(m_cadMain.ActiveDocument.ActiveLayOut.ViewCenter);
             this.CommandExecuted();
         }
 
         private void CommandDelete_Executed(object sender, System.EventArgs e)
         {
+            if (GetGripSelection(false) != null)
+                m_cadCmdLine.ExecuteCommand("ERASE");
             this.CommandExecuted();
         }
 
         private void CommandSelectAll_Executed(object sender, System.EventArgs e)
         {
+            // Every figure of the layout that is not erased joins the grip selection.
+            VectorDraw.Professional.vdCollections.vdSelection sel = GetGripSelection(true);
+            foreach (vdFigure fig in m_cadMain.ActiveDocument.ActiveLayOut.Entities)
+            {
+                if (!fig.Deleted && !sel.Contains(fig))
+                {
+                    fig.ShowGrips = true;
+                    sel.AddItem(fig);
+                }
+            }
             this.CommandExecuted();
         }
 
         private void CommandExecuted()
         {
+            // After each edit command the drawing is redrawn and the undo and redo buttons follow
+            // the undo history.
+            m_cadMain.ActiveDocument.Invalidate();
+            ((MainForm)this.MdiParent).UpdateUndoRedoButtons(m_cadMain.ActiveDocument.UndoHistory.UndoStackLength > 0,
+                m_cadMain.ActiveDocument.UndoHistory.RedoStackLength > 0);
         }
         #endregion
 

@@ -313,7 +313,7 @@ namespace DevComponents.DotNetBar
         internal void ApplyTo(BaseItem item)
         {
             if (m_text != null) item.Text = m_text;
-            if (!m_enabled) item.Enabled = false;
+            item.Enabled = m_enabled;
             if (!m_visible) item.Visible = false;
         }
 

@@ -189,7 +189,7 @@ public class SurveyTests : IDisposable
         Assert.True(back.Load("Stazioni"));
         Assert.Equal(new object[] { "csv", '\t', false, 2, TImportExportData.ImportMeasuresTPS }, new object[] { back.FileExt, back.Separator, back.Delimited, back.RowsHeader, back.DataType });
         Assert.Equal(schema.Fields.Select(f => f.Index + ":" + f.CharNumber + ":" + f.Header), back.Fields.Select(f => f.Index + ":" + f.CharNumber + ":" + f.Header));
-        Assert.Equal(new object[] { "Stazioni (csv)*csv" }, ASCIISchemaData.GetSchemes(app).ToArray());
+        Assert.Equal(new object[] { "Stazioni|*csv" }, ASCIISchemaData.GetSchemes(app).ToArray());
     }
 
     // Documents go to the settings' document folder (under HOME's Documents); each new one from

@@ -244,9 +244,9 @@ namespace ValbeRel.ImportExport
         }
 
         /// <summary>
-        /// Builds the list of saved layouts for a file dialog filter. Each entry is the layout
-        /// name, the extension in brackets, a '*' and the extension again, e.g. a layout "Survey"
-        /// with extension "csv" gives "Survey (csv)*csv". Layouts that fail to load are left out.
+        /// Builds the list of saved layouts for a file dialog filter. Each entry is one filter
+        /// pair, the layout name, a '|' and '*' with the extension, e.g. a layout "Survey" with
+        /// extension ".csv" gives "Survey|*.csv". Layouts that fail to load are left out.
         /// </summary>
         public static System.Collections.ArrayList GetSchemes(string applicationPath)
         {
@@ -272,7 +272,7 @@ namespace ValbeRel.ImportExport
                 schem.ReadOnlyExtension = true;
                 if (schem.Load(System.IO.Path.GetFileNameWithoutExtension(fi.FullName)))
                 {
-                    files.Add(System.IO.Path.GetFileNameWithoutExtension(fi.FullName) + " (" + schem.FileExt + ")*" + schem.FileExt);
+                    files.Add(System.IO.Path.GetFileNameWithoutExtension(fi.FullName) + "|*" + schem.FileExt);
                 }
             }
 

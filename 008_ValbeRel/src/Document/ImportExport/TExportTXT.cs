@@ -154,10 +154,10 @@ namespace ValbeRel.Document.ImportExport
 					m_sFileName = dlg.FileName;
 					// FilterIndex is 1-based and index 1 is the plain TXT filter, so schema i is
 					// at FilterIndex i+2; e.g. FilterIndex 3 gives schemas[1]. The schema name is
-					// the entry text before ".schema".
+					// the entry text before '|'.
 					if (dlg.FilterIndex > 1)
 					{
-						schema = schemas[dlg.FilterIndex - 2].ToString().Substring(0, schemas[dlg.FilterIndex - 2].ToString().IndexOf(".schema"));
+						schema = schemas[dlg.FilterIndex - 2].ToString().Substring(0, schemas[dlg.FilterIndex - 2].ToString().IndexOf('|'));
 					}
 					res = true;
 				}

@@ -136,10 +136,10 @@ namespace ValbeRel.Document.ImportExport
                     //Check if the file name specified by the user
                     m_sFileName = OpenFileDialog1.FileName;
                     // FilterIndex starts at 1 and index 1 is UFF. The schema name is the text
-                    // before the first ':'. For example, FilterIndex 3 gives schemes[1], and
-                    // "CSV:..." gives "CSV".
+                    // before the first '|'. For example, FilterIndex 3 gives schemes[1], and
+                    // "CSV|*.csv" gives "CSV".
                     if (OpenFileDialog1.FilterIndex > 1)
-                        schema = schemes[OpenFileDialog1.FilterIndex - 2].ToString().Substring(0, schemes[OpenFileDialog1.FilterIndex - 2].ToString().IndexOf(":"));
+                        schema = schemes[OpenFileDialog1.FilterIndex - 2].ToString().Substring(0, schemes[OpenFileDialog1.FilterIndex - 2].ToString().IndexOf('|'));
                     retVal = true;
                 }
                 OpenFileDialog1.Dispose();

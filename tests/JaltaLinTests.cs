@@ -420,7 +420,7 @@ public class JaltaLinTests : IDisposable
         new TExportNikon_Coord(CountPoints, ExportPoint).Execute(file, out n);
 
         Assert.Equal(1, n);
-        Assert.Equal(new[] { "P1,200,000,100,000,10,000,C" }, File.ReadAllLines(file));
+        Assert.Equal(new[] { "P1,200.000,100.000,10.000,C" }, File.ReadAllLines(file));
     }
 
     [Fact]

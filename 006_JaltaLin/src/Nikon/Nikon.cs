@@ -363,19 +363,19 @@ namespace JaltaLin.Nikon
 		}
 
 		/// <summary>
-		/// Writes name,X,Y,Z,code with three decimals using the shared number format. For example,
-		/// X = 1234.5 is written as "1234.500".
+		/// Writes name,X,Y,Z,code with three decimals and a decimal point, as the Nikon reader
+		/// expects. For example, X = 1234.5 is written as "1234.500".
 		/// </summary>
 		string FillStringPointData(string sPointName, string sPointCode,double dX, double dY, double dZ)
 		{
 			StringBuilder pBuffer = new StringBuilder();
 			pBuffer.Append(sPointName);
 			pBuffer.Append(",");
-			pBuffer.Append(dX.ToString("0.000",LorleTor.Common.nfs.nfi));
+			pBuffer.Append(dX.ToString("0.000",CultureInfo.InvariantCulture));
 			pBuffer.Append(",");
-			pBuffer.Append(dY.ToString("0.000",LorleTor.Common.nfs.nfi));
+			pBuffer.Append(dY.ToString("0.000",CultureInfo.InvariantCulture));
 			pBuffer.Append(",");
-			pBuffer.Append(dZ.ToString("0.000",LorleTor.Common.nfs.nfi));
+			pBuffer.Append(dZ.ToString("0.000",CultureInfo.InvariantCulture));
 			pBuffer.Append(",");
 			pBuffer.Append(sPointCode);
 			return pBuffer.ToString();

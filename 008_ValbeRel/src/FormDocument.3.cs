@@ -528,10 +528,11 @@ namespace ValbeRel
                     success = true;
                 }
                 else if (String.Compare(commandname, MIRITIAOfficeResources.Resources.CAD_MENU_EXPORT_INSTRUMENTFORMAT, true) == 0 ||
-                    String.Compare(commandname, MIRITIAOfficeResources.Resources.CAD_MENU_EXPORT_INSTRUMENTFORMAT_NOGPS, true) == 0)
+                    String.Compare(commandname, MIRITIAOfficeResources.Resources.CAD_MENU_EXPORT_INSTRUMENTFORMAT_NOGPS, true) == 0 ||
+                    commandname.StartsWith(MIRITIAOfficeResources.Resources.CAD_MENU_EXPORT_MOBILE, StringComparison.OrdinalIgnoreCase))
                 {
                     CancelCommand();
-                    ExportInstrumentFormat(String.Compare(commandname, MIRITIAOfficeResources.Resources.CAD_MENU_EXPORT_INSTRUMENTFORMAT_NOGPS, true) == 0);
+                    ExportInstrumentFormat(String.Compare(commandname, MIRITIAOfficeResources.Resources.CAD_MENU_EXPORT_INSTRUMENTFORMAT, true) != 0);
                     success = true;
                 }
                 else if (String.Compare(commandname, MIRITIAOfficeResources.Resources.CAD_MENU_EXPORT_DATA, true) == 0)

@@ -38,6 +38,8 @@ namespace MIRITIAOfficeResources
         internal const string CAD_MENU_EXPORT_INSTRUMENTFORMAT = "ExInstFormat";
         /// <summary>Tag of MainForm btnUploadController.</summary>
         internal const string CAD_MENU_EXPORT_INSTRUMENTFORMAT_NOGPS = "UPLOADCONTROLLER";
+        /// <summary>Start of the commands MainForm posts when an ATLAS II, ATLAS II Plus, MINIX or FIBERGLASS controller is plugged (ExportMobileATLAS, ExportMobileATLASPLUS, ExportMobileMINIX, ExportMobileGS): the upload to the controller, as UPLOADCONTROLLER.</summary>
+        internal const string CAD_MENU_EXPORT_MOBILE = "ExportMobile";
         /// <summary>Tag of MainForm btnExportDat: its branch runs ExecuteExport(5), the Pregeo DAT export.</summary>
         internal const string CAD_MENU_EXPORT_DATA = "ExPregeoDat";
         internal const string CAD_MENU_ADDPARCEL = "ADDPARCEL";

@@ -1,0 +1,185 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using JaltaLin;
+using JaltaLin.Nikon;
+using LorleTor;
+using ValbeRel;
+using ValbeRel.Document.ImportExport;
+using ValbeRel.Document.Survey;
+using ValbeRel.ImportExport;
+using Xunit;
+
+// Import and export from the ribbon of MainForm behind the licence check: a saved ASCII schema,
+// the Nikon coordinate file, the mobile controllers' upload command.
+[Collection("UI")]
+public class ImportExportTests : IDisposable
+{
+    const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+    readonly string home = Path.Combine(Path.GetTempPath(), "ImportExportTests" + Guid.NewGuid().ToString("N"));
+    readonly string oldHome = Environment.GetEnvironmentVariable("HOME"), oldData = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+    readonly Timer answerer = new Timer { Interval = 200 };
+    // Answers a modal dialog the test knows; any other is answered OK.
+    Func<Form, bool> answer = f => false;
+    MainForm main;
+    static bool s_handlerSet;
+
+    public ImportExportTests()
+    {
+        Directory.CreateDirectory(home);
+        Environment.SetEnvironmentVariable("HOME", home);
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", home);
+        answerer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                if (!answer(f)) f.DialogResult = DialogResult.OK;
+        };
+        answerer.Start();
+        // Main's handler of exceptions (MainForm's Load stops at the WebBrowser under Mono).
+        if (!s_handlerSet)
+        {
+            s_handlerSet = true;
+            LanguageManager.Initialization();
+            Application.ThreadException += (System.Threading.ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(System.Threading.ThreadExceptionEventHandler),
+                typeof(MainForm).Assembly.GetType("ValbeRel.Program").GetMethod("Application_ThreadException", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public));
+        }
+        main = new MainForm(new string[0]);
+        Application.DoEvents();
+        main.Show();
+        Application.DoEvents();
+    }
+
+    public void Dispose()
+    {
+        answerer.Dispose();
+        main.Dispose();
+        Environment.SetEnvironmentVariable("HOME", oldHome);
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", oldData);
+        try { Directory.Delete(home, true); } catch (IOException) { }
+    }
+
+    static object Get(object o, string name)
+    {
+        FieldInfo f = o.GetType().GetField(name, Any);
+        return f != null ? f.GetValue(o) : o.GetType().GetProperty(name, Any).GetValue(o, null);
+    }
+
+    static IEnumerable<Control> All(Control c) { foreach (Control k in c.Controls) { yield return k; foreach (Control d in All(k)) yield return d; } }
+
+    void Click(string button)
+    {
+        object b = Get(main, button);
+        if (b is IButtonControl) ((IButtonControl)b).PerformClick();
+        else b.GetType().GetMethod("RaiseClick", Any).Invoke(b, null);
+        for (int i = 0; i < 5; i++) Application.DoEvents();
+    }
+
+    FormDocument New()
+    {
+        Click("btnNew");
+        return (FormDocument)main.ActiveMdiChild;
+    }
+
+    // Mono's file dialog: the filter named `filter` is chosen, `file` typed, and the dialog's own
+    // button pressed; the filters offered are kept.
+    bool FileDialog(Form f, string filter, string file, List<string> offered)
+    {
+        if (f.GetType().Namespace != "System.Windows.Forms") return false;
+        ComboBox types = All(f).OfType<ComboBox>().First(c => c.Items.Count > 1);
+        offered.AddRange(types.Items.Cast<object>().Select(x => x.ToString()));
+        types.SelectedIndex = offered.IndexOf(filter);
+        All(f).First(c => c.GetType() == typeof(ComboBox) && c != types).Text = file;
+        All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save").PerformClick();
+        return true;
+    }
+
+    // The ASCII dialog, once it has run: its Close button.
+    static bool Close(Form f)
+    {
+        if (!(f is DialogImpExpASCII)) return false;
+        ((IButtonControl)Get(f, "btnClose")).PerformClick();
+        return true;
+    }
+
+    // A schema saved by an earlier run is listed as its own filter in the ASCII import and export
+    // file dialogs; chosen there, the ASCII dialog replays it at once: B1 comes in with its code,
+    // and goes out as the export schema lays it, ';'-separated, code fifth.
+    [Fact]
+    public void SavedSchema_OfferedAndReplayed_ByAsciiImportAndExport()
+    {
+        FormDocument doc = New();
+        Directory.CreateDirectory(MainForm.LocalApplicationData + "Schemes");
+        ASCIISchemaData schema = new ASCIISchemaData(MainForm.LocalApplicationData, TImportExportData.ImportTopoPoints, "E", "N", "Q");
+        schema.FileExt = ".csv";
+        schema.Separator = ';';
+        schema.Save("PUNTI");
+        schema = new ASCIISchemaData(MainForm.LocalApplicationData, TImportExportData.ExportTopoPoints, "E", "N", "Q");
+        schema.FileExt = ".txt";
+        schema.Separator = ';';
+        schema.Save("USCITA");
+        string input = Path.Combine(home, "punti.csv"), output = Path.Combine(home, "uscita.txt");
+        File.WriteAllText(input, "B1;1600.000;5100.000;210.000;PALO\r\n");
+        List<string> importFilters = new List<string>(), exportFilters = new List<string>();
+
+        answer = f => Close(f) || FileDialog(f, "PUNTI", input, importFilters);
+        Click("btnASCIIIn");
+        answer = f => Close(f) || FileDialog(f, "USCITA", output, exportFilters);
+        Click("btnExportTXT");
+
+        Assert.Contains("PUNTI", importFilters);
+        Assert.Contains("USCITA", exportFilters);
+        TopoPoint p;
+        Assert.True(doc.OfficeDocument.ActiveSurvey.FindPointByName("B1", true, false, out p));
+        Assert.Equal(new object[] { "PALO", 1600.0, 5100.0, 210.0 }, new object[] { p.PointCode, p.X, p.Y, p.Z });
+        string[] line = File.ReadAllLines(output).Single().Split(';');
+        Assert.Equal(new[] { "B1", "PALO" }, new[] { line[0], line[4] });
+    }
+
+    // The Nikon coordinate export of a survey, as the instrument format dialog joins it, is read
+    // back by the Nikon coordinate import into another document with the same points.
+    [Fact]
+    public void NikonCoordFile_ReadBackWithSamePoints()
+    {
+        SurveyDocument s = New().OfficeDocument.ActiveSurvey;
+        bool renamed;
+        s.External_ImportTopoPoint(PointType.TopoPoint, "S1", "STN", "", 1000, 5000, 100, 0, 0, 0, false, out renamed);
+        s.External_ImportTopoPoint(PointType.TopoPoint, "P3", "MUR", "", 1014.142, 5014.142, 100.05, 0, 0, 0, false, out renamed);
+        string file = Path.Combine(home, "punti.crd");
+        int n;
+        new TExportNikon_Coord(new TExternal_PointCount(s.External_TopoPointCount), new TExternal_ExportPoint(s.External_ExportTopoPoint)).Execute(file, out n);
+
+        SurveyDocument back = New().OfficeDocument.ActiveSurvey;
+        new TImportNikon_Coord(new TExternal_ImportPoint(back.External_ImportTopoPoint)).Execute(file, TDistanceUnits.duMeters, out n);
+
+        Assert.Equal(2, n);
+        Func<SurveyDocument, string[]> points = d => d.TopoPoints.Select(p => p.PointName + " " + p.PointCode + " " + p.X + " " + p.Y + " " + p.Z).ToArray();
+        Assert.Equal(points(s), points(back));
+    }
+
+    // The commands MainForm posts when an ATLAS II, ATLAS II Plus, MINIX or FIBERGLASS controller
+    // is plugged open the export to the controller, as the Upload to controller button does.
+    [Fact]
+    public void ExportMobileCommands_OpenControllerUpload()
+    {
+        FormDocument doc = New();
+        List<string> opened = new List<string>();
+        answer = f =>
+        {
+            if (!(f is DialogImpExpInstrumentFormat)) return false;
+            opened.Add(Get(f, "m_deviceController") + " " + Get(f, "m_Import"));
+            f.DialogResult = DialogResult.Cancel;
+            return true;
+        };
+
+        foreach (string command in new[] { "ExportMobileATLAS", "ExportMobileATLASPLUS", "ExportMobileMINIX", "ExportMobileGS" })
+        {
+            doc.ExecuteCommand(command);
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+        }
+
+        Assert.Equal(new[] { "True False", "True False", "True False", "True False" }, opened);
+    }
+}

@@ -127,8 +127,8 @@ public class AppTests : IDisposable
         Assert.Equal("", psw);
     }
 
-    // MainForm shows (its Load stops at the WebBrowser, which has no engine under Mono); New
-    // makes the document window "Relazione1" with its point and measure tables bound to the survey.
+    // MainForm shows; New makes the document window "Relazione1" with its point and measure tables
+    // bound to the survey.
     [Fact]
     public void New_MakesDocumentWithPointAndMeasureTables()
     {

@@ -223,7 +223,7 @@ namespace ValbeRel
             // The menu stays hidden unless pages are found below.
             btnItemTipsTricks.Visible = false;
             string sTipsTricksPath = Path.Combine(ApplicationPath, "TipsTricks.htm");
-            if (Directory.Exists(sTipsTricksPath))
+            if (File.Exists(sTipsTricksPath))
             {
                 string[] filepaths = Directory.GetFiles(Path.GetDirectoryName(sTipsTricksPath), "*.htm"); //get HTML files
 

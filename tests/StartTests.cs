@@ -1,0 +1,135 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Metro;
+using ValbeRel;
+using ValbeRel.Document;
+using ValbeRel.Document.Survey;
+using ValbeRel.Misc;
+using VectorDraw.Professional.Control;
+using Xunit;
+
+// What MainForm's Load starts, with the browsers' HTML engine (MONO_BROWSER_ENGINE=webkit): the
+// document given on the command line, the Options fields from the saved settings, the Resources panel.
+[Collection("UI")]
+public class StartTests : IDisposable
+{
+    private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+
+    private readonly string m_home = Path.Combine(Path.GetTempPath(), "StartTests" + Guid.NewGuid().ToString("N"));
+    private readonly string m_oldHome = Environment.GetEnvironmentVariable("HOME");
+    private readonly string m_oldData = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+    private readonly System.Windows.Forms.Timer m_answerer = new System.Windows.Forms.Timer { Interval = 200 };
+    private MainForm m_main;
+    private Exception m_error;
+
+    public StartTests()
+    {
+        // Settings and Resources.xml (XDG_DATA_HOME) and documents ($HOME/Documents) go to a folder of the test.
+        Directory.CreateDirectory(m_home);
+        Environment.SetEnvironmentVariable("HOME", m_home);
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", m_home);
+        m_answerer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) if (f.Modal) f.DialogResult = DialogResult.OK; };
+        m_answerer.Start();
+        Application.ThreadException += OnThreadException;
+    }
+
+    private void OnThreadException(object sender, ThreadExceptionEventArgs e) { m_error = e.Exception; }
+
+    public void Dispose()
+    {
+        m_answerer.Stop();
+        Application.ThreadException -= OnThreadException;
+        if (m_main != null) m_main.Dispose();
+        Environment.SetEnvironmentVariable("HOME", m_oldHome);
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", m_oldData);
+        try { Directory.Delete(m_home, true); } catch (IOException) { }
+    }
+
+    private static object Get(object o, string name)
+    {
+        FieldInfo f = o.GetType().GetField(name, Any);
+        return f != null ? f.GetValue(o) : o.GetType().GetProperty(name, Any).GetValue(o, null);
+    }
+
+    // MainForm as Main creates it once the licence is accepted, shown: its Load runs to its end.
+    private MainForm Start(params string[] args)
+    {
+        m_main = new MainForm(args);
+        // The quit message of the refused licence is taken here, as in AppTests.
+        Application.DoEvents();
+        m_main.Show();
+        Application.DoEvents();
+        Assert.Null(m_error);
+        return m_main;
+    }
+
+    // A saved document given on the command line opens at start in a document window.
+    [Fact]
+    public void CommandLine_SavedDocument_OpensInDocumentWindow()
+    {
+        string file = Path.Combine(m_home, "Rilievo.xpad");
+        OfficeDocument saved = new OfficeDocument(null, new VectorDrawBaseControl());
+        saved.SetPointsGrid(new ucTablePoint(saved, TablePointType.tableTopoPoints), new ucTablePoint(saved, TablePointType.tableRefPoints), new ucTableMeasures(saved));
+        Assert.True(saved.NewDocument());
+        TopoPoint p = new TopoPoint(saved.ActiveSurvey);
+        p.PointName = "P1";
+        saved.ActiveSurvey.AddTopoPoint(p, true, false, false);
+        Assert.True(saved.SaveDocument(file));
+        saved.CloseDocument();
+
+        MainForm main = Start(file);
+
+        FormDocument doc = (FormDocument)Assert.Single(main.MdiChildren);
+        Assert.Equal(file, doc.FileName.Replace('\\', '/'));
+        Assert.Equal("P1", Assert.Single(doc.OfficeDocument.ActiveSurvey.TopoPoints).PointName);
+    }
+
+    // The backstage Options tab loads its fields from the settings saved before the start.
+    [Fact]
+    public void Options_ShowSavedSwitch()
+    {
+        TValbeRel_Settings saved = new TValbeRel_Settings();
+        saved.AppSettings.SetFTPCredential("surveyor@example.com", "pw", false, true);
+        saved.AppSettings.CreateNewDocWithFolder = true;
+        saved.SaveSettings();
+
+        MainForm main = Start();
+        object tabFile = Get(main, "tabFile");
+        tabFile.GetType().GetProperty("SelectedTab").SetValue(tabFile, Get(main, "tabItemOptions"), null);
+        Application.DoEvents();
+
+        Assert.Equal("surveyor@example.com", ((Control)Get(main, "edtFTPEmail")).Text);
+        Assert.True((bool)Get(Get(main, "chNewDocWithFolder"), "Value"));
+    }
+
+    // Load's worker reads Resources.xml; once done, the Resources tab shows and its panel holds the
+    // group with the application tile (its icon from the shell).
+    [Fact]
+    public void ResourcesPanel_ShowsApplicationTile()
+    {
+        string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), MainForm.OFFICE_SOFTWARE_NAME);
+        Directory.CreateDirectory(folder);
+        File.WriteAllText(Path.Combine(folder, "Resources.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<RESOURCES>\n <GROUP NAME=\"Tools\">\n" +
+            "  <ITEM DEFAULT=\"False\" TITLE=\"Shell\" TEXT=\"\" TYPE=\"0\" LINK=\"/bin/true\" COLOR=\"22\" SIZE=\"0\" ICO=\"\" />\n </GROUP>\n</RESOURCES>\n");
+
+        MainForm main = Start();
+        for (int i = 0; i < 200 && !((BaseItem)Get(main, "tabItemResources")).Visible; i++)
+        {
+            Thread.Sleep(50);
+            Application.DoEvents();
+        }
+
+        Assert.True(((BaseItem)Get(main, "tabItemResources")).Visible);
+        MetroTilePanel panel = (MetroTilePanel)Get(Get(main, "resourcesManager"), "m_MetroPanel");
+        ItemContainer group = (ItemContainer)Assert.Single(panel.Items.Cast<BaseItem>());
+        Assert.Equal("Tools", group.TitleText);
+        MetroTileItem tile = (MetroTileItem)Assert.Single(group.SubItems.Cast<BaseItem>());
+        Assert.Equal("Shell", tile.TitleText);
+        Assert.NotNull(tile.Image);
+    }
+}

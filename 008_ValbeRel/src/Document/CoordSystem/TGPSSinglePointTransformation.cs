@@ -95,7 +95,8 @@ namespace ValbeRel.Document.CoordSystem
             double[] pointLatLonH = new double[3] { dLong * 180 / Math.PI, dLat * 180 / Math.PI, dHeight };
             point = pointLatLonH;
 
-            transformedPt = ctWGS84_LocalTM.MathTransform.Transform(point);
+            ctWGS84_LocalTM.MathTransform.Transform(ref point[0], ref point[1], ref point[2]);
+            transformedPt = point;
             dE = transformedPt[0];
             dN = transformedPt[1];
             dZ = transformedPt[2];
@@ -146,7 +147,8 @@ namespace ValbeRel.Document.CoordSystem
             double[] pointNZE = new double[3] { dE, dN, dZ.Value };
             point = pointNZE;
 
-            transformedPt = LocalTM_ctWGS84.MathTransform.Transform(point);
+            LocalTM_ctWGS84.MathTransform.Transform(ref point[0], ref point[1], ref point[2]);
+            transformedPt = point;
             dLong = transformedPt[0] * Math.PI / 180;
             dLat = transformedPt[1] * Math.PI / 180;
             dHeight = transformedPt[2];

@@ -165,7 +165,8 @@ namespace ValbeRel.Document.Survey
                                         bErrors = true;
                                     }
                                     stationName = measuretps.BaseName;
-                                    WriteTPSStationPos(stationName, stationpos);
+                                    if (!bParentFound)
+                                        WriteTPSStationPos(stationName, stationpos);
                                 }
                                 if (bParentFound)
                                     WriteTPSMeasureError(measuretps);
@@ -324,7 +325,8 @@ namespace ValbeRel.Document.Survey
                                     measuregps.BasePos = pGPSpos;
                                     AddPoint(measuregps.BaseName, measuregps.BaseName, pGPSpos, measuregps.BaseGPSPos,
                                              PointType.GPSBase, measuregps);
-                                    WriteGPSCoordinate(measuregps);
+                                    WriteCoordinate2(MultiLang.ml.ml_string(1121, "Punto GPS").PadRight(15) + measuregps.BaseName.PadRight(20), "", measuregps.BasePos);
+                                    sw.WriteLine("");
                                 }
                                 else
                                 {

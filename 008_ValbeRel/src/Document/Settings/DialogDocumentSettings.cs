@@ -597,14 +597,14 @@ namespace ValbeRel.Document.Settings
         private void SetForm()
         {
             cbScale.ClearItem();
-            cbScale.AddItem("25 : 1");
-            cbScale.AddItem("50 : 1");
-            cbScale.AddItem("100 : 1");
-            cbScale.AddItem("200 : 1");
-            cbScale.AddItem("250 : 1");
-            cbScale.AddItem("500 : 1");
-            cbScale.AddItem("1 000 : 1");
-            cbScale.AddItem("2 000 : 1");
+            cbScale.AddItem("25 : 1", "25");
+            cbScale.AddItem("50 : 1", "50");
+            cbScale.AddItem("100 : 1", "100");
+            cbScale.AddItem("200 : 1", "200");
+            cbScale.AddItem("250 : 1", "250");
+            cbScale.AddItem("500 : 1", "500");
+            cbScale.AddItem("1 000 : 1", "1000");
+            cbScale.AddItem("2 000 : 1", "2000");
 
             cbUnitsDist.ClearItem();
             cbUnitsDist.AddItem( MultiLang.ml.ml_string(793, "Mètres"));

@@ -1191,21 +1191,21 @@ namespace ValbeRel.Document
             }
         }
         /// <summary>
-        /// All three coordinate columns use the elevation decimal count from settings; the edit and
-        /// render controls are both set so shown and edited values match.
+        /// East and north use the coordinate decimal count from settings, elevation its own; the
+        /// edit and render controls are both set so shown and edited values match.
         /// </summary>
         public void SetUnits()
         {
 
             ((MIRITIA.Components.GridDistanceEditControl)(grdPoint.PrimaryGrid.Columns["F_EAST"].EditControl)).DistanceUnits = m_document.DocumentSettings.Units.DistanceUnit;
-            ((MIRITIA.Components.GridDistanceEditControl)(grdPoint.PrimaryGrid.Columns["F_EAST"].EditControl)).DecDigits = (int)m_document.DocumentSettings.Precision.ElevationDecs;
+            ((MIRITIA.Components.GridDistanceEditControl)(grdPoint.PrimaryGrid.Columns["F_EAST"].EditControl)).DecDigits = (int)m_document.DocumentSettings.Precision.CoordsDecs;
             ((MIRITIA.Components.GridDistanceEditControl)(grdPoint.PrimaryGrid.Columns["F_EAST"].RenderControl)).DistanceUnits = m_document.DocumentSettings.Units.DistanceUnit;
-            ((MIRITIA.Components.GridDistanceEditControl)(grdPoint.PrimaryGrid.Columns["F_EAST"].RenderControl)).DecDigits = (int)m_document.DocumentSettings.Precision.ElevationDecs;
+            ((MIRITIA.Components.GridDistanceEditControl)(grdPoint.PrimaryGrid.Columns["F_EAST"].RenderControl)).DecDigits = (int)m_document.DocumentSettings.Precision.CoordsDecs;
 
             ((MIRITIA.Components.GridDistanceEditControl)(grdPoint.PrimaryGrid.Columns["F_NORTH"].EditControl)).DistanceUnits = m_document.DocumentSettings.Units.DistanceUnit;
-            ((MIRITIA.Components.GridDistanceEditControl)(grdPoint.PrimaryGrid.Columns["F_NORTH"].EditControl)).DecDigits = (int)m_document.DocumentSettings.Precision.ElevationDecs;
+            ((MIRITIA.Components.GridDistanceEditControl)(grdPoint.PrimaryGrid.Columns["F_NORTH"].EditControl)).DecDigits = (int)m_document.DocumentSettings.Precision.CoordsDecs;
             ((MIRITIA.Components.GridDistanceEditControl)(grdPoint.PrimaryGrid.Columns["F_NORTH"].RenderControl)).DistanceUnits = m_document.DocumentSettings.Units.DistanceUnit;
-            ((MIRITIA.Components.GridDistanceEditControl)(grdPoint.PrimaryGrid.Columns["F_NORTH"].RenderControl)).DecDigits = (int)m_document.DocumentSettings.Precision.ElevationDecs;
+            ((MIRITIA.Components.GridDistanceEditControl)(grdPoint.PrimaryGrid.Columns["F_NORTH"].RenderControl)).DecDigits = (int)m_document.DocumentSettings.Precision.CoordsDecs;
 
             ((MIRITIA.Components.GridDistanceEditControl)(grdPoint.PrimaryGrid.Columns["F_ELEV"].EditControl)).DistanceUnits = m_document.DocumentSettings.Units.DistanceUnit;
             ((MIRITIA.Components.GridDistanceEditControl)(grdPoint.PrimaryGrid.Columns["F_ELEV"].EditControl)).DecDigits = (int)m_document.DocumentSettings.Precision.ElevationDecs;

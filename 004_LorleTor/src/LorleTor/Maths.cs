@@ -955,6 +955,14 @@ namespace LorleTor
 					if (bAddUnit)
 						sRes += Resources.Resources.GetString("4849");
 					break;
+
+				case TDistanceUnits.duCentimeter:
+					sRes = (dValue * 100).ToString("F" + Convert.ToString(iDigits), Common.nfs.nfi);
+					break;
+
+				case TDistanceUnits.duMillimeter:
+					sRes = (dValue * 1000).ToString("F" + Convert.ToString(iDigits), Common.nfs.nfi);
+					break;
 			}
 			
 			return sRes;
@@ -1010,6 +1018,10 @@ namespace LorleTor
 				dDist = FeetToMeter(dDist);
 			else if (dType == TDistanceUnits.duUSFeet)
 				dDist = USFeetToMeter(dDist);
+			else if (dType == TDistanceUnits.duCentimeter)
+				dDist /= 100;
+			else if (dType == TDistanceUnits.duMillimeter)
+				dDist /= 1000;
 
 			return dDist;
 		}

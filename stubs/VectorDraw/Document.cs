@@ -598,7 +598,8 @@ namespace VectorDraw.Professional.vdObjects
         /// <summary>Runs the stand-in's own commands; false for a name it does not know.</summary>
         internal bool RunBuiltInCommand(string name)
         {
-            switch (name.Trim().TrimStart('_', '-').ToUpperInvariant())
+            string key = name.Trim().TrimStart('_', '-').ToUpperInvariant();
+            switch (key)
             {
                 case "FITEXTENTS":
                 case "ZOOMEXTENTS":
@@ -608,6 +609,23 @@ namespace VectorDraw.Professional.vdObjects
                 case "REGENALL":
                 case "REDRAW":
                     CommandAction.RegenAll(); return true;
+                case "ZW":
+                case "ZOOMWINDOW":
+                    gPoint p1, p2;
+                    Prompt("First corner:");
+                    if (ActionUtility.getUserPoint(out p1) == StatusCode.Success)
+                    {
+                        Prompt("Other corner:");
+                        if (ActionUtility.getUserPoint(out p2) == StatusCode.Success) ZoomWindow(p1, p2);
+                    }
+                    Prompt(null);
+                    return true;
+                case "ZP":
+                case "ZOOMPREVIOUS":
+                    Model.ZoomPrevious(); Invalidate(); return true;
+                case "VIEWTOP":
+                case "VIEWSW":
+                    Model.SetView(key == "VIEWSW"); Invalidate(); return true;
                 case "ERASE":
                     foreach (vdSelection sel in Selections)
                     {

@@ -198,19 +198,57 @@ namespace VectorDraw.Professional.vdPrimaries
             get { List<BaseAction> l = new List<BaseAction>(); if (OverAllActiveAction != null) l.Add(OverAllActiveAction); return l; }
         }
 
-        internal Matrix World2Pixel { get { return WorldToPixel(ViewCenter, ViewSize, PixelArea); } }
+        /// <summary>The view direction: the top view, or the south-west isometric 3D view.</summary>
+        private Matrix m_viewRotation = new Matrix();
+        private readonly Stack<object[]> m_previousViews = new Stack<object[]>();
 
-        internal static Matrix WorldToPixel(gPoint center, double viewSize, Size area)
+        internal Matrix World2Pixel { get { return WorldToPixel(ViewCenter, ViewSize, PixelArea, m_viewRotation); } }
+
+        internal static Matrix WorldToPixel(gPoint center, double viewSize, Size area, Matrix rotation = null)
         {
             double s = area.Height / viewSize;
             Matrix m = new Matrix();
-            m.TranslateMatrix(-center.x, -center.y, 0);
+            m.TranslateMatrix(-center.x, -center.y, -center.z);
+            if (rotation != null) m = m * rotation;
             m.ScaleMatrix(s, -s, 1);
             m.TranslateMatrix(area.Width / 2.0, area.Height / 2.0, 0);
             return m;
         }
 
-        internal gPoint PixelToWorld(Point p) { return World2Pixel.GetInvertion().Transform(new gPoint(p.X, p.Y, 0)); }
+        /// <summary>The point of the plane z = 0 seen at the pixel.</summary>
+        internal gPoint PixelToWorld(Point p)
+        {
+            Matrix inv = World2Pixel.GetInvertion();
+            gPoint a = inv.Transform(new gPoint(p.X, p.Y, 0)), b = inv.Transform(new gPoint(p.X, p.Y, 1));
+            double t = a.z / (a.z - b.z);
+            return new gPoint(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, 0);
+        }
+
+        private void PushView() { m_previousViews.Push(new object[] { ViewCenter, ViewSize, m_viewRotation }); }
+
+        internal void ZoomPrevious()
+        {
+            if (m_previousViews.Count == 0) return;
+            object[] v = m_previousViews.Pop();
+            ViewCenter = (gPoint)v[0]; ViewSize = (double)v[1]; m_viewRotation = (Matrix)v[2];
+        }
+
+        /// <summary>The top view, or the 3D view looking from the south-west and above, fitted to the extents.</summary>
+        internal void SetView(bool iso)
+        {
+            PushView();
+            m_viewRotation = new Matrix();
+            if (iso)
+            {
+                m_viewRotation.RotateZMatrix(Math.PI / 4);
+                Matrix tilt = new Matrix();
+                double a = -Math.Atan(Math.Sqrt(2));
+                tilt[1, 1] = Math.Cos(a); tilt[1, 2] = -Math.Sin(a); tilt[2, 1] = Math.Sin(a); tilt[2, 2] = Math.Cos(a);
+                m_viewRotation = m_viewRotation * tilt;
+            }
+            Box b = Extents();
+            if (!b.IsEmpty) Fit(b);
+        }
 
         internal Box Extents()
         {
@@ -227,12 +265,18 @@ namespace VectorDraw.Professional.vdPrimaries
             ZoomWindow(b.Min, b.Max);
         }
 
-        internal void ZoomWindow(gPoint p1, gPoint p2)
+        internal void ZoomWindow(gPoint p1, gPoint p2) { PushView(); Fit(new Box(p1, p2)); }
+
+        /// <summary>Centres the view on the box and sizes it to the box as the view direction shows it.</summary>
+        private void Fit(Box b)
         {
-            Box b = new Box(p1, p2);
+            Box seen = new Box();
+            foreach (double x in new[] { b.Min.x, b.Max.x })
+                foreach (double y in new[] { b.Min.y, b.Max.y })
+                    foreach (double z in new[] { b.Min.z, b.Max.z }) seen.AddPoint(m_viewRotation.Transform(new gPoint(x, y, z)));
             Size area = PixelArea;
             ViewCenter = b.MidPoint;
-            double h = Math.Max(b.Height, b.Width * area.Height / Math.Max(1, area.Width));
+            double h = Math.Max(seen.Height, seen.Width * area.Height / Math.Max(1, area.Width));
             ViewSize = h > 0 ? h * 1.05 : ViewSize;
         }
 

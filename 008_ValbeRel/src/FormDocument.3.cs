@@ -178,7 +178,7 @@ namespace ValbeRel
 
         /// <summary>
         /// Only a change of "visibility" (any case) to false is acted on: a TopoPoint or Measure
-        /// being hidden is passed back to the active survey. The change itself is never cancelled.
+        /// shown again (an erase undone) is passed back to the active survey. The change itself is never cancelled.
         /// </summary>
         private void ActiveDocument_OnBeforeModifyObject(object sender, string propertyname, object newvalue, ref bool cancel)
         {

@@ -313,33 +313,47 @@ namespace VectorDraw.Professional.vdObjects
     /// <summary>Named only by the program's type aliases.</summary>
     public class vdView { }
 
-    /// <summary>Undo bookkeeping: changes are offered to OnUndoStoreValue and counted, one per group; nothing is restored.</summary>
+    /// <summary>Undo bookkeeping: changes are offered to OnUndoStoreValue and kept with their old values, one step per group;
+    /// undo puts the old values back, redo the new ones.</summary>
     public class vdUndoHistory
     {
+        private class Change { internal object Obj; internal string Prop; internal object Old, New; }
+
         private readonly vdDocument m_doc;
         private readonly Stack<bool> m_enable = new Stack<bool>();
+        private readonly List<List<Change>> m_undo = new List<List<Change>>(), m_redo = new List<List<Change>>();
         private bool m_enabled = true;
+        private bool m_restoring;
         private string m_group;
         private bool m_groupStored;
 
         internal vdUndoHistory(vdDocument doc) { m_doc = doc; }
 
-        public int UndoStackLength { get; private set; }
-        public int RedoStackLength { get; private set; }
+        public int UndoStackLength { get { return m_undo.Count; } }
+        public int RedoStackLength { get { return m_redo.Count; } }
 
         public void PushEnable(bool enable) { m_enable.Push(m_enabled); m_enabled = enable; }
         public void PopEnable() { if (m_enable.Count > 0) m_enabled = m_enable.Pop(); }
 
+        /// <summary>Called before the property takes the value: its current value is kept as the old one ("AddItem" has none).</summary>
         internal void Store(object obj, string propName, object value)
         {
-            if (!m_enabled || m_doc.Loading) return;
+            if (!m_enabled || m_restoring || m_doc.Loading) return;
             bool cancel = false;
             m_doc.RaiseUndoStore(false, obj, propName, value, ref cancel);
             if (cancel) return;
-            RedoStackLength = 0;
-            if (m_group == null) UndoStackLength++;
-            else if (!m_groupStored) { m_groupStored = true; UndoStackLength++; }
+            m_redo.Clear();
+            System.Reflection.PropertyInfo p = propName == "AddItem" ? null : Property(obj, propName);
+            object old = p == null || !p.CanRead ? null : p.GetValue(obj, null);
+            if (old is gPoint) old = new gPoint((gPoint)old);
+            if (m_group == null || !m_groupStored) m_undo.Add(new List<Change>());
+            if (m_group != null) m_groupStored = true;
+            m_undo[m_undo.Count - 1].Add(new Change { Obj = obj, Prop = propName, Old = old, New = value });
         }
+
+        internal void Clear() { m_undo.Clear(); m_redo.Clear(); }
+
+        internal bool Grouping { get { return m_group != null; } }
 
         internal bool Group(string name)
         {
@@ -348,6 +362,59 @@ namespace VectorDraw.Professional.vdObjects
             return true;
         }
 
+        /// <summary>Takes back the last step: its changes in reverse order get their old values. False when there is none.</summary>
+        internal bool Undo() { return Restore(m_undo, m_redo, false); }
+
+        internal bool Redo() { return Restore(m_redo, m_undo, true); }
+
+        private bool Restore(List<List<Change>> from, List<List<Change>> to, bool redo)
+        {
+            if (from.Count == 0) return false;
+            List<Change> step = from[from.Count - 1];
+            from.RemoveAt(from.Count - 1);
+            to.Add(step);
+            m_restoring = true;
+            try
+            {
+                for (int i = 0; i < step.Count; i++)
+                {
+                    Change c = step[redo ? i : step.Count - 1 - i];
+                    object value = redo ? c.New : c.Old;
+                    bool cancel = false;
+                    m_doc.RaiseUndoStore(redo, c.Obj, c.Prop, value, ref cancel);
+                    vdPrimary f = c.Obj as vdPrimary;
+                    // An added figure is erased on undo and comes back on redo.
+                    if (c.Prop == "AddItem" || c.Prop == "Deleted") Erase(f, c.Prop == "AddItem" ? !redo : (bool)value);
+                    else
+                    {
+                        System.Reflection.PropertyInfo p = Property(c.Obj, c.Prop);
+                        if (p != null && p.CanWrite) p.SetValue(c.Obj, value, null);
+                    }
+                }
+            }
+            finally { m_restoring = false; }
+            m_doc.Invalidate();
+            return true;
+        }
+
+        /// <summary>Erasing raises OnEraseObject as the erase command does; a figure coming back is announced as
+        /// OnBeforeModifyObject("visibility", false), no longer hidden.</summary>
+        private void Erase(vdPrimary f, bool erase)
+        {
+            if (!erase && f.Deleted && !m_doc.RaiseBeforeModify(f, "visibility", false)) return;
+            f.Deleted = erase;
+        }
+
+        /// <summary>The named property as the most derived type declares it.</summary>
+        private static System.Reflection.PropertyInfo Property(object obj, string name)
+        {
+            for (Type t = obj.GetType(); t != null; t = t.BaseType)
+            {
+                System.Reflection.PropertyInfo p = t.GetProperty(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
+                if (p != null) return p;
+            }
+            return null;
+        }
     }
 
     public class vdDocument : vdPrimary
@@ -399,7 +466,7 @@ namespace VectorDraw.Professional.vdObjects
             NewContents();
         }
 
-        /// <summary>Empty tables with the standard entries and an empty model layout.</summary>
+        /// <summary>Empty tables with the standard entries, an empty model layout and no undo history.</summary>
         internal void NewContents()
         {
             m_nextHandle = Handle == null ? 1 : Handle.Id + 1;
@@ -419,6 +486,7 @@ namespace VectorDraw.Professional.vdObjects
             ActiveLineWeight = VdConstLineWeight.VdLnW_BYLAYER;
             ActiveLineType = LineTypes.FindName("Continuous");
             Selections.Clear();
+            UndoHistory.Clear();
         }
 
         internal vdHandle NewHandle() { return new vdHandle(m_nextHandle++); }
@@ -626,12 +694,21 @@ namespace VectorDraw.Professional.vdObjects
                 case "VIEWTOP":
                 case "VIEWSW":
                     Model.SetView(key == "VIEWSW"); Invalidate(); return true;
+                case "UNDO":
+                case "U":
+                    UndoHistory.Undo(); return true;
+                case "REDO":
+                    UndoHistory.Redo(); return true;
                 case "ERASE":
+                    // One undo step for the whole selection.
+                    bool group = !UndoHistory.Grouping;
+                    if (group) UndoHistory.Group("ERASE");
                     foreach (vdSelection sel in Selections)
                     {
                         foreach (vdFigure f in sel) f.Deleted = true;
                         sel.RemoveAll();
                     }
+                    if (group) UndoHistory.Group("ERASE");
                     Invalidate();
                     return true;
             }
@@ -655,7 +732,7 @@ namespace VectorDraw.Professional.vdObjects
             m_doc.Invalidate();
         }
 
-        /// <summary>A call opens an undo group under that name, the next call closes it. Stored values are not restored by the stand-in.</summary>
+        /// <summary>A call opens an undo group under that name, the next call closes it: UNDO takes the group back as one step.</summary>
         public bool Undo(string name) { return m_doc.UndoHistory.Group(name); }
 
         /// <summary>Appends an insert of the named block to the layout.</summary>

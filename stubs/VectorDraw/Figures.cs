@@ -315,7 +315,7 @@ namespace VectorDraw.Professional.vdPrimaries
         public VdConstLineWeight LineWeight { get { return m_lw; } set { AddHistory("LineWeight", value); m_lw = value; } }
         public bool ShowGrips { get; set; }
 
-        /// <summary>Changing it asks OnBeforeModifyObject("visibility", visible-as-bool) first, which can cancel.</summary>
+        /// <summary>Changing it asks OnBeforeModifyObject("visibility", hidden-as-bool) first, which can cancel.</summary>
         public VisibilityEnum visibility
         {
             get { return m_vis; }
@@ -323,7 +323,7 @@ namespace VectorDraw.Professional.vdPrimaries
             {
                 if (value == m_vis) return;
                 bool events = Registered && Document != null && !Document.Loading;
-                if (events && !Document.RaiseBeforeModify(this, "visibility", value == VisibilityEnum.Visible)) return;
+                if (events && !Document.RaiseBeforeModify(this, "visibility", value == VisibilityEnum.Invisible)) return;
                 AddHistory("visibility", value);
                 m_vis = value;
                 if (events) Document.RaiseAfterModify(this, "visibility");

@@ -897,7 +897,8 @@ namespace VectorDraw.Professional.vdObjects
 
         internal void CancelPending() { if (Current != null) { m_result = null; m_done = true; } }
 
-        /// <summary>A click at a world point: a figure for a selection, otherwise the (snapped) point.</summary>
+        /// <summary>A click at a world point: a figure for a selection, otherwise the point, taken by object snap when
+        /// one is near, else rounded to the snap spacing, then squared (ortho) or held on a polar angle to the last point.</summary>
         internal void TakeClick(gPoint world, Point pixel)
         {
             if (Current == null) return;
@@ -907,8 +908,25 @@ namespace VectorDraw.Professional.vdObjects
                 if (hit.Count == 0) return;
                 m_result = hit[hit.Count - 1];
             }
-            else m_result = Snap(world, pixel);
+            else m_result = Snap(world, pixel) ?? Aids(world);
             m_done = true;
+        }
+
+        private gPoint Aids(gPoint p)
+        {
+            if (m_doc.SnapMode)
+                p = new gPoint(Math.Round(p.x / m_doc.SnapSpaceX) * m_doc.SnapSpaceX, Math.Round(p.y / m_doc.SnapSpaceY) * m_doc.SnapSpaceY, p.z);
+            gPoint r = Current.ReferencePoint;
+            if (r == null) return p;
+            if (m_doc.OrthoMode) return Math.Abs(p.x - r.x) >= Math.Abs(p.y - r.y) ? new gPoint(p.x, r.y, r.z) : new gPoint(r.x, p.y, r.z);
+            if (m_doc.PolarTrack && m_doc.PolarTrackAngle > 0)
+            {
+                // The foot on the nearest ray at a multiple of the angle step, when the pick is within the pick size of it.
+                double a = Math.Round(r.GetAngle(p) / m_doc.PolarTrackAngle) * m_doc.PolarTrackAngle;
+                gPoint foot = r.Polar(a, (p.x - r.x) * Math.Cos(a) + (p.y - r.y) * Math.Sin(a));
+                if (foot.Distance2D(p) <= m_doc.GlobalRenderProperties.PickSize * m_doc.Model.PixelSize) return foot;
+            }
+            return p;
         }
 
         internal void TakeEnd() { if (Current != null) { m_result = Current.ValueTypeProp == ActionValueFlag.entity ? "" : null; m_done = true; } }
@@ -928,9 +946,10 @@ namespace VectorDraw.Professional.vdObjects
             return true;
         }
 
+        /// <summary>The object snap point nearest the pick within the pick size (a perpendicular one at any distance), or null.</summary>
         private gPoint Snap(gPoint world, Point pixel)
         {
-            if ((m_doc.osnapMode & OsnapMode.DISABLE) == OsnapMode.DISABLE || m_doc.osnapMode == OsnapMode.NONE) return world;
+            if ((m_doc.osnapMode & OsnapMode.DISABLE) == OsnapMode.DISABLE || m_doc.osnapMode == OsnapMode.NONE) return null;
             double tol = m_doc.GlobalRenderProperties.PickSize * m_doc.Model.PixelSize;
             OsnapPoint best = null;
             double bestD = double.MaxValue;
@@ -944,11 +963,11 @@ namespace VectorDraw.Professional.vdObjects
                     foreach (OsnapPoint op in pts)
                     {
                         double d = op.Distance2D(world);
-                        if (d <= tol && d < bestD) { bestD = d; best = op; if (op.ObjectSnap == null) op.ObjectSnap = f; }
+                        if ((d <= tol || mode == OsnapMode.PER) && d < bestD) { bestD = d; best = op; if (op.ObjectSnap == null) op.ObjectSnap = f; }
                     }
                 }
             }
-            if (best == null) return world;
+            if (best == null) return null;
             m_doc.RaiseFilterOsnap(best);
             return new gPoint(best);
         }

@@ -548,6 +548,18 @@ namespace VectorDraw.Professional.vdFigures
             if (mode == OsnapMode.MID) yield return new gPoint((StartPoint.x + EndPoint.x) / 2, (StartPoint.y + EndPoint.y) / 2, (StartPoint.z + EndPoint.z) / 2);
         }
 
+        /// <summary>Besides end and middle: the nearest point of the line to the pick, and the foot of the perpendicular from the last point.</summary>
+        public override bool getOsnapPoints(Matrix object2viewcs, OsnapMode mode, gPoint pickPoi, gPoint LastPoi, int SegCount, OsnapPoints osnaps)
+        {
+            gPoint from = mode == OsnapMode.NEA ? pickPoi : mode == OsnapMode.PER ? LastPoi : null;
+            double dx = EndPoint.x - StartPoint.x, dy = EndPoint.y - StartPoint.y, len2 = dx * dx + dy * dy;
+            if (from == null || len2 == 0) return base.getOsnapPoints(object2viewcs, mode, pickPoi, LastPoi, SegCount, osnaps);
+            double t = ((from.x - StartPoint.x) * dx + (from.y - StartPoint.y) * dy) / len2;
+            if (mode == OsnapMode.NEA) t = Math.Max(0, Math.Min(1, t));
+            gPoint p = new gPoint(StartPoint.x + t * dx, StartPoint.y + t * dy, StartPoint.z + t * (EndPoint.z - StartPoint.z));
+            return osnaps.AddItem(new OsnapPoint(p, mode, object2viewcs, object2viewcs) { ObjectSnap = this });
+        }
+
         internal override void CopyGeometry(vdFigure from)
         {
             vdLine l = from as vdLine;
@@ -1031,7 +1043,30 @@ namespace VectorDraw.Render
             }
         }
 
-        /// <summary>One pass: background, the layout's visible figures in one colour, the running action's preview.</summary>
+        /// <summary>The grid over the view at the document's spacing, in the grid colour: lines, or dots or small crosses at its nodes.</summary>
+        private void DrawGrid(vdDocument doc)
+        {
+            Box b = new Box();
+            foreach (Point p in new[] { new Point(0, 0), new Point(m_size.Width, 0), new Point(0, m_size.Height), new Point(m_size.Width, m_size.Height) })
+                b.AddPoint(m_layout.PixelToWorld(p));
+            double sx = doc.GridSpaceX, sy = doc.GridSpaceY, c = doc.GridStyle == GridDrawingStyle.GridCross ? 2 * PixelSize : 0;
+            if (sx <= 0 || sy <= 0 || b.Width / sx > m_size.Width / 4.0 || b.Height / sy > m_size.Height / 4.0) return;
+            PushPenstyle(GlobalProperties.GridColor, 0);
+            for (double x = Math.Ceiling(b.Min.x / sx) * sx; x <= b.Max.x; x += sx)
+            {
+                if (doc.GridStyle == GridDrawingStyle.GridLine) { DrawLine(this, new gPoint(x, b.Min.y, 0), new gPoint(x, b.Max.y, 0)); continue; }
+                for (double y = Math.Ceiling(b.Min.y / sy) * sy; y <= b.Max.y; y += sy)
+                {
+                    DrawLine(this, new gPoint(x - c, y, 0), new gPoint(x + c, y, 0));
+                    if (c > 0) DrawLine(this, new gPoint(x, y - c, 0), new gPoint(x, y + c, 0));
+                }
+            }
+            if (doc.GridStyle == GridDrawingStyle.GridLine)
+                for (double y = Math.Ceiling(b.Min.y / sy) * sy; y <= b.Max.y; y += sy) DrawLine(this, new gPoint(b.Min.x, y, 0), new gPoint(b.Max.x, y, 0));
+            PopPenstyle();
+        }
+
+        /// <summary>One pass: background, the grid when on, the layout's visible figures in one colour, the running action's preview.</summary>
         internal void Paint(Graphics g, Matrix toPixel, Size size, bool withEvents)
         {
             graphics = g; m_toPixel = toPixel; m_size = size;
@@ -1042,6 +1077,7 @@ namespace VectorDraw.Render
                 var doc = m_layout.Document;
                 if (withEvents && doc != null) doc.RaiseDrawBackground(this);
                 if (withEvents && doc != null && doc.RaiseDraw(this)) return;
+                if (withEvents && doc != null && doc.GridMode) DrawGrid(doc);
                 PenStyle = new vdGdiPenStyle { color = m_layout.BkColorEx.GetBrightness() > 0.5f ? Color.Black : Color.White };
                 foreach (vdFigure f in m_layout.Entities)
                 {

@@ -787,6 +787,12 @@ namespace VectorDraw.Professional.vdFigures
 
         internal override IEnumerable<gPoint> OsnapCandidates(OsnapMode mode) { if (mode == OsnapMode.INS) yield return InsertionPoint; }
 
+        public override vdRender.DrawStatus Draw(vdRender render)
+        {
+            if (render != null && !Deleted && visibility == VisibilityEnum.Visible) render.DrawText(this);
+            return vdRender.DrawStatus.Successed;
+        }
+
         internal override void CopyGeometry(vdFigure from)
         {
             vdText t = from as vdText;
@@ -1040,6 +1046,30 @@ namespace VectorDraw.Render
             {
                 if (a.x == b.x && a.y == b.y) graphics.DrawRectangle(pen, (float)a.x - 1, (float)a.y - 1, 2, 2);
                 else graphics.DrawLine(pen, (float)a.x, (float)a.y, (float)b.x, (float)b.y);
+            }
+        }
+
+        /// <summary>The text in the pen colour, its height in world units (with AlignToViewSize: that percentage of the view's
+        /// height), justified and rotated about its insertion point.</summary>
+        internal void DrawText(vdText t)
+        {
+            if (graphics == null || m_toPixel == null || string.IsNullOrEmpty(t.TextString)) return;
+            Matrix m = CurrentMatrix * m_toPixel;
+            gPoint at = m.Transform(t.InsertionPoint);
+            double h = t.AlignToViewSize > 0 ? Height * t.AlignToViewSize / 100.0 : t.Height * m.ScaleFactor;
+            if (h < 1 || h > 1e4 || Math.Abs(at.x) > 1e6 || Math.Abs(at.y) > 1e6) return;
+            using (Font font = new Font(FontFamily.GenericSansSerif, (float)h, GraphicsUnit.Pixel))
+            using (Brush brush = new SolidBrush(PenStyle.color))
+            {
+                SizeF size = graphics.MeasureString(t.TextString, font);
+                float ascent = (float)h * font.FontFamily.GetCellAscent(font.Style) / font.FontFamily.GetEmHeight(font.Style);
+                float dx = t.HorJustify == VdConstHorJust.VdTextHorCenter ? -size.Width / 2 : t.HorJustify == VdConstHorJust.VdTextHorRight ? -size.Width : 0;
+                float dy = t.VerJustify == VdConstVerJust.VdTextVerTop ? 0 : t.VerJustify == VdConstVerJust.VdTextVerHalf ? -size.Height / 2 : -ascent;
+                System.Drawing.Drawing2D.GraphicsState state = graphics.Save();
+                graphics.TranslateTransform((float)at.x, (float)at.y);
+                graphics.RotateTransform((float)((m.RotationAngle - t.Rotation) * 180 / Math.PI));
+                graphics.DrawString(t.TextString, font, brush, dx, dy);
+                graphics.Restore(state);
             }
         }
 

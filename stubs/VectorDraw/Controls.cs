@@ -146,7 +146,19 @@ namespace VectorDraw.Professional.Control
             }
             if (f == null) { foreach (var g in sel) g.ShowGrips = false; sel.RemoveAll(); }
             else if (!sel.Contains(f)) { f.ShowGrips = true; sel.Add(f); }
+            ShowInPropertyGrids(FindForm(), sel.ToArray());
             Invalidate();
+        }
+
+        /// <summary>The property grids of the control's form show the selection, as VectorDraw's grid follows the document's.</summary>
+        internal static void ShowInPropertyGrids(System.Windows.Forms.Control parent, object[] selection)
+        {
+            if (parent == null) return;
+            foreach (System.Windows.Forms.Control c in parent.Controls)
+            {
+                if (c is vdPropertyGrid.vdPropertyGrid) ((vdPropertyGrid.vdPropertyGrid)c).SelectedObjects = selection;
+                else ShowInPropertyGrids(c, selection);
+            }
         }
 
         private VectorDraw.Professional.vdPrimaries.vdFigure m_drag;
@@ -269,10 +281,11 @@ namespace VectorDraw.Professional.vdCommandLine
             if (CommandExecute != null) CommandExecute(command, builtIn, ref success);
         }
 
-        /// <summary>Runs the command once the current message has been handled (at once when there is no window yet).</summary>
+        /// <summary>Runs the command once the current message has been handled (at once when there is no window yet); an
+        /// exception it raises goes to Application.ThreadException, which Mono does not do for BeginInvoke by itself.</summary>
         public void PostExecuteCommand(string command)
         {
-            if (IsHandleCreated && !IsDisposed) BeginInvoke(new Action<string>(ExecuteCommand), command);
+            if (IsHandleCreated && !IsDisposed) BeginInvoke(new Action<string>(c => { try { ExecuteCommand(c); } catch (Exception ex) { Application.OnThreadException(ex); } }), command);
             else ExecuteCommand(command);
         }
 

@@ -709,6 +709,7 @@ namespace VectorDraw.Professional.vdObjects
                         sel.RemoveAll();
                     }
                     if (group) UndoHistory.Group("ERASE");
+                    if (m_control != null) BaseControl.ShowInPropertyGrids(m_control.FindForm(), new object[0]);
                     Invalidate();
                     return true;
             }

@@ -198,19 +198,57 @@ namespace VectorDraw.Professional.vdPrimaries
             get { List<BaseAction> l = new List<BaseAction>(); if (OverAllActiveAction != null) l.Add(OverAllActiveAction); return l; }
         }
 
-        internal Matrix World2Pixel { get { return WorldToPixel(ViewCenter, ViewSize, PixelArea); } }
+        /// <summary>The view direction: the top view, or the south-west isometric 3D view.</summary>
+        private Matrix m_viewRotation = new Matrix();
+        private readonly Stack<object[]> m_previousViews = new Stack<object[]>();
 
-        internal static Matrix WorldToPixel(gPoint center, double viewSize, Size area)
+        internal Matrix World2Pixel { get { return WorldToPixel(ViewCenter, ViewSize, PixelArea, m_viewRotation); } }
+
+        internal static Matrix WorldToPixel(gPoint center, double viewSize, Size area, Matrix rotation = null)
         {
             double s = area.Height / viewSize;
             Matrix m = new Matrix();
-            m.TranslateMatrix(-center.x, -center.y, 0);
+            m.TranslateMatrix(-center.x, -center.y, -center.z);
+            if (rotation != null) m = m * rotation;
             m.ScaleMatrix(s, -s, 1);
             m.TranslateMatrix(area.Width / 2.0, area.Height / 2.0, 0);
             return m;
         }
 
-        internal gPoint PixelToWorld(Point p) { return World2Pixel.GetInvertion().Transform(new gPoint(p.X, p.Y, 0)); }
+        /// <summary>The point of the plane z = 0 seen at the pixel.</summary>
+        internal gPoint PixelToWorld(Point p)
+        {
+            Matrix inv = World2Pixel.GetInvertion();
+            gPoint a = inv.Transform(new gPoint(p.X, p.Y, 0)), b = inv.Transform(new gPoint(p.X, p.Y, 1));
+            double t = a.z / (a.z - b.z);
+            return new gPoint(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, 0);
+        }
+
+        private void PushView() { m_previousViews.Push(new object[] { ViewCenter, ViewSize, m_viewRotation }); }
+
+        internal void ZoomPrevious()
+        {
+            if (m_previousViews.Count == 0) return;
+            object[] v = m_previousViews.Pop();
+            ViewCenter = (gPoint)v[0]; ViewSize = (double)v[1]; m_viewRotation = (Matrix)v[2];
+        }
+
+        /// <summary>The top view, or the 3D view looking from the south-west and above, fitted to the extents.</summary>
+        internal void SetView(bool iso)
+        {
+            PushView();
+            m_viewRotation = new Matrix();
+            if (iso)
+            {
+                m_viewRotation.RotateZMatrix(Math.PI / 4);
+                Matrix tilt = new Matrix();
+                double a = -Math.Atan(Math.Sqrt(2));
+                tilt[1, 1] = Math.Cos(a); tilt[1, 2] = -Math.Sin(a); tilt[2, 1] = Math.Sin(a); tilt[2, 2] = Math.Cos(a);
+                m_viewRotation = m_viewRotation * tilt;
+            }
+            Box b = Extents();
+            if (!b.IsEmpty) Fit(b);
+        }
 
         internal Box Extents()
         {
@@ -227,12 +265,18 @@ namespace VectorDraw.Professional.vdPrimaries
             ZoomWindow(b.Min, b.Max);
         }
 
-        internal void ZoomWindow(gPoint p1, gPoint p2)
+        internal void ZoomWindow(gPoint p1, gPoint p2) { PushView(); Fit(new Box(p1, p2)); }
+
+        /// <summary>Centres the view on the box and sizes it to the box as the view direction shows it.</summary>
+        private void Fit(Box b)
         {
-            Box b = new Box(p1, p2);
+            Box seen = new Box();
+            foreach (double x in new[] { b.Min.x, b.Max.x })
+                foreach (double y in new[] { b.Min.y, b.Max.y })
+                    foreach (double z in new[] { b.Min.z, b.Max.z }) seen.AddPoint(m_viewRotation.Transform(new gPoint(x, y, z)));
             Size area = PixelArea;
             ViewCenter = b.MidPoint;
-            double h = Math.Max(b.Height, b.Width * area.Height / Math.Max(1, area.Width));
+            double h = Math.Max(seen.Height, seen.Width * area.Height / Math.Max(1, area.Width));
             ViewSize = h > 0 ? h * 1.05 : ViewSize;
         }
 
@@ -271,7 +315,7 @@ namespace VectorDraw.Professional.vdPrimaries
         public VdConstLineWeight LineWeight { get { return m_lw; } set { AddHistory("LineWeight", value); m_lw = value; } }
         public bool ShowGrips { get; set; }
 
-        /// <summary>Changing it asks OnBeforeModifyObject("visibility", visible-as-bool) first, which can cancel.</summary>
+        /// <summary>Changing it asks OnBeforeModifyObject("visibility", hidden-as-bool) first, which can cancel.</summary>
         public VisibilityEnum visibility
         {
             get { return m_vis; }
@@ -279,7 +323,7 @@ namespace VectorDraw.Professional.vdPrimaries
             {
                 if (value == m_vis) return;
                 bool events = Registered && Document != null && !Document.Loading;
-                if (events && !Document.RaiseBeforeModify(this, "visibility", value == VisibilityEnum.Visible)) return;
+                if (events && !Document.RaiseBeforeModify(this, "visibility", value == VisibilityEnum.Invisible)) return;
                 AddHistory("visibility", value);
                 m_vis = value;
                 if (events) Document.RaiseAfterModify(this, "visibility");
@@ -502,6 +546,18 @@ namespace VectorDraw.Professional.vdFigures
         {
             if (mode == OsnapMode.END) { yield return StartPoint; yield return EndPoint; }
             if (mode == OsnapMode.MID) yield return new gPoint((StartPoint.x + EndPoint.x) / 2, (StartPoint.y + EndPoint.y) / 2, (StartPoint.z + EndPoint.z) / 2);
+        }
+
+        /// <summary>Besides end and middle: the nearest point of the line to the pick, and the foot of the perpendicular from the last point.</summary>
+        public override bool getOsnapPoints(Matrix object2viewcs, OsnapMode mode, gPoint pickPoi, gPoint LastPoi, int SegCount, OsnapPoints osnaps)
+        {
+            gPoint from = mode == OsnapMode.NEA ? pickPoi : mode == OsnapMode.PER ? LastPoi : null;
+            double dx = EndPoint.x - StartPoint.x, dy = EndPoint.y - StartPoint.y, len2 = dx * dx + dy * dy;
+            if (from == null || len2 == 0) return base.getOsnapPoints(object2viewcs, mode, pickPoi, LastPoi, SegCount, osnaps);
+            double t = ((from.x - StartPoint.x) * dx + (from.y - StartPoint.y) * dy) / len2;
+            if (mode == OsnapMode.NEA) t = Math.Max(0, Math.Min(1, t));
+            gPoint p = new gPoint(StartPoint.x + t * dx, StartPoint.y + t * dy, StartPoint.z + t * (EndPoint.z - StartPoint.z));
+            return osnaps.AddItem(new OsnapPoint(p, mode, object2viewcs, object2viewcs) { ObjectSnap = this });
         }
 
         internal override void CopyGeometry(vdFigure from)
@@ -730,6 +786,12 @@ namespace VectorDraw.Professional.vdFigures
         }
 
         internal override IEnumerable<gPoint> OsnapCandidates(OsnapMode mode) { if (mode == OsnapMode.INS) yield return InsertionPoint; }
+
+        public override vdRender.DrawStatus Draw(vdRender render)
+        {
+            if (render != null && !Deleted && visibility == VisibilityEnum.Visible) render.DrawText(this);
+            return vdRender.DrawStatus.Successed;
+        }
 
         internal override void CopyGeometry(vdFigure from)
         {
@@ -987,7 +1049,54 @@ namespace VectorDraw.Render
             }
         }
 
-        /// <summary>One pass: background, the layout's visible figures in one colour, the running action's preview.</summary>
+        /// <summary>The text in the pen colour, its height in world units (with AlignToViewSize: that percentage of the view's
+        /// height), justified and rotated about its insertion point.</summary>
+        internal void DrawText(vdText t)
+        {
+            if (graphics == null || m_toPixel == null || string.IsNullOrEmpty(t.TextString)) return;
+            Matrix m = CurrentMatrix * m_toPixel;
+            gPoint at = m.Transform(t.InsertionPoint);
+            double h = t.AlignToViewSize > 0 ? Height * t.AlignToViewSize / 100.0 : t.Height * m.ScaleFactor;
+            if (h < 1 || h > 1e4 || Math.Abs(at.x) > 1e6 || Math.Abs(at.y) > 1e6) return;
+            using (Font font = new Font(FontFamily.GenericSansSerif, (float)h, GraphicsUnit.Pixel))
+            using (Brush brush = new SolidBrush(PenStyle.color))
+            {
+                SizeF size = graphics.MeasureString(t.TextString, font);
+                float ascent = (float)h * font.FontFamily.GetCellAscent(font.Style) / font.FontFamily.GetEmHeight(font.Style);
+                float dx = t.HorJustify == VdConstHorJust.VdTextHorCenter ? -size.Width / 2 : t.HorJustify == VdConstHorJust.VdTextHorRight ? -size.Width : 0;
+                float dy = t.VerJustify == VdConstVerJust.VdTextVerTop ? 0 : t.VerJustify == VdConstVerJust.VdTextVerHalf ? -size.Height / 2 : -ascent;
+                System.Drawing.Drawing2D.GraphicsState state = graphics.Save();
+                graphics.TranslateTransform((float)at.x, (float)at.y);
+                graphics.RotateTransform((float)((m.RotationAngle - t.Rotation) * 180 / Math.PI));
+                graphics.DrawString(t.TextString, font, brush, dx, dy);
+                graphics.Restore(state);
+            }
+        }
+
+        /// <summary>The grid over the view at the document's spacing, in the grid colour: lines, or dots or small crosses at its nodes.</summary>
+        private void DrawGrid(vdDocument doc)
+        {
+            Box b = new Box();
+            foreach (Point p in new[] { new Point(0, 0), new Point(m_size.Width, 0), new Point(0, m_size.Height), new Point(m_size.Width, m_size.Height) })
+                b.AddPoint(m_layout.PixelToWorld(p));
+            double sx = doc.GridSpaceX, sy = doc.GridSpaceY, c = doc.GridStyle == GridDrawingStyle.GridCross ? 2 * PixelSize : 0;
+            if (sx <= 0 || sy <= 0 || b.Width / sx > m_size.Width / 4.0 || b.Height / sy > m_size.Height / 4.0) return;
+            PushPenstyle(GlobalProperties.GridColor, 0);
+            for (double x = Math.Ceiling(b.Min.x / sx) * sx; x <= b.Max.x; x += sx)
+            {
+                if (doc.GridStyle == GridDrawingStyle.GridLine) { DrawLine(this, new gPoint(x, b.Min.y, 0), new gPoint(x, b.Max.y, 0)); continue; }
+                for (double y = Math.Ceiling(b.Min.y / sy) * sy; y <= b.Max.y; y += sy)
+                {
+                    DrawLine(this, new gPoint(x - c, y, 0), new gPoint(x + c, y, 0));
+                    if (c > 0) DrawLine(this, new gPoint(x, y - c, 0), new gPoint(x, y + c, 0));
+                }
+            }
+            if (doc.GridStyle == GridDrawingStyle.GridLine)
+                for (double y = Math.Ceiling(b.Min.y / sy) * sy; y <= b.Max.y; y += sy) DrawLine(this, new gPoint(b.Min.x, y, 0), new gPoint(b.Max.x, y, 0));
+            PopPenstyle();
+        }
+
+        /// <summary>One pass: background, the grid when on, the layout's visible figures in one colour, the running action's preview.</summary>
         internal void Paint(Graphics g, Matrix toPixel, Size size, bool withEvents)
         {
             graphics = g; m_toPixel = toPixel; m_size = size;
@@ -998,6 +1107,7 @@ namespace VectorDraw.Render
                 var doc = m_layout.Document;
                 if (withEvents && doc != null) doc.RaiseDrawBackground(this);
                 if (withEvents && doc != null && doc.RaiseDraw(this)) return;
+                if (withEvents && doc != null && doc.GridMode) DrawGrid(doc);
                 PenStyle = new vdGdiPenStyle { color = m_layout.BkColorEx.GetBrightness() > 0.5f ? Color.Black : Color.White };
                 foreach (vdFigure f in m_layout.Entities)
                 {

@@ -150,6 +150,11 @@ public class CadViewTests : IDisposable
         Click(m_main, "btnUndo");
         Assert.Contains(p2, survey.TopoPoints);
         Assert.False(p2.Deleted);
+
+        // Hiding and showing the survey (its eye in the project tree) is no erase undone.
+        survey.Visible = false;
+        survey.Visible = true;
+        Assert.Equal(2, survey.TopoPoints.Count);
     }
 
     // With Ortho on (status bar) the second point of a distance, picked off the axis, is squared to

@@ -645,7 +645,6 @@ namespace VectorDraw.Professional.vdObjects
             if (OnBeforeModifyObject != null) OnBeforeModifyObject(obj, prop, value, ref cancel);
             return !cancel;
         }
-        internal void RaiseAfterModify(object obj, string prop) { if (OnAfterModifyObject != null) OnAfterModifyObject(obj, prop); }
         internal void RaiseAfterAdd(object obj) { if (OnAfterAddItem != null) OnAfterAddItem(obj); }
         internal void RaiseUndoStore(bool redo, object obj, string prop, object value, ref bool cancel) { if (OnUndoStoreValue != null) OnUndoStoreValue(this, redo, obj, prop, value, ref cancel); }
         internal void RaiseFilterOsnap(OsnapPoint p) { if (OnFilterOsnap != null) OnFilterOsnap(this, new FilterOsnapEventArgs(p)); }

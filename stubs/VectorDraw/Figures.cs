@@ -315,18 +315,16 @@ namespace VectorDraw.Professional.vdPrimaries
         public VdConstLineWeight LineWeight { get { return m_lw; } set { AddHistory("LineWeight", value); m_lw = value; } }
         public bool ShowGrips { get; set; }
 
-        /// <summary>Changing it asks OnBeforeModifyObject("visibility", hidden-as-bool) first, which can cancel.</summary>
+        /// <summary>Hides or shows the figure. OnBeforeModifyObject("visibility", false) is raised only when an undone
+        /// erase brings a figure back (vdUndoHistory), so hiding and showing leave the program's survey lists alone.</summary>
         public VisibilityEnum visibility
         {
             get { return m_vis; }
             set
             {
                 if (value == m_vis) return;
-                bool events = Registered && Document != null && !Document.Loading;
-                if (events && !Document.RaiseBeforeModify(this, "visibility", value == VisibilityEnum.Invisible)) return;
                 AddHistory("visibility", value);
                 m_vis = value;
-                if (events) Document.RaiseAfterModify(this, "visibility");
             }
         }
 

@@ -133,16 +133,19 @@ namespace DevComponents.DotNetBar
 
         public void PerformClick() { if (CanSelect || Enabled) OnClick(EventArgs.Empty); }
 
+        // Windows Forms sets the form's DialogResult before Click and closes a modal form after the
+        // handlers, which may set it back to None; Mono's setter closes a modal form at once, so the
+        // result goes into its field first and is set again after the handlers.
+        private static readonly System.Reflection.FieldInfo s_dialogResult = typeof(Form).GetField("dialog_result", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+
         protected override void OnClick(EventArgs e)
         {
             if (AutoCheckOnClick) Checked = !Checked;
+            Form f = DialogResult != DialogResult.None ? FindForm() : null;
+            if (f != null) s_dialogResult.SetValue(f, DialogResult);
             base.OnClick(e);
             m_command?.Execute(this);
-            if (DialogResult != DialogResult.None)
-            {
-                Form f = FindForm();
-                if (f != null) f.DialogResult = DialogResult;
-            }
+            if (f != null && f.DialogResult != DialogResult.None) f.DialogResult = f.DialogResult;
         }
 
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }

@@ -790,8 +790,7 @@ namespace MIRITIA.Components
 
         public override bool EndEdit()
         {
-            // The result is stored as a float, so meters keep only about 7 significant digits.
-            EditorCell.Value = (float)CalcValue((double)EditorValue);
+            EditorCell.Value = CalcValue((double)EditorValue);
             return (base.EndEdit());
         }
 

@@ -142,6 +142,7 @@ namespace DevComponents.DotNetBar.SuperGrid
         private object GetValue()
         {
             double v;
+            if (_Typed && string.IsNullOrWhiteSpace(Text)) return 0d;
             if (_Typed && EditorCore.TryParse(Text, out v)) Value = v;
             _Typed = false;
             return Value;

@@ -425,10 +425,10 @@ namespace ValbeRel.Document.Survey
                                     newMeasureTPS.ReflectorType = LorleTor.TPSReflectorType.Prism;
                                     newMeasureTPS.SlopeDist = new LorleTor.TDouble(dSlopeDist, true);
                                     newMeasureTPS.StationPos = Utilities.vdPoint2XYZPoint(basePoint.Origin);
-                                    // The vertical angle is π/2 − acos(v / slope distance).
-                                    // Example: v equal to the slope distance gives acos(1) = 0, so
-                                    // the angle is π/2.
-                                    newMeasureTPS.VertAngle = Math.PI / 2 - Math.Acos(v / dSlopeDist);
+                                    // The vertical angle is the zenith angle acos(height difference /
+                                    // slope distance), above π/2 for a target below the instrument.
+                                    // Example: equal heights give acos(0), so the angle is π/2.
+                                    newMeasureTPS.VertAngle = Math.Acos((toptopoint.Origin.z + dPrismRoverHeight - basePoint.Origin.z - dInstrumentBaseHeight) / dSlopeDist);
                                     newMeasureTPS.RecordDateTime = DateTime.Now;
                                     newMeasureTPS.StationPointHandle = basePoint.Handle;
                                     newMeasureTPS.PrismRoverHeight = (float)dPrismRoverHeight;

@@ -408,6 +408,13 @@ namespace VectorDraw.Professional.vdObjects
             TextStyles = new vdTextstyles(this);
             Blocks = new vdBlocks(this);
             LineTypes.Add("Continuous").Comment = "Solid line";
+            // The dashed types the parcel sides are drawn with: a dash, then a gap (negative).
+            vdLineType dash = LineTypes.Add("DASH");
+            dash.Comment = "Dashed __ __ __";
+            dash.Segments.AddRange(new[] { new vdLinetypeSegment { DashLen = 0.5 }, new vdLinetypeSegment { DashLen = -0.25 } });
+            vdLineType dashed2 = LineTypes.Add("DASHED2");
+            dashed2.Comment = "Dashed (.5x) _ _ _";
+            dashed2.Segments.AddRange(new[] { new vdLinetypeSegment { DashLen = 0.25 }, new vdLinetypeSegment { DashLen = -0.125 } });
             TextStyles.Add("Standard");
             ActiveLayer = Layers.Add("0");
             ActiveLayer.PenColor.ColorIndex = 7;

@@ -141,7 +141,7 @@ namespace ValbeRel.Document.Survey
                             line.PenColor.ColorIndex = 6;
                         }
 
-                        if (m_lstParcelVertexes[indx].Linetype == MultiLang.ml.ml_string(585, "Continuous"))
+                        if (m_lstParcelVertexes[indx].Linetype == MultiLang.ml.ml_string(170, "Continuous"))
                         {
                             line.LineType = Document.LineTypes.FindName("Continuous");
                         }

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using ValbeRel;
 using Xunit;
@@ -10,29 +8,18 @@ using Xunit;
 // The program as Main starts it: the licence refusal, and behind the check MainForm, the ribbon's
 // New command, the document's CAD command line, saving and closing.
 [Collection("UI")]
-public class AppTests : IDisposable
+public class AppTests : MainFormTest
 {
-    private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
     private static readonly Type ProgramType = typeof(MainForm).Assembly.GetType("ValbeRel.Program");
-    private static bool s_handlersSet;
 
-    private readonly string m_home = Path.Combine(Path.GetTempPath(), "AppTests" + Guid.NewGuid().ToString("N"));
-    private readonly string m_oldHome = Environment.GetEnvironmentVariable("HOME");
-    private readonly string m_oldData = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
     private readonly System.Windows.Forms.Timer m_answerer = new System.Windows.Forms.Timer { Interval = 200 };
     // Type name and text of every modal dialog the program showed, and whether MainForm was ever open.
     private readonly List<string> m_dialogs = new List<string>();
     private bool m_mainFormSeen;
     private DialogResult m_closeAnswer = DialogResult.Yes;
-    private MainForm m_main;
 
     public AppTests()
     {
-        // Settings (XDG_DATA_HOME) and documents ($HOME/Documents) go to a folder of the test.
-        Directory.CreateDirectory(m_home);
-        Environment.SetEnvironmentVariable("HOME", m_home);
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", m_home);
-        Application.DoEvents();
         // Answers each modal dialog as a user would: OK, and m_closeAnswer to "save before closing?".
         m_answerer.Tick += (s, e) =>
         {
@@ -48,13 +35,10 @@ public class AppTests : IDisposable
         m_answerer.Start();
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
         m_answerer.Stop();
-        if (m_main != null) m_main.Dispose();
-        Environment.SetEnvironmentVariable("HOME", m_oldHome);
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", m_oldData);
-        try { Directory.Delete(m_home, true); } catch (IOException) { }
+        base.Dispose();
     }
 
     private static List<Form> OpenForms()
@@ -69,30 +53,6 @@ public class AppTests : IDisposable
         string s = "";
         foreach (Control k in c.Controls) s += (k is Label || k is TextBox ? k.Text + "|" : "") + Texts(k);
         return s;
-    }
-
-    private static object Get(object o, string name)
-    {
-        FieldInfo f = o.GetType().GetField(name, Any);
-        return f != null ? f.GetValue(o) : o.GetType().GetProperty(name, Any).GetValue(o, null);
-    }
-
-    // MainForm as Main creates it once the licence is accepted (with Main's handlers), shown.
-    private MainForm Start()
-    {
-        if (!s_handlersSet)
-        {
-            s_handlersSet = true;
-            LanguageManager.Initialization();
-            Application.ThreadException += (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler), ProgramType.GetMethod("Application_ThreadException", Any));
-        }
-        m_main = new MainForm(new string[0]);
-        // Once the stand-in has a refused licence stored, the constructor's GetLicenseInfo calls
-        // Application.Exit, which posts a quit message; taken here, as the test stands behind the check.
-        Application.DoEvents();
-        m_main.Show();
-        Application.DoEvents();
-        return m_main;
     }
 
     // The ribbon's New button, clicked: the template dialog is answered OK (empty document).

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevComponents.AdvTree;
@@ -18,61 +16,32 @@ using Xunit;
 // Editing in a document window as the ribbon reaches it: the layer combo and New layer, the
 // clipboard commands on the drawing's selection, and AREA's Undo keyword.
 [Collection("UI")]
-public class CadEditTests : IDisposable
+public class CadEditTests : MainFormTest
 {
-    private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
-    private static bool s_handlersSet;
-
-    private readonly string m_home = Path.Combine(Path.GetTempPath(), "CadEditTests" + Guid.NewGuid().ToString("N"));
-    private readonly string m_oldHome = Environment.GetEnvironmentVariable("HOME");
-    private readonly string m_oldData = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
     private readonly System.Windows.Forms.Timer m_answerer = new System.Windows.Forms.Timer { Interval = 200 };
-    private MainForm m_main;
     private FormDocument m_doc;
     private vdDocument m_cad;
 
     public CadEditTests()
     {
-        Directory.CreateDirectory(m_home);
-        Environment.SetEnvironmentVariable("HOME", m_home);
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", m_home);
-        Application.DoEvents();
         m_answerer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) if (f.Modal) f.DialogResult = DialogResult.OK; };
         m_answerer.Start();
     }
 
-    // MainForm behind the licence check (the quit message its refusal posts taken at once),
-    // shown, and a new document from the ribbon's New (its template dialog answered OK).
+    // MainForm behind the licence check, shown, and a new document from the ribbon's New (its
+    // template dialog answered OK).
     private void Start()
     {
-        if (!s_handlersSet)
-        {
-            // Main's handlers: the Load stop under Mono (no WebBrowser engine) is shown, not fatal.
-            s_handlersSet = true;
-            LanguageManager.Initialization();
-            Application.ThreadException += (ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(ThreadExceptionEventHandler), typeof(MainForm).Assembly.GetType("ValbeRel.Program").GetMethod("Application_ThreadException", Any));
-        }
-        m_main = new MainForm(new string[0]);
-        Application.DoEvents();
-        m_main.Show();
-        Application.DoEvents();
+        base.Start();
         Click(m_main, "btnNew");
         m_doc = (FormDocument)Assert.Single(m_main.MdiChildren);
         m_cad = ((VectorDrawBaseControl)Get(m_doc, "m_cadMain")).ActiveDocument;
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
         m_answerer.Stop();
-        if (m_main != null) m_main.Dispose();
-        Environment.SetEnvironmentVariable("HOME", m_oldHome);
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", m_oldData);
-        try { Directory.Delete(m_home, true); } catch (IOException) { }
-    }
-
-    private static object Get(object o, string name)
-    {
-        return o.GetType().GetField(name, Any).GetValue(o);
+        base.Dispose();
     }
 
     private static void Click(object owner, string item)

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ValbeRel;
@@ -15,66 +13,33 @@ using Xunit;
 // The document window's drawing as a user works it from MainForm: the toolbar's display buttons,
 // undo and redo of the ribbon, and the drawing aids acting on picks.
 [Collection("UI")]
-public class CadViewTests : IDisposable
+public class CadViewTests : MainFormTest
 {
-    private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
-    private static bool s_handlersSet;
     private readonly Timer m_timer = new Timer { Interval = 100 };
     // Inputs for a running command, given one per tick while it waits.
     private readonly Queue<Action> m_inputs = new Queue<Action>();
-    private readonly MainForm m_main;
     private readonly FormDocument m_doc;
     private readonly VectorDrawBaseControl m_cad;
 
-    private readonly string m_home = Path.Combine(Path.GetTempPath(), "CadViewTests" + Guid.NewGuid().ToString("N"));
-    private readonly string m_oldHome = Environment.GetEnvironmentVariable("HOME");
-    private readonly string m_oldData = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
-
-    // MainForm and, by its New button (template dialog answered OK), an empty document window;
-    // settings and documents go to a folder of the test.
+    // MainForm and, by its New button (template dialog answered OK), an empty document window.
     public CadViewTests()
     {
-        Directory.CreateDirectory(m_home);
-        Environment.SetEnvironmentVariable("HOME", m_home);
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", m_home);
         m_timer.Tick += (s, e) =>
         {
             foreach (Form f in Application.OpenForms) if (f.Modal) { f.DialogResult = DialogResult.OK; return; }
             if (m_inputs.Count > 0 && m_cad != null && m_cad.ActiveDocument.CommandAction.OpenLoops > 0) m_inputs.Dequeue()();
         };
         m_timer.Start();
-        if (!s_handlersSet)
-        {
-            // Main's handlers: the language, and the error message for an exception of the message loop.
-            s_handlersSet = true;
-            LanguageManager.Initialization();
-            Application.ThreadException += (System.Threading.ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(System.Threading.ThreadExceptionEventHandler), typeof(MainForm).Assembly.GetType("ValbeRel.Program").GetMethod("Application_ThreadException", Any));
-        }
-        m_main = new MainForm(new string[0]);
-        Application.DoEvents();
-        m_main.Show();
+        Start();
         Click(m_main, "btnNew");
         m_doc = (FormDocument)Assert.Single(m_main.MdiChildren);
         m_cad = (VectorDrawBaseControl)Get(m_doc, "m_cadMain");
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
         m_timer.Stop();
-        m_main.Dispose();
-        Environment.SetEnvironmentVariable("HOME", m_oldHome);
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", m_oldData);
-        try { Directory.Delete(m_home, true); } catch (IOException) { }
-    }
-
-    private static object Get(object o, string name)
-    {
-        for (Type t = o.GetType(); t != null; t = t.BaseType)
-        {
-            FieldInfo f = t.GetField(name, Any);
-            if (f != null) return f.GetValue(o);
-        }
-        return null;
+        base.Dispose();
     }
 
     // Clicks a ribbon or toolbar item; its command runs once the message loop takes it.

@@ -14,28 +14,16 @@ using Xunit;
 // The survey calculation and the document settings as the user reaches them: MainForm behind the
 // licence check, the ribbon's New and commands; the dialogs they open are answered by a timer.
 [Collection("UI")]
-public class CalculationTests : IDisposable
+public class CalculationTests : MainFormTest
 {
-    const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
-
-    readonly string m_home = Path.Combine(Path.GetTempPath(), "CalculationTests" + Guid.NewGuid().ToString("N"));
-    readonly string m_oldHome = Environment.GetEnvironmentVariable("HOME");
-    readonly string m_oldData = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
     readonly Timer m_answerer = new Timer { Interval = 200 };
     readonly HashSet<Form> m_answered = new HashSet<Form>();
     // How the user answers each dialog, by type name; the template dialog of New is answered OK.
     readonly Dictionary<string, Action<Form>> m_answers = new Dictionary<string, Action<Form>>();
     readonly Form[] m_before;
-    MainForm m_main;
-    static bool s_languageSet;
-    readonly System.Threading.ThreadExceptionEventHandler m_programHandler = (System.Threading.ThreadExceptionEventHandler)Delegate.CreateDelegate(
-        typeof(System.Threading.ThreadExceptionEventHandler), typeof(MainForm).Assembly.GetType("ValbeRel.Program").GetMethod("Application_ThreadException", Any));
 
     public CalculationTests()
     {
-        Directory.CreateDirectory(m_home);
-        Environment.SetEnvironmentVariable("HOME", m_home);
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", m_home);
         m_before = Application.OpenForms.Cast<Form>().ToArray();
         m_answers["FormTemplates"] = f => f.DialogResult = DialogResult.OK;
         // Only the topmost dialog is answered, so a picker opened by a dialog is answered first.
@@ -50,22 +38,12 @@ public class CalculationTests : IDisposable
         m_answerer.Start();
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
         m_answerer.Stop();
-        if (m_main != null) m_main.Dispose();
+        base.Dispose();
         // Notices the program showed (toasts) close with the test.
         foreach (Form f in Application.OpenForms.Cast<Form>().Except(m_before).ToArray()) f.Dispose();
-        Application.ThreadException -= m_programHandler;
-        Environment.SetEnvironmentVariable("HOME", m_oldHome);
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", m_oldData);
-        try { Directory.Delete(m_home, true); } catch (IOException) { }
-    }
-
-    static object Get(object o, string name)
-    {
-        FieldInfo f = o.GetType().GetField(name, Any);
-        return f != null ? f.GetValue(o) : o.GetType().GetProperty(name, Any).GetValue(o, null);
     }
 
     static void Set(Form f, string control, string property, object value)
@@ -80,16 +58,10 @@ public class CalculationTests : IDisposable
         Application.DoEvents();
     }
 
-    // MainForm as Main creates it once the licence is accepted (with Main's handlers: its Load
-    // stops at the WebBrowser, which has no engine under Mono), and a new document from the ribbon.
+    // MainForm as Main creates it once the licence is accepted, and a new document from the ribbon.
     FormDocument NewDocument()
     {
-        if (!s_languageSet) LanguageManager.Initialization();
-        s_languageSet = true;
-        Application.ThreadException += m_programHandler;
-        m_main = new MainForm(new string[0]);
-        Application.DoEvents();
-        m_main.Show();
+        Start();
         Click(Get(m_main, "btnNew"));
         return (FormDocument)Assert.Single(m_main.MdiChildren);
     }

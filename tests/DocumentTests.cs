@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using ValbeRel;
@@ -10,23 +9,13 @@ using Xunit;
 // The document's life behind MainForm: Save As to a cloud folder, opening from its recent list,
 // and closing an unsaved document.
 [Collection("UI")]
-public class DocumentTests : IDisposable
+public class DocumentTests : MainFormTest
 {
-    private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
-    private static bool s_handlersSet;
-
-    private readonly string m_home = Path.Combine(Path.GetTempPath(), "DocumentTests" + Guid.NewGuid().ToString("N"));
-    private readonly string m_oldHome = Environment.GetEnvironmentVariable("HOME");
-    private readonly string m_oldData = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
     private readonly System.Windows.Forms.Timer m_answerer = new System.Windows.Forms.Timer { Interval = 200 };
     private readonly List<string> m_dialogs = new List<string>();
-    private MainForm m_main;
 
     public DocumentTests()
     {
-        Directory.CreateDirectory(m_home);
-        Environment.SetEnvironmentVariable("HOME", m_home);
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", m_home);
         // "Save before closing?" is answered Yes, the file dialog Cancel, every other dialog OK.
         m_answerer.Tick += (s, e) =>
         {
@@ -41,13 +30,10 @@ public class DocumentTests : IDisposable
         m_answerer.Start();
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
         m_answerer.Stop();
-        if (m_main != null) m_main.Dispose();
-        Environment.SetEnvironmentVariable("HOME", m_oldHome);
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", m_oldData);
-        try { Directory.Delete(m_home, true); } catch (IOException) { }
+        base.Dispose();
     }
 
     private static IEnumerable<Form> OpenForms()
@@ -75,17 +61,7 @@ public class DocumentTests : IDisposable
     [Fact]
     public void SaveAsDropBox_OpenFromList_CloseYesCancel()
     {
-        // MainForm as Main creates it once the licence is accepted, with Main's handlers.
-        if (!s_handlersSet)
-        {
-            s_handlersSet = true;
-            LanguageManager.Initialization();
-            Application.ThreadException += (System.Threading.ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(System.Threading.ThreadExceptionEventHandler), typeof(MainForm).Assembly.GetType("ValbeRel.Program").GetMethod("Application_ThreadException", Any));
-        }
-        m_main = new MainForm(new string[0]);
-        Application.DoEvents();
-        m_main.Show();
-        Application.DoEvents();
+        Start();
         Run("AppCommandNew_Executed", null);
         FormDocument doc = (FormDocument)Assert.Single(m_main.MdiChildren);
         File.WriteAllText(Path.Combine(Path.Combine(Path.GetDirectoryName(doc.FileName), "Import"), "appunti.txt"), "nota");

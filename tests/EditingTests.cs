@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.SuperGrid;
 using LorleTor;
@@ -20,13 +18,8 @@ using Xunit;
 // creates it behind the licence check; a timer answers the dialogs and feeds the CAD command's
 // picks (typed on its command line, clicked on the drawing, or ribbon buttons) while it waits.
 [Collection("UI")]
-public class EditingTests : IDisposable
+public class EditingTests : MainFormTest
 {
-    private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
-
-    private readonly string m_home = Path.Combine(Path.GetTempPath(), "EditingTests" + Guid.NewGuid().ToString("N"));
-    private readonly string m_oldHome = Environment.GetEnvironmentVariable("HOME");
-    private readonly string m_oldData = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
     private readonly Timer m_timer = new Timer { Interval = 100 };
     // The answer to the next dialog of each type; a dialog without one is cancelled and recorded.
     private readonly List<KeyValuePair<string, Action<Form>>> m_answers = new List<KeyValuePair<string, Action<Form>>>();
@@ -35,7 +28,6 @@ public class EditingTests : IDisposable
     // Inputs for the running CAD command, one per tick while it waits, and steps run a tick later.
     private readonly Queue<Action> m_inputs = new Queue<Action>();
     private readonly Queue<Action> m_later = new Queue<Action>();
-    private MainForm m_main;
     private FormDocument m_doc;
     // The UI thread's exceptions are taken (unhandled, Mono would end the run at MainForm's Load,
     // which stops at the WebBrowser that has no engine); one once the document is open fails the test.
@@ -43,10 +35,6 @@ public class EditingTests : IDisposable
 
     public EditingTests()
     {
-        Directory.CreateDirectory(m_home);
-        Environment.SetEnvironmentVariable("HOME", m_home);
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", m_home);
-        Application.DoEvents();
         if (s_current == null)
             Application.ThreadException += (s, e) => { if (s_current.m_doc != null) s_current.m_unexpected.Add(e.Exception.ToString()); };
         s_current = this;
@@ -54,13 +42,10 @@ public class EditingTests : IDisposable
         m_timer.Start();
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
         m_timer.Stop();
-        if (m_main != null) m_main.Dispose();
-        Environment.SetEnvironmentVariable("HOME", m_oldHome);
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", m_oldData);
-        try { Directory.Delete(m_home, true); } catch (IOException) { }
+        base.Dispose();
         Assert.Empty(m_unexpected);
     }
 
@@ -84,12 +69,6 @@ public class EditingTests : IDisposable
 
     private void Answer(string formType, Action<Form> answer) { m_answers.Add(new KeyValuePair<string, Action<Form>>(formType, answer)); }
 
-    private static object Get(object o, string name)
-    {
-        FieldInfo f = o.GetType().GetField(name, Any);
-        return f != null ? f.GetValue(o) : o.GetType().GetProperty(name, Any).GetValue(o, null);
-    }
-
     private static void Call(object o, string method, params object[] args) { o.GetType().GetMethod(method, Any).Invoke(o, args); }
 
     private vdDocument Cad { get { return m_doc.OfficeDocument.ActiveCAD.ActiveDocument; } }
@@ -97,10 +76,7 @@ public class EditingTests : IDisposable
     // MainForm behind the licence check, shown; the ribbon's New with its template dialog answered OK.
     private SurveyDocument New()
     {
-        m_main = new MainForm(new string[0]);
-        Application.DoEvents();
-        m_main.Show();
-        Application.DoEvents();
+        Start();
         Answer("FormTemplates", f => f.DialogResult = DialogResult.OK);
         Call(Get(m_main, "btnNew"), "RaiseClick");
         Application.DoEvents();

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using JaltaLin;
 using JaltaLin.Nikon;
@@ -16,62 +15,34 @@ using Xunit;
 // Import and export from the ribbon of MainForm behind the licence check: a saved ASCII schema,
 // the Nikon coordinate file, the mobile controllers' upload command.
 [Collection("UI")]
-public class ImportExportTests : IDisposable
+public class ImportExportTests : MainFormTest
 {
-    const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-    readonly string home = Path.Combine(Path.GetTempPath(), "ImportExportTests" + Guid.NewGuid().ToString("N"));
-    readonly string oldHome = Environment.GetEnvironmentVariable("HOME"), oldData = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
     readonly Timer answerer = new Timer { Interval = 200 };
     // Answers a modal dialog the test knows; any other is answered OK.
     Func<Form, bool> answer = f => false;
-    MainForm main;
-    static bool s_handlerSet;
 
     public ImportExportTests()
     {
-        Directory.CreateDirectory(home);
-        Environment.SetEnvironmentVariable("HOME", home);
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", home);
         answerer.Tick += (s, e) =>
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
                 if (!answer(f)) f.DialogResult = DialogResult.OK;
         };
         answerer.Start();
-        // Main's handler of exceptions (MainForm's Load stops at the WebBrowser under Mono).
-        if (!s_handlerSet)
-        {
-            s_handlerSet = true;
-            LanguageManager.Initialization();
-            Application.ThreadException += (System.Threading.ThreadExceptionEventHandler)Delegate.CreateDelegate(typeof(System.Threading.ThreadExceptionEventHandler),
-                typeof(MainForm).Assembly.GetType("ValbeRel.Program").GetMethod("Application_ThreadException", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public));
-        }
-        main = new MainForm(new string[0]);
-        Application.DoEvents();
-        main.Show();
-        Application.DoEvents();
+        Start();
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
         answerer.Dispose();
-        main.Dispose();
-        Environment.SetEnvironmentVariable("HOME", oldHome);
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", oldData);
-        try { Directory.Delete(home, true); } catch (IOException) { }
-    }
-
-    static object Get(object o, string name)
-    {
-        FieldInfo f = o.GetType().GetField(name, Any);
-        return f != null ? f.GetValue(o) : o.GetType().GetProperty(name, Any).GetValue(o, null);
+        base.Dispose();
     }
 
     static IEnumerable<Control> All(Control c) { foreach (Control k in c.Controls) { yield return k; foreach (Control d in All(k)) yield return d; } }
 
     void Click(string button)
     {
-        object b = Get(main, button);
+        object b = Get(m_main, button);
         if (b is IButtonControl) ((IButtonControl)b).PerformClick();
         else b.GetType().GetMethod("RaiseClick", Any).Invoke(b, null);
         for (int i = 0; i < 5; i++) Application.DoEvents();
@@ -80,7 +51,7 @@ public class ImportExportTests : IDisposable
     FormDocument New()
     {
         Click("btnNew");
-        return (FormDocument)main.ActiveMdiChild;
+        return (FormDocument)m_main.ActiveMdiChild;
     }
 
     // Mono's file dialog: the filter named `filter` is chosen, `file` typed, and the dialog's own
@@ -120,7 +91,7 @@ public class ImportExportTests : IDisposable
         schema.FileExt = ".txt";
         schema.Separator = ';';
         schema.Save("USCITA");
-        string input = Path.Combine(home, "punti.csv"), output = Path.Combine(home, "uscita.txt");
+        string input = Path.Combine(m_home, "punti.csv"), output = Path.Combine(m_home, "uscita.txt");
         File.WriteAllText(input, "B1;1600.000;5100.000;210.000;PALO\r\n");
         List<string> importFilters = new List<string>(), exportFilters = new List<string>();
 
@@ -147,7 +118,7 @@ public class ImportExportTests : IDisposable
         bool renamed;
         s.External_ImportTopoPoint(PointType.TopoPoint, "S1", "STN", "", 1000, 5000, 100, 0, 0, 0, false, out renamed);
         s.External_ImportTopoPoint(PointType.TopoPoint, "P3", "MUR", "", 1014.142, 5014.142, 100.05, 0, 0, 0, false, out renamed);
-        string file = Path.Combine(home, "punti.crd");
+        string file = Path.Combine(m_home, "punti.crd");
         int n;
         new TExportNikon_Coord(new TExternal_PointCount(s.External_TopoPointCount), new TExternal_ExportPoint(s.External_ExportTopoPoint)).Execute(file, out n);
 

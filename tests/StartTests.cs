@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
@@ -16,23 +15,14 @@ using Xunit;
 // What MainForm's Load starts, with the browsers' HTML engine (MONO_BROWSER_ENGINE=webkit): the
 // document given on the command line, the Options fields from the saved settings, the Resources panel.
 [Collection("UI")]
-public class StartTests : IDisposable
+public class StartTests : MainFormTest
 {
-    private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
-
-    private readonly string m_home = Path.Combine(Path.GetTempPath(), "StartTests" + Guid.NewGuid().ToString("N"));
-    private readonly string m_oldHome = Environment.GetEnvironmentVariable("HOME");
-    private readonly string m_oldData = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
     private readonly System.Windows.Forms.Timer m_answerer = new System.Windows.Forms.Timer { Interval = 200 };
-    private MainForm m_main;
     private Exception m_error;
 
+    // Resources.xml too goes to the test's folder (XDG_DATA_HOME).
     public StartTests()
     {
-        // Settings and Resources.xml (XDG_DATA_HOME) and documents ($HOME/Documents) go to a folder of the test.
-        Directory.CreateDirectory(m_home);
-        Environment.SetEnvironmentVariable("HOME", m_home);
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", m_home);
         m_answerer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) if (f.Modal) f.DialogResult = DialogResult.OK; };
         m_answerer.Start();
         Application.ThreadException += OnThreadException;
@@ -40,30 +30,17 @@ public class StartTests : IDisposable
 
     private void OnThreadException(object sender, ThreadExceptionEventArgs e) { m_error = e.Exception; }
 
-    public void Dispose()
+    public override void Dispose()
     {
         m_answerer.Stop();
         Application.ThreadException -= OnThreadException;
-        if (m_main != null) m_main.Dispose();
-        Environment.SetEnvironmentVariable("HOME", m_oldHome);
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", m_oldData);
-        try { Directory.Delete(m_home, true); } catch (IOException) { }
-    }
-
-    private static object Get(object o, string name)
-    {
-        FieldInfo f = o.GetType().GetField(name, Any);
-        return f != null ? f.GetValue(o) : o.GetType().GetProperty(name, Any).GetValue(o, null);
+        base.Dispose();
     }
 
     // MainForm as Main creates it once the licence is accepted, shown: its Load runs to its end.
-    private MainForm Start(params string[] args)
+    private new MainForm Start(params string[] args)
     {
-        m_main = new MainForm(args);
-        // The quit message of the refused licence is taken here, as in AppTests.
-        Application.DoEvents();
-        m_main.Show();
-        Application.DoEvents();
+        base.Start(args);
         Assert.Null(m_error);
         return m_main;
     }

@@ -135,4 +135,16 @@ public class CadEditTests : MainFormTest
         string area = m_doc.OfficeDocument.DocumentSettings.AreaToString(50.0);
         Assert.Contains(popup.SubItems.Cast<BaseItem>(), i => i.Text.Contains(area));
     }
+
+    // The document's distance unit in feet: an area takes the factor squared (1200 m² is
+    // 12916,69 ft²), metres stay as they are.
+    [Fact]
+    public void AreaToString_Feet_UsesSquaredFactor()
+    {
+        Start();
+        ValbeRel.Document.DocumentSettings settings = m_doc.OfficeDocument.DocumentSettings;
+        Assert.StartsWith("1200,00", settings.AreaToString(1200.0));
+        settings.Units.DistanceUnit = LorleTor.TDistanceUnits.duFeet;
+        Assert.StartsWith("12916,69", settings.AreaToString(1200.0));
+    }
 }

@@ -1036,6 +1036,15 @@ namespace LorleTor
 		/// <returns>Area formattata</returns>
 		public static string AreaToString(double dValue, TDistanceUnits dType, int iDigits, bool bAddUnit)
 		{
+			// An area takes the linear factor twice: once here, once in DistanceToString.
+			if (dType == TDistanceUnits.duFeet)
+				dValue = MeterToFeet(dValue);
+			else if (dType == TDistanceUnits.duUSFeet)
+				dValue = MeterToUSFeet(dValue);
+			else if (dType == TDistanceUnits.duCentimeter)
+				dValue *= 100;
+			else if (dType == TDistanceUnits.duMillimeter)
+				dValue *= 1000;
 			string sRes = DistanceToString(dValue, dType, iDigits, bAddUnit);
 			if (bAddUnit)
 				sRes += Resources.Resources.GetString("7465");

@@ -305,7 +305,7 @@ namespace MIRITIA.Communication
                 if (m_iSavedTimeout == 0)
                 {
                     m_iTimeout = iTimeout;
-                    m_tmTimeout.Interval = m_iTimeout; // En ms.
+                    m_tmTimeout.Interval = m_iTimeout * 1000; // En ms.
                     // Once m_iSavedTimeout is nonzero, later SetTimeout and SetTimeoutTemporary
                     // calls are ignored until ResetTimeout clears it.
                     m_iSavedTimeout = m_iTimeout;                   
@@ -717,11 +717,13 @@ namespace MIRITIA.Communication
         /// <param name="e"></param>
         private void m_COMPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {            
+            SerialPort port = m_COMPort;
+            if (port == null || !port.IsOpen) return;
             // Llegim byte a byte
-            int iBytesToRead = m_COMPort.BytesToRead;
+            int iBytesToRead = port.BytesToRead;
             byte[] data = new byte[iBytesToRead];
             // Every byte available at this moment is read and passed on as one chunk.
-            int iRead = m_COMPort.Read(data, 0, iBytesToRead);
+            int iRead = port.Read(data, 0, iBytesToRead);
 
             ProcessDataReceived(data, iBytesToRead);
         }
@@ -931,11 +933,11 @@ namespace MIRITIA.Communication
                                     // only buffers data while both m_bSendBusy and
                                     // m_bWaitingAnswer are true; otherwise the data goes to
                                     // OnReceivedData instead.
+                                    // Buffer relase
+                                    m_iInputLength = 0;
                                     m_bWaitingAnswer = true;
                                     WriteData(sendData, m_bWaitingAnswer);
 
-                                    // Buffer relase
-                                    m_iInputLength = 0;
                                     // The timer starts after the write, so the limit counts from
                                     // the moment the command was sent. StartTimeout also clears
                                     // any earlier m_bTimeout.

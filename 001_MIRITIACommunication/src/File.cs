@@ -140,6 +140,7 @@ namespace MIRITIA.Communication
         {
             // The timer is stopped first so no tick reads from a closed reader.
             m_Timer.Stop();
+            m_Opened = false;
             if (m_srFile != null)
             {
                 m_srFile.Close();

@@ -475,7 +475,8 @@ namespace MIRITIA.Components
 			if (ReadOnly)
 			{
 				HideSelection = ReadOnly;
-				AdvanceComboBoxDialog_ButtonCustomClick(this.ButtonCustom, EventArgs.Empty);
+				if (Control.MouseButtons == MouseButtons.None)
+					AdvanceComboBoxDialog_ButtonCustomClick(this.ButtonCustom, EventArgs.Empty);
 			}
 			else
 				base.OnEnter(e);

@@ -200,7 +200,8 @@ namespace MIRITIA.Components
 			if(ReadOnly == true)
 			{
 				HideSelection = ReadOnly;
-				AdvanceComboBoxDialog_ButtonCustomClick(ButtonCustom, System.EventArgs.Empty);
+				if (Control.MouseButtons == MouseButtons.None)
+					AdvanceComboBoxDialog_ButtonCustomClick(ButtonCustom, System.EventArgs.Empty);
 			}
 			else
 				base.OnEnter(e);

@@ -19,9 +19,9 @@ namespace MIRITIA.Components.CAD.Controls
         {
             base.OnPaint(e);
             // The start and end colours given here are replaced by the blend below. The gradient
-            // follows the clip rectangle, so a partial repaint stretches the full blend over just
-            // that strip.
-            LinearGradientBrush b = new LinearGradientBrush(e.ClipRectangle, Color.Red, Color.Black, LinearGradientMode.Vertical);
+            // follows the client rectangle, so a partial repaint draws only its own part of the
+            // full blend.
+            LinearGradientBrush b = new LinearGradientBrush(this.ClientRectangle, Color.Red, Color.Black, LinearGradientMode.Vertical);
             ColorBlend cb = new ColorBlend();
             cb.Colors = new Color[3] { Color.White, Color.Red, Color.Black };
             cb.Positions = new float[3] { 0, 0.5f, 1 };

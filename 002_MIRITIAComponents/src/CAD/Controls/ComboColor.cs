@@ -191,13 +191,13 @@ namespace MIRITIA.Components.CAD.Controls
                 }
                 // The 13-pixel frame and 12-pixel fill are offset by one pixel so the black border
                 // stays visible, centred vertically in the control.
-                e.Graphics.DrawRectangle(pen, e.ClipRectangle.Left + 6, e.ClipRectangle.Top + ((base.Height - 14) / 2), 13, 13);
-                e.Graphics.FillRectangle(brush, e.ClipRectangle.Left + 7, e.ClipRectangle.Top + (((base.Height - 14) / 2) + 1), 12, 12);
+                e.Graphics.DrawRectangle(pen, base.ClientRectangle.Left + 6, base.ClientRectangle.Top + ((base.Height - 14) / 2), 13, 13);
+                e.Graphics.FillRectangle(brush, base.ClientRectangle.Left + 7, base.ClientRectangle.Top + (((base.Height - 14) / 2) + 1), 12, 12);
                 SizeF ef = e.Graphics.MeasureString(this.m_ColorControl.ColorItems[this.m_ColorControl.SelectedItemIndex].ColorName, this.Font);
-                Rectangle clipRectangle = e.ClipRectangle;
-                // The text starts 24 pixels (0x12 plus 6) right of the clip edge, just past the
-                // swatch.
-                PointF point = new PointF((float) (((clipRectangle.Left + 0x12) + 6)), ((float) e.ClipRectangle.Top) + ((((float) (base.Height - ef.Height)) / 2f)));
+                Rectangle clipRectangle = base.ClientRectangle;
+                // The text starts 24 pixels (0x12 plus 6) right of the control's left edge, just
+                // past the swatch.
+                PointF point = new PointF((float) (((clipRectangle.Left + 0x12) + 6)), ((float) clipRectangle.Top) + ((((float) (base.Height - ef.Height)) / 2f)));
                 e.Graphics.DrawString(this.m_ColorControl.ColorItems[this.m_ColorControl.SelectedItemIndex].ColorName, this.Font, new SolidBrush(Color.Black), point);
             }
         }

@@ -128,7 +128,7 @@ namespace MIRITIA.Components.CAD.Controls
                     {
                         needBitmap = new Bitmap(Resources.On16);
                     }
-                    e.Graphics.DrawImage(needBitmap, e.ClipRectangle.Left + 4, e.ClipRectangle.Top + ((this.Height - needBitmap.Height) / 2));
+                    e.Graphics.DrawImage(needBitmap, 4, ((this.Height - needBitmap.Height) / 2));
                     if (m_CADDocument.ActiveLayer.Lock)
                     {
                         needBitmap = new Bitmap(Resources.lock16);
@@ -140,17 +140,17 @@ namespace MIRITIA.Components.CAD.Controls
                     // Each element sits 4 pixels in plus a running offset: lock at 18, swatch
                     // frame at 38, fill at 39, name at 54. A 14-pixel swatch in a 21-pixel-high
                     // control starts (21 - 14) / 2 = 3 pixels down.
-                    e.Graphics.DrawImage(needBitmap, e.ClipRectangle.Left + 18 + 4, e.ClipRectangle.Top + ((this.Height - needBitmap.Height) / 2));
+                    e.Graphics.DrawImage(needBitmap, 18 + 4, ((this.Height - needBitmap.Height) / 2));
 
                     Pen DrawPen = new Pen(Color.Black);
                     // Only the red, green and blue parts of the layer's pen colour are used, so
                     // the swatch is always opaque.
                     SolidBrush layerColorBrush = new SolidBrush(Color.FromArgb(m_CADDocument.ActiveLayer.PenColor.Red, m_CADDocument.ActiveLayer.PenColor.Green, m_CADDocument.ActiveLayer.PenColor.Blue));
-                    e.Graphics.DrawRectangle(DrawPen, e.ClipRectangle.Left + 38 + 4, e.ClipRectangle.Top + ((this.Height - 14) / 2), 14, 14);
-                    e.Graphics.FillRectangle(layerColorBrush, e.ClipRectangle.Left + 39 + 4, e.ClipRectangle.Top + ((this.Height - 14) / 2) + 1, 13, 13);
+                    e.Graphics.DrawRectangle(DrawPen, 38 + 4, ((this.Height - 14) / 2), 14, 14);
+                    e.Graphics.FillRectangle(layerColorBrush, 39 + 4, ((this.Height - 14) / 2) + 1, 13, 13);
 
                     SizeF textSize = e.Graphics.MeasureString(m_CADDocument.ActiveLayer.Name, this.Font);
-                    PointF drawPoint = new PointF((e.ClipRectangle.Left + 54 + 4), e.ClipRectangle.Top + ((this.Height - textSize.Height) / 2));
+                    PointF drawPoint = new PointF((54 + 4), ((this.Height - textSize.Height) / 2));
                     e.Graphics.DrawString(m_CADDocument.ActiveLayer.Name, this.Font, new SolidBrush(Color.Black), drawPoint);
                 }
             }

@@ -233,10 +233,10 @@ namespace MIRITIA.Components.CAD.Controls
 
                 e.Graphics.DrawLine(
                     LineWeightPen, 
-                    e.Graphics.ClipBounds.X + 7, 
-                    e.Graphics.ClipBounds.Y + offsetY, 
-                    e.Graphics.ClipBounds.X + 7 + 30, 
-                    e.Graphics.ClipBounds.Y + offsetY);
+                    7, 
+                    offsetY, 
+                    7 + 30, 
+                    offsetY);
 
                 // The index is assumed to be within LineWeightItems here; only the popup handler
                 // checks the upper bound.
@@ -248,8 +248,8 @@ namespace MIRITIA.Components.CAD.Controls
                 // at 7, and is centred vertically.
                 var InfoPoint =
                     new PointF(
-                        e.ClipRectangle.Left + 46, 
-                        e.ClipRectangle.Top + ((this.Height - size.Height) / 2));
+                        46, 
+                        (this.Height - size.Height) / 2);
                 e.Graphics.DrawString(
                     this.m_LineWeightControl.LineWeightItems[this.m_LineWeightControl.SelectedItemIndex].LineWeightName, 
                     this.Font, 

@@ -517,6 +517,26 @@ namespace MIRITIA.Components.CAD.Controls
             return layers;
         }
 
+        /// <summary>
+        /// When nothing was captured, captures the node tagged with the clicked layer.
+        /// </summary>
+        private void CaptureClickedLayer(vdLayer layer)
+        {
+            if (m_SelectedNodes.Count > 0)
+            {
+                return;
+            }
+
+            for (int i = 0; i < this.Nodes.Count; i++)
+            {
+                if (this.Nodes[i].Tag == layer)
+                {
+                    m_SelectedNodes.Add(this.Nodes[i]);
+                    break;
+                }
+            }
+        }
+
         #endregion
 
         #region Button event
@@ -539,6 +559,7 @@ namespace MIRITIA.Components.CAD.Controls
                     // Double-click is unhooked while the batch runs and hooked again at the end,
                     // so a click landing here cannot also change the active layer.
                     this.NodeDoubleClick -= new TreeNodeMouseEventHandler(LayerControl_NodeDoubleClick);
+                    CaptureClickedLayer(pLayer);
 
                     this.BeginUpdate();
 
@@ -605,6 +626,7 @@ namespace MIRITIA.Components.CAD.Controls
                 {
                     m_CADDocument.UndoHistory.PushEnable(false);
                     this.NodeDoubleClick -= new TreeNodeMouseEventHandler(LayerControl_NodeDoubleClick);
+                    CaptureClickedLayer(pLayer);
 
                     this.BeginUpdate();
 

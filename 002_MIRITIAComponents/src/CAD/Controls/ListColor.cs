@@ -27,10 +27,10 @@ namespace MIRITIA.Components.CAD.Controls
         /// Screen colours for the indexed entries. LoadItems reads entry i - 2, so the indexed
         /// items must start at list position 2, right after ByLayer and ByBlock.
         /// </summary>
-        private Color[] INDEX_COLOR = new Color[] { System.Drawing.Color.Red, System.Drawing.Color.Yellow, 
-                                                    System.Drawing.Color.Green, System.Drawing.Color.Cyan, 
-                                                    System.Drawing.Color.Blue, System.Drawing.Color.Magenta, 
-                                                    System.Drawing.Color.White };
+        private Color[] INDEX_COLOR = new Color[] { System.Drawing.Color.Black, System.Drawing.Color.Red, 
+                                                    System.Drawing.Color.Yellow, System.Drawing.Color.Green, 
+                                                    System.Drawing.Color.Cyan, System.Drawing.Color.Blue, 
+                                                    System.Drawing.Color.Magenta };
         #endregion
         #region Components
         private DevComponents.DotNetBar.ItemPanel m_ItemPanelColor;

@@ -119,9 +119,8 @@ namespace MIRITIA.Components.CAD.Controls
                     iText.Checked = (m_CADDocument.ActiveLayer == layer);
                     iText.Click += new EventHandler(Text_Click);
 
-                    // The order of the buttons differs by mode, yet the later steps always take
-                    // SubItems[3] as the name button. That is only the name button in drop-down
-                    // mode; otherwise it is the colour button.
+                    // The order of the buttons differs by mode; the later steps take SubItems[3]
+                    // as the name button in drop-down mode and SubItems[0] otherwise.
                     if (m_IsDropDownMode)
                     {
                         int index = item.SubItems.Add(iFrozen);
@@ -150,10 +149,10 @@ namespace MIRITIA.Components.CAD.Controls
             {
                 if (this.Items[j].SubItems.Count > 0)
                 {
-                    iMate = this.Items[j].SubItems[3] as ButtonItem;
+                    iMate = this.Items[j].SubItems[m_IsDropDownMode ? 3 : 0] as ButtonItem;
                     if (VScrollBar != null)
                     {
-                        // The fourth button fills the width left after three square buttons of
+                        // The name button fills the width left after three square buttons of
                         // item height plus 3 pixels each. With a 200-pixel client, height 17 and
                         // no scroll bar: 200 - 3 * 20 = 140.
                         iMate.FixedSize = new Size(this.ClientRectangle.Width - (3 * (m_ItemHeight + 3)) - VScrollBar.Width, m_ItemHeight);
@@ -253,7 +252,7 @@ namespace MIRITIA.Components.CAD.Controls
             m_SelectedItemIndex = (int)(sender as ButtonItem).Tag;
             for (int i = 0; i<this.Items.Count;i++)
             {
-                ((ButtonItem)(this.Items[i].SubItems[3])).Checked = (i == m_SelectedItemIndex);
+                ((ButtonItem)(this.Items[i].SubItems[m_IsDropDownMode ? 3 : 0])).Checked = (i == m_SelectedItemIndex);
             }
             if (ChangeCurrentLayer != null)
             {

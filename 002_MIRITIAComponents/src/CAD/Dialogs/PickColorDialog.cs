@@ -333,6 +333,7 @@ namespace MIRITIA.Components.CAD.Dialogs
             // blender's change event would rewrite edtR, edtG and edtB mid-edit.
             panelColorRGB.SelectedColorChanged -= panelColorRGB_SelectedColorChanged;
             panelColorRGB.SelectedColor = Color.FromArgb(edtR.Value, edtG.Value, edtB.Value);
+            m_ByLayer = false;
             pnlPreviewRGB.Style.BackColor1.Color = Color.FromArgb(edtR.Value, edtG.Value, edtB.Value);
             panelColorRGB.SelectedColorChanged += panelColorRGB_SelectedColorChanged;
         }

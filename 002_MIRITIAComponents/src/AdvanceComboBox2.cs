@@ -242,13 +242,13 @@ namespace MIRITIA.Components
 		}
 		private void TextBox_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			// The Return character is dropped after the Tab is sent, so AcceptsReturn does not let
-			// it reach the text.
+			// KeyDown has already sent the Tab; the Return character is dropped, so AcceptsReturn
+			// does not let it reach the text.
 			if (e.KeyChar == '\r')
 			{
 				if (m_bReturnNextControl == true)
 				{
-					SendKeys.Send("{TAB}");
+					e.Handled = true;
 					return;
 				}
 			}

@@ -368,7 +368,7 @@ namespace MIRITIA.Components
 			// Enter arrives both as a KeyDown and as a carriage return in KeyPress, and both are
 			// intercepted so the key press does not also reach the editor.
 			if (e.KeyChar == '\x0D' && m_bReturnNextControl)
-				System.Windows.Forms.SendKeys.Send("{TAB}");
+				e.Handled = true;
 			else
 				base.OnKeyPress(e);
 		}

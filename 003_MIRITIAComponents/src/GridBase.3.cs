@@ -336,7 +336,7 @@ namespace MIRITIA.Components
 
                         // Only the display value is added, not the item itself. Whatever handles
                         // CMD_CELL_COMBO_REPLACE sees display text, not the original item object.
-                        cbReplace.Items.Add(p.GetValue(((GridComboBoxExEditControl)PrimaryGrid.Columns[col].EditControl).Items[loop], null));
+                        cbReplace.Items.Add(p != null ? p.GetValue(((GridComboBoxExEditControl)PrimaryGrid.Columns[col].EditControl).Items[loop], null) : ((GridComboBoxExEditControl)PrimaryGrid.Columns[col].EditControl).Items[loop].ToString());
                     }
 
                     cbReplace.EndUpdate(); // end updates to displayable list of items.

@@ -320,7 +320,7 @@ namespace MIRITIA.Components
 			}
 			else
 			{
-				if (e.GridPanel.Columns[e.GridCell.ColumnIndex].EditorType != typeof(GridDistanceEditControl) || e.GridCell.Value == null)
+				if (e.GridPanel.Columns[e.GridCell.ColumnIndex].EditorType != typeof(GridDistanceEditControl) || e.GridCell.Value == null || e.GridCell.Value is DBNull)
 				{
 					return;
 				}

@@ -50,9 +50,12 @@ namespace MIRITIA.Components
         /// </summary>
         public void AddDBDateColumn(string name, string caption, string fieldName)
         {
-            // Only the bound column is created here; no date editor or margin is set, unlike the
-            // overload with width, so the column keeps the editor it gets from DoAddDBColumn.
+            // The bound column gets the same date editor and margin as the overload with width.
             GridColumn colDB = DoAddDBColumn(name, caption, CMD_CELL_COPY, false, fieldName);
+            colDB.EditorType = typeof(GridDateTimeInputEditControl);
+            GridDateTimeInputEditControl editorDB = (GridDateTimeInputEditControl)colDB.EditControl;
+            editorDB.DateTimeSelectorVisibility = DevComponents.Editors.DateTimeAdv.eDateTimeSelectorVisibility.DateSelector;
+            colDB.CellStyles.Default.Margin.Left = 2;
         }
 
         /// <summary>Realiza o desenho nas células do tipo: Data
@@ -86,7 +89,7 @@ namespace MIRITIA.Components
         /// </summary>
         public void AddDBDatePopupColumn(string name, string caption, string fieldName)
         {
-            // As with the short date overload, this only binds the field; no picker editor or date
+            // Unlike the short date overload, this only binds the field; no picker editor or date
             // format is set.
             DoAddDBColumn(name, caption, CMD_CELL_COPY, false, fieldName);
         }

@@ -340,10 +340,9 @@ namespace MIRITIA.Components
             {
                 rowAMandar = row - 1;
 
-                // The last row is excluded from the bound. With 10 rows, GoTo(10) gives index 9,
-                // which fails "9 < 9", so the last row is never reached by number, whether or not
-                // it is the insert row.
-                if (rowAMandar < PrimaryGrid.Rows.Count - 1)
+                // The last row is excluded from the bound only when the insert row is shown, so
+                // the insert row is never reached by number while the last data row always is.
+                if (rowAMandar < PrimaryGrid.Rows.Count - (PrimaryGrid.ShowInsertRow ? 1 : 0))
                 {
                     PrimaryGrid.SetActiveRow(PrimaryGrid.GetRowFromIndex(rowAMandar));
                     PrimaryGrid.ClearSelectedCells();

@@ -205,6 +205,7 @@ namespace MIRITIA.Components
             // holds focus is therefore replaced when focus leaves.
             m_PrevText = this.textBox.Text;
             this.textBox.Text = ml.ml_string(37, "Go to...");
+            this.textBox.LostFocus -= new EventHandler(textBox_LostFocus);
             this.textBox.LostFocus += new EventHandler(textBox_LostFocus);
         }
 

@@ -1272,7 +1272,7 @@ namespace LorleTor
 
 					// Calcola l'area dei trapezi, sommandola alle differenze delle 
 					// parti relative agli archi.
-					dArea = Math.Abs(dSumA - dSumB) / 2 + Math.Abs(dDiff);
+					dArea = Math.Abs((dSumA - dSumB) / 2 + dDiff);
 
 					if (bAddedPoint)
 					{

@@ -134,7 +134,7 @@ namespace LorleTor
             {
                 if (dRefraction.IsValue)
                 {//Curvature correction + refraction correction
-                    double dTemp = dSlopeDist * Math.Sin(Maths.HALF_M_PI - dVertAngle) * (dRefraction.Value - 2) / 2 / EARTH_RADIUS * dSlopeDist * Math.Cos(Maths.HALF_M_PI);
+                    double dTemp = dSlopeDist * Math.Sin(Maths.HALF_M_PI - dVertAngle) * (dRefraction.Value - 2) / 2 / EARTH_RADIUS * dSlopeDist * Math.Cos(Maths.HALF_M_PI - dVertAngle);
                     dResult = dResult + dTemp;
 
                     // The elevation and scale factors only apply when a refraction value is also
@@ -170,7 +170,7 @@ namespace LorleTor
             {
                 if (dRefraction.IsValue)
                 {//Curvature correction + refraction correction
-                    double dTemp = dSlopeDist * Math.Cos(Maths.HALF_M_PI - dVertAngle) * (1 - dRefraction.Value) / 2 / EARTH_RADIUS * dSlopeDist * Math.Cos(Maths.HALF_M_PI);
+                    double dTemp = dSlopeDist * Math.Cos(Maths.HALF_M_PI - dVertAngle) * (1 - dRefraction.Value) / 2 / EARTH_RADIUS * dSlopeDist * Math.Cos(Maths.HALF_M_PI - dVertAngle);
                     dResult = dResult + dTemp;
                 }
             }

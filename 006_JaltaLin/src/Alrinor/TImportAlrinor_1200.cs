@@ -315,7 +315,7 @@ namespace JaltaLin.Alrinor
 								iCategory = PointType.PointTypeUndefined;
 								for (int i=1;i<split.Length;i++)
 								{
-									gType = split[i].Substring(0,2);
+									gType = split[i].Length >= 2 ? split[i].Substring(0,2) : "";
 									if (gType == "PP")
 										gPoint = split[i].TrimEnd().Substring(2);
 									else if (gType == "DC")
@@ -412,7 +412,7 @@ namespace JaltaLin.Alrinor
 								// moment.
 								for (int i=1;i<split.Length;i++)
 								{
-									gType = split[i].Substring(0,2);
+									gType = split[i].Length >= 2 ? split[i].Substring(0,2) : "";
 									if (gType == "tY")
 									{
 										// The date value is laid out as four-digit year,
@@ -502,7 +502,7 @@ namespace JaltaLin.Alrinor
 								iSolution = GPSFixQuality.FixQualityUndefined;
 								for (int i=1;i<split.Length;i++)
 								{
-									gType = split[i].Substring(0,2);
+									gType = split[i].Length >= 2 ? split[i].Substring(0,2) : "";
 									if (gType == "NS")
 										nsv = Common.StringToInt(split[i].Substring(2));
 									else if (gType == "HS")
@@ -544,7 +544,7 @@ namespace JaltaLin.Alrinor
 								gType = "";
 								for (int i=1;i<split.Length;i++)
 								{
-									gType = split[i].Substring(0,2);
+									gType = split[i].Length >= 2 ? split[i].Substring(0,2) : "";
 									if (gType == "SN")
 										StdDevN = Common.StringToDouble(split[i].Substring(2));
 									else if (gType == "SE")

@@ -150,8 +150,8 @@ namespace JaltaLin.LandXml
 
         /// <summary>
         /// Exports the points by index from 0 to the count given by the count callback. A point
-        /// whose export fails is left out, but the loop goes on, and bError keeps only the result
-        /// of the last point.
+        /// whose export fails is left out, but the loop goes on, and bError reports whether any
+        /// point failed.
         /// </summary>
         private void WriteCgPoint(bool refPoint, ref XmlElement node_CgPoints, ref XmlDocument doc, ref int iPointAdd, out bool bError)
         {
@@ -170,6 +170,7 @@ namespace JaltaLin.LandXml
             }
 
             bError = false;
+            bool bPointError;
 
             for (int iP = 0; iP < iPoint; iP++)
             {
@@ -190,7 +191,7 @@ namespace JaltaLin.LandXml
                                       out cgPoint.Lat, 
                                       out cgPoint.Lon, 
                                       out cgPoint.Height, 
-                                      out bError);         
+                                      out bPointError);         
                 }
                 else
                 {
@@ -204,10 +205,12 @@ namespace JaltaLin.LandXml
                                          out cgPoint.Lat,
                                          out cgPoint.Lon,
                                          out cgPoint.Height,
-                                         out bError);
+                                         out bPointError);
                 }
 
-                if (!bError)
+                bError |= bPointError;
+
+                if (!bPointError)
                 {
                     if (cgPoint.Name != "")
                     {

@@ -224,8 +224,8 @@ namespace JaltaLin.LandXml
 
         /// <summary>
         /// The file order is northing, easting, elevation, so the first value goes to Y and the
-        /// second to X. Splitting on a single space means repeated or leading spaces give empty
-        /// parts, and those are skipped, leaving the matching coordinate at 0. Four or more parts
+        /// second to X. The text is split on any run of whitespace, with empty parts dropped,
+        /// and a missing value leaves the matching coordinate at 0. Four or more parts
         /// still return true, with every coordinate 0.
         /// </summary>
         private bool ReadCoords(string sCoords, out double dX, out double dY, out double dZ)
@@ -234,7 +234,7 @@ namespace JaltaLin.LandXml
             dY = 0;
             dZ = 0;
 
-            string[] splitString = (string[])sCoords.Split(' ');
+            string[] splitString = (string[])sCoords.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
 
             if (splitString.Length >= 2)
             {
@@ -275,9 +275,8 @@ namespace JaltaLin.LandXml
         }
 
         /// <summary>
-        /// Every child of every CgPoints element is treated as a point, whatever its element name.
-        /// A non-element child, such as a comment node, has null Attributes and throws, and the
-        /// caller's catch then ends the whole import.
+        /// Every element child of every CgPoints element is treated as a point, whatever its element name.
+        /// Non-element children, such as comment nodes, are skipped.
         /// </summary>
         private void ReadCGPoints(XmlDocument doc,
                                   bool importPoint,
@@ -298,12 +297,17 @@ namespace JaltaLin.LandXml
                 {
                     XmlNode nodeParent = (XmlNode)nodeCPoints.Item(nC);
 
-                    // This flag is set once per CgPoints element and never reset. After the first
-                    // point without a name, every later point in the same group is skipped.
+                    // This flag is reset for each point, so a point without a name skips only
+                    // that point.
                     bool bAnyError = false;
                     for (int i = 0; i < nodeParent.ChildNodes.Count; i++)
                     {
                         XmlNode node = (XmlNode)nodeParent.ChildNodes.Item(i);
+                        if (node.NodeType != XmlNodeType.Element)
+                        {
+                            continue;
+                        }
+                        bAnyError = false;
 
                         LandXML.TCgPoint cgPoint = new LandXML.TCgPoint();
                         cgPoint.Reset();
@@ -498,10 +502,9 @@ namespace JaltaLin.LandXml
             obsAttr = node.Attributes.GetNamedItem("measurementTime");
             if (obsAttr != null)
             {
-                // The time is read as "yyyy-MM-dd H:mm:ss" after the 'T' is replaced with a space.
-                // Fractional seconds or a time-zone suffix make ParseExact throw, and the catch in
-                // ReadSurvey then drops the rest of the survey.
-                obs.dtaMeas = DateTime.ParseExact(obsAttr.Value.Replace("T", " "), "yyyy-MM-dd H:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+                // The time is read after the 'T' is replaced with a space, and may carry
+                // fractional seconds or a time-zone suffix.
+                obs.dtaMeas = DateTime.Parse(obsAttr.Value.Replace("T", " "), System.Globalization.CultureInfo.InvariantCulture);
             }
 
             for (int i = 0; i < node.ChildNodes.Count; i++)
@@ -569,8 +572,8 @@ namespace JaltaLin.LandXml
                 try
                 {
                     XmlNode attr;
-                    // This flag is not reset between InstrSet elements. After one faulty setup,
-                    // all later setups are also skipped.
+                    // This flag is reset for each InstrSet element, so a faulty setup skips
+                    // only itself.
                     bool bAnyError = false;
                     bool bError = false;
                     XmlNode nodeParent_Survey = null;
@@ -589,6 +592,7 @@ namespace JaltaLin.LandXml
                             {
                                 LandXML.TInstrumentSetup i_Setup = new LandXML.TInstrumentSetup();
                                 i_Setup.Reset();
+                                bAnyError = false;
 
                                 attr = nodeParent_InstrSet.Attributes.GetNamedItem("stn");
                                 if (attr != null)
@@ -681,9 +685,8 @@ namespace JaltaLin.LandXml
                                             tpsReflType = TPSReflectorType.refREFLESS;
                                         }
 
-                                        // The measure's own error flag is written back into
-                                        // bAnyError. A failure here blocks every later setup, yet
-                                        // iMeasAdd is still increased for the failed measure.
+                                        // The measure's own error flag is kept in bError, and
+                                        // iMeasAdd counts only the measures that were added.
                                         m_AddMeasureFunc(obs.dtaMeas,
                                                          i_Setup.StationName,
                                                          obs.PointName,
@@ -697,8 +700,11 @@ namespace JaltaLin.LandXml
                                                          obs.Y,
                                                          obs.Z,
                                                          tpsReflType,
-                                                         out bAnyError);
-                                        iMeasAdd = iMeasAdd + 1;
+                                                         out bError);
+                                        if (!bError)
+                                        {
+                                            iMeasAdd = iMeasAdd + 1;
+                                        }
                                     }
                                 }
                             }

@@ -600,7 +600,7 @@ namespace JaltaLin.SurvCE
                     // The key is the text before the first colon. A field without a colon gives
                     // IndexOf -1, Substring throws, and the whole import stops.
                     string file_type = sData[i].Substring(0, sData[i].IndexOf(':')).TrimStart();
-                    if (file_type == "$GPSQ:")
+                    if (file_type == "$GPSQ")
                     {
                         meas.dHRMS = Maths.StringToDistance(sData[i].Substring(7), m_distanceUnit, out conversionError);
                     }

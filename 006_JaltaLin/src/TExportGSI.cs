@@ -168,7 +168,7 @@ namespace JaltaLin
         private string FillStringPointData(int i, string sPointName,string sPointCode,double dX, double dY,double dZ)
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append("82");
+            sb.Append("11");
             sb.Append(i.ToString().PadLeft(4, '0'));
             sb.Append('+');
             // PadLeft does not cut a value down, so a name or code longer than 16 characters makes
@@ -226,7 +226,7 @@ namespace JaltaLin
         private string FillStringMeasureTPSData(int i, string sPointName,string sPointCode,double dInstrumentHeight,double dHA,double dVA, TDouble dSD, double dHP)
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append("82");
+            sb.Append("11");
             sb.Append(i.ToString().PadLeft(4, '0'));
             sb.Append('+');
             sb.Append(sPointName.PadLeft(16,'0'));

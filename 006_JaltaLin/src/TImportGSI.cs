@@ -181,7 +181,7 @@ namespace JaltaLin
                     dInstHeight.IsValue = true;
                     dInstHeight.Value = MathsTopo.ReadGSIValue(sFieldData);
                 }
-                else if (sStart2 == "84")
+                else if (sStart2 == "88")
                 {
                     dHeighInst = MathsTopo.ReadGSIValue(sFieldData);
                 }

@@ -21,7 +21,7 @@ namespace JaltaLin.Trimble
         /// <summary>
         /// Reads a Trimble 5600 file made of KEY=VALUE lines. Values accumulate until a STATION or
         /// PNAME line, or the end of the file, flushes them as one point and/or one measure.
-        /// Returns false if reading throws.
+        /// Returns false if reading throws or if a distance value could not be converted.
         /// </summary>
         public bool Execute(string fileName, TDistanceUnits distanceUnit, out int iPointAdd, out int iMeasAdd)
         {
@@ -38,7 +38,7 @@ namespace JaltaLin.Trimble
 
                 string sStation = "", sPointName = "", sPointCode = "";
                 double dX = 0, dY = 0, dZ = 0, dEcc = 0, dHA = 0, dVA = 0, dSD = 0, dHP = 0;
-                bool bAddPoint = false, bAddMeasure = false, bDistUnitError=false;
+                bool bAddPoint = false, bAddMeasure = false, bDistUnitError=false, bAnyDistError = false;
 
                 while (line != null)
                 {
@@ -49,6 +49,7 @@ namespace JaltaLin.Trimble
                         // are ignored too.
                         if (tokens.Length == 2)
                         {
+                            bDistUnitError = false;
                             if (tokens[0] == "STATION")
                             {
                                 // que si tenemos en curso un punto que lo añada
@@ -112,6 +113,7 @@ namespace JaltaLin.Trimble
                                 dZ = Maths.StringToDistance(tokens[1], distanceUnit, out bDistUnitError);
                                 bAddPoint = true;
                             }
+                            bAnyDistError |= bDistUnitError;
                         }
                     }
 
@@ -122,7 +124,7 @@ namespace JaltaLin.Trimble
                 AddPoint(ref bAddPoint, ref bAddMeasure, sStation, ref sPointName, ref sPointCode, ref dX, ref dY, ref dZ, ref dEcc,
                     ref dHA, ref dVA, ref dSD, ref dHP, ref iPointAdd, ref iMeasAdd);
 
-                bResult = true;
+                bResult = !bAnyDistError;
             }
             catch
             {

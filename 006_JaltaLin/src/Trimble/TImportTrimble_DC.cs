@@ -76,7 +76,7 @@ namespace JaltaLin.Trimble
                         {
                             ReadGPSAntennaH(sData, ref dHRover);
                         }
-                        else if (sSec == "60" && sData.Length >= 21)
+                        else if (sSec == "60" && sData.Length >= 118)
                         {
                             ReadGPSCoovariance(sData); 
                         }
@@ -110,7 +110,7 @@ namespace JaltaLin.Trimble
 
                             ReadGPSPoint(sData, ref iPointAdd);
                         }
-                        else if (sSec == "71" && sData.Length >= 103)
+                        else if (sSec == "71" && sData.Length >= 118)
                         {
                             // Salva su DB eventuale dato precedente
                             if (iStationGPS < listMeasureGPS.Count - 1)
@@ -141,11 +141,11 @@ namespace JaltaLin.Trimble
                             // they belong to.
                             ReadGPSBaseLine(sData, sCurrentBase, gpspointBaseTemp, offsetVAntenna, dHBase, dHRover, ref iPointAdd);
                         }
-                        else if (sSec == "70" && sData.Length >= 21)
+                        else if (sSec == "70" && sData.Length >= 75)
                         {
                             ReadGPSQuality(sData); 
                         }
-                        else if (sSec == "72" && sData.Length >= 5)
+                        else if (sSec == "72" && sData.Length >= 20)
                         {
                             // The antenna height last read from an 80 record becomes the base
                             // height when a new base is declared; a later 80 record then sets the
@@ -163,7 +163,7 @@ namespace JaltaLin.Trimble
                                 }
                             }
                         }
-                        else if (sSec == "73" && sData.Length >= 113)
+                        else if (sSec == "73" && sData.Length >= 114)
                         {
                             ReadGPSOffsetVAntenna(sData, ref offsetVAntenna); 
                         }
@@ -178,9 +178,16 @@ namespace JaltaLin.Trimble
                     bool bError = false;
                     MeasureGPSItem item = listMeasureGPS[listMeasureGPS.Count - 1];
 
-                    m_AddTopoPointFunc(PointType.PointType_Generic_3D, item.PointName, item.Codice, item.Codice, item.dX, item.dY, item.dZ, item.dLat, item.dLon, item.dElev, false, out pointRenamed);
-                    if (!pointRenamed)
-                        iPointAdd++;
+                    if (!m_TopoPointExists(item.PointName))
+                    {
+                        m_AddTopoPointFunc(PointType.PointType_Generic_3D, item.PointName, item.Codice, item.Codice, item.dX, item.dY, item.dZ, item.dLat, item.dLon, item.dElev, false, out pointRenamed);
+                        if (!pointRenamed)
+                            iPointAdd++;
+                    }
+                    else
+                    {
+                        m_UpdateTopoPointFunc(PointType.PointType_Generic_3D, item.PointName, item.Codice, item.Codice, item.dX, item.dY, item.dZ, item.dLat, item.dLon, item.dElev, false, out pointRenamed);
+                    }
 
                     m_AddMeasureGPSFunc(item.dtMeas, item.BaseName, item.PointName, item.Codice, item.dLat, item.dLon, item.dElev, item.dHRover, item.dHBase, item.dateUTCStart, item.dateUTCEnd, item.Codice, 0, (short)item.iGPS, 0, (float)item.dHDOP, (float)item.dVDOP, (float)item.dGDOP, (float)item.dPDOP, (float)item.dHRMS, (float)item.dVRMS, item.quality, item.dXX, item.dXY, item.dXZ, item.dYY, item.dYZ, item.dZZ, out bError);
                     if (!bError)

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Diagnostics;
@@ -180,7 +181,7 @@ namespace MIRITIA.Components
 
                 // RunWorkerAsync throws if the worker is still busy, so Load must not be called
                 // again before the previous icon fetch finishes.
-                m_BackWorkLoadWebIcon.RunWorkerAsync();
+                m_BackWorkLoadWebIcon.RunWorkerAsync(GetTiles());
             }
             finally
             {
@@ -476,7 +477,7 @@ namespace MIRITIA.Components
                                 rss.Load(item.Link);
                                 // Only absolute http or https links from a feed item are opened;
                                 // any other scheme is ignored.
-                                if ((rss.News[((MetroTileItem)sender).CurrentFrame - 1].Links.Count > 0) && IsWebUri(rss.News[((MetroTileItem)sender).CurrentFrame - 1].Links[0].Uri))
+                                if ((((MetroTileItem)sender).CurrentFrame - 1 < rss.News.Count) && (rss.News[((MetroTileItem)sender).CurrentFrame - 1].Links.Count > 0) && IsWebUri(rss.News[((MetroTileItem)sender).CurrentFrame - 1].Links[0].Uri))
                                 {
                                     link = rss.News[((MetroTileItem)sender).CurrentFrame - 1].Links[0].Uri.AbsoluteUri;
                                 }
@@ -484,7 +485,7 @@ namespace MIRITIA.Components
                             case MIRITIA.Resources.LinkType.TwitterFeed:
                                 MIRITIA.Resources.TwitterFeedReader twitter = new MIRITIA.Resources.TwitterFeedReader();
                                 twitter.Load(MIRITIA.Resources.TwitterFeedReader.TWITTER_RSS_LINK + item.Link);
-                                if ((twitter.News[((MetroTileItem)sender).CurrentFrame - 1].Links.Count > 0) && IsWebUri(twitter.News[((MetroTileItem)sender).CurrentFrame - 1].Links[0].Uri))
+                                if ((((MetroTileItem)sender).CurrentFrame - 1 < twitter.News.Count) && (twitter.News[((MetroTileItem)sender).CurrentFrame - 1].Links.Count > 0) && IsWebUri(twitter.News[((MetroTileItem)sender).CurrentFrame - 1].Links[0].Uri))
                                 {
                                     link = twitter.News[((MetroTileItem)sender).CurrentFrame - 1].Links[0].Uri.AbsoluteUri;
                                 }
@@ -581,17 +582,35 @@ namespace MIRITIA.Components
         }
 
 
-        /// <summary>
-        /// Runs off the UI thread, yet it reads the panel and sets tile images directly; only links
-        /// without an IcoUrl are fetched.
-        /// </summary>
-        void m_BackWorkLoadWebIcon_DoWork(object sender, DoWorkEventArgs e)
+        private List<MetroTileItem> GetTiles()
         {
+            List<MetroTileItem> tiles = new List<MetroTileItem>();
             for (int g = 0; g < m_MetroPanel.Items.Count; g++)
             {
                 for (int i = 0; i < m_MetroPanel.Items[g].SubItems.Count; i++)
                 {
                     MetroTileItem tile = m_MetroPanel.Items[g].SubItems[i] as MetroTileItem;
+                    if (tile != null)
+                    {
+                        tiles.Add(tile);
+                    }
+                }
+            }
+            return tiles;
+        }
+
+        /// <summary>
+        /// Runs off the UI thread on a snapshot of the tiles taken in Load; it only fetches icons,
+        /// and tile images are set in RunWorkerCompleted. Only links without an IcoUrl are fetched.
+        /// </summary>
+        void m_BackWorkLoadWebIcon_DoWork(object sender, DoWorkEventArgs e)
+        {
+            List<MetroTileItem> tiles = (List<MetroTileItem>)e.Argument;
+            List<MetroTileItem> updated = new List<MetroTileItem>();
+            {
+                for (int i = 0; i < tiles.Count; i++)
+                {
+                    MetroTileItem tile = tiles[i];
                     if (tile != null)
                     {
                         MIRITIA.Resources.ResourceItem item = tile.Tag as MIRITIA.Resources.ResourceItem;
@@ -617,13 +636,35 @@ namespace MIRITIA.Components
                                         item.OriginalImage = TorreVel.Properties.Resources.explorer32;
                                         item.IcoUrl = "";
                                     }
-                                    tile.Image = item.LargeImage;
+                                    updated.Add(tile);
                                 }
                             }
                         }
                     }
+                }
+            }
+            e.Result = updated;
+        }
 
-                    if (tile.Frames.Count > 0)
+        /// <summary>
+        /// Runs after DoWork finishes, including when DoWork throws.
+        /// </summary>
+        void m_BackWorkLoadWebIcon_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error == null)
+            {
+                foreach (MetroTileItem updatedTile in (List<MetroTileItem>)e.Result)
+                {
+                    updatedTile.Image = ((MIRITIA.Resources.ResourceItem)updatedTile.Tag).LargeImage;
+                }
+            }
+
+            for (int g = 0; g < m_MetroPanel.Items.Count; g++)
+            {
+                for (int i = 0; i < m_MetroPanel.Items[g].SubItems.Count; i++)
+                {
+                    MetroTileItem tile = m_MetroPanel.Items[g].SubItems[i] as MetroTileItem;
+                    if ((tile != null) && (tile.Frames.Count > 0))
                     {
                         // Resetting the interval to 0 and back restarts the rotation timer.
                         tile.AutoRotateFramesInterval = 0;
@@ -632,13 +673,6 @@ namespace MIRITIA.Components
                 }
             }
 
-        }
-
-        /// <summary>
-        /// Runs after DoWork finishes, including when DoWork throws.
-        /// </summary>
-        void m_BackWorkLoadWebIcon_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
-        {
             if (m_ForceSave)
             {
                 m_ResourceSettings.SaveResources();

@@ -204,12 +204,13 @@ namespace MIRITIA.Resources
                     // group was deleted (index 0), nothing is reselected and the resource panel is
                     // left as it was.
                     int i = m_resources.Groups.IndexOf(SelectedGroup);
+                    List<ResourceGroup> sel = itemPanelGroups.SelectedItems.Cast<BaseItem>().Select(x => GetGroup(x)).ToList();
 
                     for (int k = 0; k < c; k++)
                     {
-                        // Each pass reads SelectedItems[0] rather than indexing by k. The count c
-                        // was fixed before the loop started.
-                        g = GetGroup(itemPanelGroups.SelectedItems[0]);
+                        // The selected groups are all looked up before anything is removed. The
+                        // count c was fixed before the loop started.
+                        g = sel[k];
                         if (g != null)
                         {
                             m_Modified = true;
@@ -371,7 +372,7 @@ namespace MIRITIA.Resources
             if (itemPanelResources.SelectedItems.Count > 0)
             {
                 ResourceGroup g = SelectedGroup;
-                if (Messages.MessageWarningYESNO(this, Localizer.ml_string(49, "Confirmar la eliminación de los recursos seleccionados?")))
+                if (g != null && Messages.MessageWarningYESNO(this, Localizer.ml_string(49, "Confirmar la eliminación de los recursos seleccionados?")))
                 {
                     ResourceItem r;
                     int c = itemPanelResources.SelectedItems.Count;
@@ -379,10 +380,11 @@ namespace MIRITIA.Resources
                     // reselected afterwards. The resource panel is not reloaded, because the group
                     // itself does not change.
                     int i = g.Items.IndexOf(SelectedResource);
+                    List<ResourceItem> sel = itemPanelResources.SelectedItems.Cast<BaseItem>().Select(x => GetResource(x)).ToList();
 
                     for (int k = 0; k < c; k++)
                     {
-                        r = GetResource(itemPanelResources.SelectedItems[0]);
+                        r = sel[k];
                         if (r != null)
                         {
                             m_Modified = true;

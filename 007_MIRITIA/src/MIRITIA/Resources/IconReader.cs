@@ -107,7 +107,10 @@ namespace MIRITIA.Resources
                 HttpWebResponse httpWebResponse = (HttpWebResponse)obj2;
                 using (Stream responseStream = httpWebResponse.GetResponseStream())
                 {
-                    result = System.Drawing.Image.FromStream(responseStream);
+                    MemoryStream memoryStream = new MemoryStream();
+                    responseStream.CopyTo(memoryStream);
+                    memoryStream.Position = 0;
+                    result = System.Drawing.Image.FromStream(memoryStream);
                 }
             }
             catch

@@ -165,7 +165,7 @@ namespace MIRITIA.Resources
                     this.openFileDialog1.Filter = MultiLang.Localizer.ml_string(43, "Tutti i file (*.*)|*.*");
                     this.openFileDialog1.Filter += MultiLang.Localizer.ml_string(44, "| Documenti Microsoft Office (*.doc, *.docx, *.xls, *.xlsx, *.ppt, *.pptx, *.accdb, *.mdb)|*.doc;*.docx;*.xls;*.xlsx;*.ppt;*.pptx;*.accdb;*.mdb|All files (*.*)|*.*");
                     this.openFileDialog1.Filter += MultiLang.Localizer.ml_string(45, "| Applicazioni (*.exe, *.bat, *.com)|*.exe;*.bat;*.com");
-                    this.openFileDialog1.Filter += MultiLang.Localizer.ml_string(46, "| Directory e URL");
+                    this.openFileDialog1.Filter += MultiLang.Localizer.ml_string(46, "| Directory e URL") + "|*.*";
                     // The dialog opens at the current file only if it still exists. Folders and
                     // missing paths start from the default location.
                     if (File.Exists(this.edtLink.Text))
@@ -190,7 +190,7 @@ namespace MIRITIA.Resources
                     {
                         // The prefix is written back into the field, so the saved link also
                         // carries it.
-                        if (this.edtLink.Text.IndexOf("http://") < 0)
+                        if (this.edtLink.Text.IndexOf("http://") < 0 && this.edtLink.Text.IndexOf("https://") < 0)
                             this.edtLink.Text = "http://" + this.edtLink.Text;
                         if (TResourceSettings.IsValidUrl(this.edtLink.Text))
                             System.Diagnostics.Process.Start(this.edtLink.Text);
@@ -224,7 +224,7 @@ namespace MIRITIA.Resources
             try
             {
                 Uri uri; 
-                if (url.IndexOf("http://") < 0)
+                if (url.IndexOf("http://") < 0 && url.IndexOf("https://") < 0)
                     uri = new Uri("http://" + url);
                 else
                     uri = new Uri(url);
@@ -284,7 +284,7 @@ namespace MIRITIA.Resources
                 if (edtTipoLink.ItemIndex == 1 || edtTipoLink.ItemIndex == 2)
                 {
                     checkUrl = false;
-                    if (this.edtLink.Text.IndexOf("http://") < 0)
+                    if (this.edtLink.Text.IndexOf("http://") < 0 && this.edtLink.Text.IndexOf("https://") < 0)
                         this.edtLink.Text = "http://" + this.edtLink.Text;
                     if (TResourceSettings.IsValidUrl(this.edtLink.Text))
                         checkUrl = true;

@@ -106,7 +106,7 @@ public class DialogTipoAgg : MetroForm
         {
             // Tag holds "short;long", as built in LoadData. Fewer than two parts leaves the
             // current values and the dialog result unchanged.
-            string[] strArray = (((string)((ButtonItem)this.itemPanelTipoAgg.SelectedItems[0]).Tag)).Split(new char[] { ';' });
+            string[] strArray = (((string)((ButtonItem)this.itemPanelTipoAgg.SelectedItems[0]).Tag)).Split(new char[] { ';' }, 2);
             if (strArray.Length >= 2)
             {
                 this.m_sCurrentTipoShort = strArray[0];

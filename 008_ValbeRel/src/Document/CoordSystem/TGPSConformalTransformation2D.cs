@@ -117,6 +117,14 @@ namespace ValbeRel.Document.CoordSystem
                             m_dCoeffA = Math.Cos(dRotation);
                             m_dCoeffB = Math.Sin(dRotation);
                             m_dScale = 1;
+                            double dSumX = 0, dSumY = 0;
+                            for (int i = 0; i < m_iControlCount; i++)
+                            {
+                                dSumX += m_lstControlPoints[i].LocalPosition.X - (m_dCoeffA * m_lstWGS84Local[i].X - m_dCoeffB * m_lstWGS84Local[i].Y);
+                                dSumY += m_lstControlPoints[i].LocalPosition.Y - (m_dCoeffB * m_lstWGS84Local[i].X + m_dCoeffA * m_lstWGS84Local[i].Y);
+                            }
+                            m_dShiftX = dSumX / m_iControlCount;
+                            m_dShiftY = dSumY / m_iControlCount;
                         }
                     }
 

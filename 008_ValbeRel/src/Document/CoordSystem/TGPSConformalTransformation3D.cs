@@ -541,10 +541,13 @@ namespace ValbeRel.Document.CoordSystem
                 double dEProj;
                 double dNProj;
                 TDouble dZProj;
-                // The inverse result is computed but not copied to the outputs, so dLat, dLong and
-                // dHeight stay 0 even when this returns true.
+                // The inverse result is copied to the outputs: north to dLat, east to dLong and
+                // Z to dHeight.
                 if (CalculateNEZInverse(dE, dN, dZ, out dEProj, out dNProj, out dZProj))
                 {
+                    dLat = dNProj;
+                    dLong = dEProj;
+                    dHeight = dZProj.Value;
                     return true;
                 }
             }

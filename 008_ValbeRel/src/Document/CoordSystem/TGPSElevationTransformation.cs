@@ -253,7 +253,14 @@ namespace ValbeRel.Document.CoordSystem
                         dPlaneCoeffC = mX.GetElement(2, 0);
 
                         // Calculate the deviations.
-                        CalculateDeviations(dPlaneCoeffA, dPlaneCoeffB, dPlaneCoeffC);
+                        if (bUseLocalElev)
+                        {
+                            CalculateDeviations(dPlaneCoeffA, dPlaneCoeffB, dPlaneCoeffC);
+                        }
+                        else
+                        {
+                            CalculateDeviations(-dPlaneCoeffA, -dPlaneCoeffB, -dPlaneCoeffC);
+                        }
                         bSolved = true;
                     }
                     catch

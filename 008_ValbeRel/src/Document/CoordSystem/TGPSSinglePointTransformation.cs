@@ -35,9 +35,9 @@ namespace ValbeRel.Document.CoordSystem
             {
                 //For coordinate tranformations management
                 cFac = new CoordinateSystemFactory();
-                // Angles in this system are in grads; SetParameters and the conversions below pass
+                // Angles in this system are in degrees; SetParameters and the conversions below pass
                 // degrees, since they convert radians with 180 / PI.
-                gcsWGS84 = cFac.CreateGeographicCoordinateSystem("WGS 84", AngularUnit.Grad, HorizontalDatum.WGS84, PrimeMeridian.Greenwich, new AxisInfo("Lat", AxisOrientationEnum.East), new AxisInfo("Long", AxisOrientationEnum.North));
+                gcsWGS84 = cFac.CreateGeographicCoordinateSystem("WGS 84", AngularUnit.Degrees, HorizontalDatum.WGS84, PrimeMeridian.Greenwich, new AxisInfo("Lat", AxisOrientationEnum.East), new AxisInfo("Long", AxisOrientationEnum.North));
                 m_dGroundScale = 1.0;
             }
             catch { };

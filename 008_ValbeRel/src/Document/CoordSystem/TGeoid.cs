@@ -197,16 +197,16 @@ namespace ValbeRel.Document.CoordSystem
 					// otherwise the first row is MinLat.
 					if (rHeader.bMaxLatOnTop)
 					{
-						iIndexLat = (int)(Math.Abs(dLat - rHeader.MaxLat) / rHeader.GridLatSize);
+						iIndexLat = Math.Min((int)(Math.Abs(dLat - rHeader.MaxLat) / rHeader.GridLatSize), rHeader.GridLatCount - 2);
 						dMinLat = rHeader.MaxLat - iIndexLat * rHeader.GridLatSize;
 					}
 					else
 					{
-						iIndexLat = (int)(Math.Abs(dLat - rHeader.MinLat) / rHeader.GridLatSize);
+						iIndexLat = Math.Min((int)(Math.Abs(dLat - rHeader.MinLat) / rHeader.GridLatSize), rHeader.GridLatCount - 2);
 						dMinLat = rHeader.MinLat + iIndexLat * rHeader.GridLatSize;
 					}
 
-					iIndexLon = (int)((dLon - rHeader.MinLon) / rHeader.GridLonSize);
+					iIndexLon = Math.Min((int)((dLon - rHeader.MinLon) / rHeader.GridLonSize), rHeader.GridLonCount - 2);
 					dMinLon = rHeader.MinLon + iIndexLon * rHeader.GridLonSize;
 					
 
@@ -249,7 +249,7 @@ namespace ValbeRel.Document.CoordSystem
 
 							//Calcola il valore finale di N
 							//Latitudine di partenza
-							dN = (dN2 - dN1) * (dMinLat - dLat) /rHeader.GridLatSize + dN1;
+							dN = (dN2 - dN1) * Math.Abs(dLat - dMinLat) /rHeader.GridLatSize + dN1;
 
 							bResult = true;
 						}

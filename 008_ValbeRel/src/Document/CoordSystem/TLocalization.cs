@@ -598,7 +598,7 @@ namespace ValbeRel.Document.CoordSystem
             }
             else if (LocalizationVertMode == TLocalizationVertMode.Geoid)
             {
-                if (GeoidFileName.Length > 0)
+                if (GeoidFileName.Length > 0 && Geoid != null)
                 {
                     double N = 0.0;
                     //

@@ -119,12 +119,12 @@ namespace ValbeRel.Document.CoordSystem
         }
 
         /// <summary>
-        /// Returns 0 before any solve. After ApplyParameters the 2D object is checked first, so
-        /// once it exists its scale is returned even when the 3D path was chosen later.
+        /// Returns 0 before any solve. After ApplyParameters the scale of the transformation for
+        /// the current mode is returned.
         /// </summary>
         public double Scale
         {
-            get { if (this.MultiPoints2DTransf != null) return this.MultiPoints2DTransf.Scale;
+            get { if (this.MultiPoints2DTransf != null && !this.b3DTransformation) return this.MultiPoints2DTransf.Scale;
                   else 
                       if (this.MultiPoints3DTransf != null) return this.MultiPoints3DTransf.Scale;
                       else return 0f;

@@ -96,7 +96,7 @@ namespace ValbeRel.Document.Drawing
 
 						// Text, lines, multilines and dimensions keep their visibility; every
 						// other figure follows the sheet.
-						if (FIG._TypeName != "VdText"
+						if (FIG._TypeName != "vdText"
 							&& FIG._TypeName != "vdSingleLine"
 							&& FIG._TypeName != "vdMText"
 							&& FIG._TypeName != "vdDBText"

@@ -312,6 +312,7 @@ namespace ValbeRel.Document
                     item.Enabled = true;
                     item.OptionGroup = "panelTemplates";
                     item.Checked = true;
+                    m_SelectFile = "";
                 }
                 itemPanelTemplate.Items.Add(item);
             }

@@ -164,9 +164,9 @@ namespace ValbeRel.Document.ImportExport
                         if (MainForm.ActiveSyncManager.SaveFileDialog(folder, ref sRemoteFileName, "Export Files (*.dxf)|*.dxf|All files (*.*)|*.*") == DialogResult.OK)
                         {
                             // For the controller, the local staging file keeps the document's own
-                            // file name, not the name chosen on the device; sRemoteFileName holds
+                            // base name with a DXF extension, not the name chosen on the device; sRemoteFileName holds
                             // the target path used by the copy in AfterExecute.
-                            m_sFileName = Path.Combine(MainForm.LocalApplicationData, Path.GetFileName(m_doc.DocumentName));
+                            m_sFileName = Path.Combine(MainForm.LocalApplicationData, Path.ChangeExtension(Path.GetFileName(m_doc.DocumentName), DocumentFormatExtensions.DXF));
                             bRet = true;
                         }
                     }
@@ -180,7 +180,7 @@ namespace ValbeRel.Document.ImportExport
                         saveFileDialog.FilterIndex = 1;
                         // AddExtension appends this DefaultExt only when the user types a name
                         // without an extension.
-                        saveFileDialog.DefaultExt = DocumentFormatExtensions.XPAD_DATA_INTERCHANGE;
+                        saveFileDialog.DefaultExt = DocumentFormatExtensions.DXF;
                         saveFileDialog.AddExtension = true;
                         saveFileDialog.CheckPathExists = true;
                         saveFileDialog.OverwritePrompt = true;

@@ -225,6 +225,8 @@ namespace ValbeRel.Document.ImportExport
             {
                 if (MainForm.ActiveSyncManager.CopyFileDeviceToPC(filename, MainForm.LocalApplicationData + Path.GetFileName(filename), true))
                     filename = MainForm.LocalApplicationData + Path.GetFileName(filename);
+                else
+                    filename = "";
             }
 			return filename;
         }

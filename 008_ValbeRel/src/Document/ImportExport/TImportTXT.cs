@@ -154,9 +154,10 @@ namespace ValbeRel.Document.ImportExport
             Bitmap bitmap = ValbeRel.Properties.Resources.TXT32;
             if (MainForm.ActiveSyncManager.OpenFileDialog(InitialDir, out filename, "Archivos ASCII(*.txt)|*.txt", bitmap) == DialogResult.OK)
             {
-                // If the copy fails, the device path is returned unchanged.
                 if (MainForm.ActiveSyncManager.CopyFileDeviceToPC(filename, MainForm.LocalApplicationData + Path.GetFileName(filename), true))
                     filename = MainForm.LocalApplicationData + Path.GetFileName(filename);
+                else
+                    filename = "";
             }
 			return filename;
         }

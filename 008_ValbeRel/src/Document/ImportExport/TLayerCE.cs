@@ -37,6 +37,7 @@ namespace ValbeRel.Document.ImportExport
         /// </summary>
         public void Load(Database db, long iPos)
         {
+            iRecPos = iPos;
             ID = db.ReadInt32();
             Name = db.ReadString();
             On = db.ReadBoolean();

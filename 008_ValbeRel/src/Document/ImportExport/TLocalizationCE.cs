@@ -133,7 +133,7 @@ namespace ValbeRel.Document.ImportExport
                 loc.LocalizationSinglePoint.ApplyParameters(loc.LocalizationSinglePoint.LocalizationPoint);
                 loc.LocalSystemRotation = 0.0;
             }
-            else if (loc.LocalizationHorizMode == TLocalizationHorizMode.MultiPoints)
+            else if (loc.LocalizationHorizMode == TLocalizationHorizMode.MultiPoints || loc.LocalizationHorizMode == TLocalizationHorizMode.CadastralITA)
             {
                 loc.LocalizationMultiPoints.ApplyParameters(loc.LocalizationMultiPoints.LocalizationPoints);
                 loc.LocalSystemRotation = loc.LocalizationMultiPoints.LocalSystemRotation;

@@ -139,7 +139,14 @@ namespace ValbeRel.Document.Survey
                 {
                     edtTPSHA.Value = ((MeasureTPS)m_Measure).HorizAngle;
                     edtTPSVA.Value = ((MeasureTPS)m_Measure).VertAngle;
-                    edtTPSSD.Value = ((MeasureTPS)m_Measure).SlopeDist.Value;
+                    if (((MeasureTPS)m_Measure).SlopeDist.IsValue == true)
+                    {
+                        edtTPSSD.Value = ((MeasureTPS)m_Measure).SlopeDist.Value;
+                    }
+                    else
+                    {
+                        edtTPSSD.Text = "";
+                    }
                     // Called with null arguments after the vertical angle is loaded, so whatever
                     // that handler derives from it is brought up to date.
                     edtTPSVA_Leave(null, null);

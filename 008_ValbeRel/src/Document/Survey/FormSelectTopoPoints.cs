@@ -328,7 +328,7 @@ namespace ValbeRel.Document.Survey
         {
             // With coordinate names E, N, Z, an entry reads "P1  [ E : 100.000  ,  N : 200.000  ,
             // Z : 10.00 ]". Elevation uses its own decimal count.
-            String itemText = "{0}  [ {1} : {2}  ,  {3} : {4}  ,  {5} : {6} ]";
+            String itemText = "{0}  [ {1} : {4}  ,  {2} : {5}  ,  {3} : {6} ]";
             BindingList<TopoPoint> list = null;
             switch (m_PointsType)
             {

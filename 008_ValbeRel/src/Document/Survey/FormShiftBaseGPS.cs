@@ -357,8 +357,8 @@ namespace ValbeRel.Document.Survey
             else
             {
                 // Short-circuit: the confirmation box appears only when IsBaseLocalSystem is
-                // false, and answering No skips the shift entirely.
-                bool num = IsBaseLocalSystem(edtShiftBaseGPS.Text, edtShiftBaseGPS.PointSelected.PointGPSPosition) || MessageBoxEx.Show(this, MultiLang.ml.ml_string(1310, "Attenzione il punto di stazione appartiene al sistema di riferimento impostato") + Common.CRCR + MultiLang.ml.ml_string(1311, "Cambiando le sue coordinate GPS non sarà piu possibile ritornare al sistema di riferimento impostato."), MultiLang.ml.ml_string(839, "Error"), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
+                // true, and answering No skips the shift entirely.
+                bool num = !IsBaseLocalSystem(edtShiftBaseGPS.Text, edtShiftBaseGPS.PointSelected.PointGPSPosition) || MessageBoxEx.Show(this, MultiLang.ml.ml_string(1310, "Attenzione il punto di stazione appartiene al sistema di riferimento impostato") + Common.CRCR + MultiLang.ml.ml_string(1311, "Cambiando le sue coordinate GPS non sarà piu possibile ritornare al sistema di riferimento impostato."), MultiLang.ml.ml_string(839, "Error"), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes;
                 if (num)
                 {
                     TfrmProgressBar tfrmProgressBar = new TfrmProgressBar(MultiLang.ml.ml_string(1303, "Spostamento origine misure"), MultiLang.ml.ml_string(1312, "Variazione del riferimento misure in corso"), DoShiftBaseProc, null);
@@ -403,12 +403,12 @@ namespace ValbeRel.Document.Survey
                     pointSelected.XYZData = false;
                 }
                 // The two-point measures below are shifted only if both reference points were
-                // already collected in m_lstUpdatePoints. Because the loop runs from the last
-                // measure down, those points must come from measures at higher indices.
-                for (int num4 = m_doc.ActiveSurvey.Measures.Count - 1; num4 >= 0; num4--)
+                // already collected in m_lstUpdatePoints. Because the loop runs from the first
+                // measure up, those points must come from measures at lower indices.
+                for (int num4 = 0; num4 < m_doc.ActiveSurvey.Measures.Count; num4++)
                 {
                     Measure measure = m_doc.ActiveSurvey.Measures[num4];
-                    // Integer percentage that counts down as the loop runs. With Count = 200,
+                    // Integer percentage that counts up as the loop runs. With Count = 200,
                     // index 199 gives 100 and index 0 gives 0. An empty list never enters the
                     // loop, so there is no division by zero.
                     form.ProgressBarValue = (num4 + 1) * 100 / m_doc.ActiveSurvey.Measures.Count;

@@ -70,6 +70,7 @@ namespace ValbeRel.Document.Survey
 			                                   MultiLang.ml.ml_string(238, "");
 
 		static private string GPSDATA_FORMAT2 = MultiLang.ml.ml_string(1066, "Latitude: {0}") + "\n" +
+			                                    MultiLang.ml.ml_string(240, "Longitude: {1}") + "\n" +
 			                                    MultiLang.ml.ml_string(1067, "Altitud: {2}") + "\n" +
 			                                    MultiLang.ml.ml_string(1068, "Imprecisi칩n: {3}");
 			
@@ -87,8 +88,8 @@ namespace ValbeRel.Document.Survey
 		                                            MultiLang.ml.ml_string(258, "GLONASS:  {1}");
 		                                             
 		/// <summary>
-		/// Six covariance values are passed to this format in the order XX, XY, XZ, YY, YZ, ZZ,
-		/// which fixes what each placeholder index means.
+		/// The full symmetric matrix is passed to this format row by row (XX, XY, XZ, XY, YY, YZ,
+		/// XZ, YZ, ZZ), so placeholders 0 to 8 each have a value.
 		/// </summary>
 		static private string GPSCOVARIANCE_FORMAT = MultiLang.ml.ml_string(256, "[{0}]") + "\n" +
 		                                             MultiLang.ml.ml_string(253, "[{3}  {4}  {5}]") + "\n" +
@@ -562,7 +563,7 @@ namespace ValbeRel.Document.Survey
 						     Baseline.Z.ToString(LorleTor.Common.nfs.base_format, LorleTor.Common.nfs.nfi));
 					}
 				}
-				// GPSDATA_FORMAT2 refers to {0}, {2} and {3}; only three arguments (indexes 0 to
+				// GPSDATA_FORMAT2 refers to {0}, {1} and {2}; three arguments (indexes 0 to
 				// 2) are passed here, so any placeholder numbering in the translated text must
 				// stay within that range.
 				return string.Format(GPSDATA_FORMAT2,
@@ -627,7 +628,10 @@ namespace ValbeRel.Document.Survey
 			                           CovXX.ToString(LorleTor.Common.nfs.base_format, LorleTor.Common.nfs.nfi),
 			                           CovXY.ToString(LorleTor.Common.nfs.base_format, LorleTor.Common.nfs.nfi),
 			                           CovXZ.ToString(LorleTor.Common.nfs.base_format, LorleTor.Common.nfs.nfi),
+			                           CovXY.ToString(LorleTor.Common.nfs.base_format, LorleTor.Common.nfs.nfi),
 			                           CovYY.ToString(LorleTor.Common.nfs.base_format, LorleTor.Common.nfs.nfi),
+			                           CovYZ.ToString(LorleTor.Common.nfs.base_format, LorleTor.Common.nfs.nfi),
+			                           CovXZ.ToString(LorleTor.Common.nfs.base_format, LorleTor.Common.nfs.nfi),
 			                           CovYZ.ToString(LorleTor.Common.nfs.base_format, LorleTor.Common.nfs.nfi),
 			                           CovZZ.ToString(LorleTor.Common.nfs.base_format, LorleTor.Common.nfs.nfi)); }
 		}

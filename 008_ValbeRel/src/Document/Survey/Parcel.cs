@@ -81,12 +81,20 @@ namespace ValbeRel.Document.Survey
             m_docSurvey = from.m_docSurvey;
             IDSubproject = from.IDSubproject;
             m_Polyline = from.m_Polyline;
-            m_lstVertexes = from.m_lstVertexes;
-            m_lstParcelVertexes = from.m_lstParcelVertexes;
+            Vertexes vertexes = null;
+            if (from.m_lstVertexes != null)
+            {
+                vertexes = new Vertexes();
+                for (int indx = 0; indx < from.m_lstVertexes.Count; indx++)
+                    vertexes.Add(new gPoint(from.m_lstVertexes[indx].VertexPoint));
+            }
+            m_lstVertexes = vertexes;
+            m_lstParcelVertexes = from.m_lstParcelVertexes == null ? null : new List<ParcelVertex>(from.m_lstParcelVertexes);
             m_hatchProperties = from.m_hatchProperties;
             m_sParcelName = from.ParcelName;
+            m_parcelType = from.m_parcelType;
             m_bPosLabel = from.m_bPosLabel;
-            m_posLabel = from.m_posLabel;
+            m_posLabel = new gPoint(from.m_posLabel);
             m_bAreaPerimeter = from.m_bAreaPerimeter;
             m_dArea = from.m_dArea;
             m_dPerimeter = from.m_dPerimeter;
@@ -246,7 +254,10 @@ namespace ValbeRel.Document.Survey
 
             // Only grip 0, the label, is moved; vertex grips are returned but dragging them leaves
             // the vertices unchanged.
-            if (Indexes.Count > 0)
+            bool bLabelGrip = false;
+            for (int i = 0; i < Indexes.Count; i++)
+                if (Indexes[i] == 0) bLabelGrip = true;
+            if (bLabelGrip)
             {
                 gPoint pt = new gPoint(pts[0]);
 

@@ -59,7 +59,7 @@ namespace ValbeRel.Document.Survey
 
             try
             {
-                bool bParentFound;
+                bool bParentFound = false;
                 bool baseStationFound = false;
                 string stationName = "";
                 string stationNameGPS = "";
@@ -115,12 +115,12 @@ namespace ValbeRel.Document.Survey
                             // neither orient the station nor radiate a point.
                             if (measuretps.PointName.Length > 0 && measuretps.MeasureMode != MeasureTPSMode.OnlyHA)
                             {
-                                bParentFound = false;
                                 // Station resolution runs only when the station changes between
                                 // consecutive measures. Measures from the same station reuse
                                 // stationpos and corrangle.
                                 if (measuretps.BaseName != stationName)
                                 {
+                                    bParentFound = false;
                                     // Only the first station of the pass counts as oriented
                                     // without a backsight, using the running corrangle, which
                                     // starts at 0. Every later station needs a backsight before it
@@ -159,8 +159,8 @@ namespace ValbeRel.Document.Survey
                                     }
                                     else
                                     {
-                                        // Routes the current measure to the "station not defined"
-                                        // report line instead of calculating it.
+                                        // Routes this and later measures from this station to the
+                                        // "station not defined" report line instead of calculating them.
                                         bParentFound = true;
                                         bErrors = true;
                                     }
@@ -601,7 +601,7 @@ namespace ValbeRel.Document.Survey
                     MeasureTPS measuretps = new MeasureTPS();
                     measuretps.MatchProperties(measuresource, measuresource.Document);
                     measuretps.PointPos = pPos;
-                    tpoint.Measures.Add(measuresource);
+                    tpoint.Measures.Add(measuretps);
                     double dx = 0.0;
                     double dy = 0.0;
                     double dz = 0.0;
@@ -716,7 +716,7 @@ namespace ValbeRel.Document.Survey
                     MeasureTPS measuretps = new MeasureTPS();
                     measuretps.MatchProperties(measuresource, measuresource.Document);
                     measuretps.PointPos = pPos;
-                    tpoint.Measures.Add(measuresource);
+                    tpoint.Measures.Add(measuretps);
                 }
                 m_lstCalcPoints.Add(tpoint);
             }

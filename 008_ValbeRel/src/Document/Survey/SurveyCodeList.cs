@@ -145,7 +145,7 @@ namespace ValbeRel.Document.Survey
 				}
 				catch(Exception ex)
 				{
-					;
+					MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
 			// The form is disposed whether or not the dialog returned OK.
@@ -161,15 +161,17 @@ namespace ValbeRel.Document.Survey
 			FormImpExpSurveyCodes form = new FormImpExpSurveyCodes(true, m_survdoc);
 			if(form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
+				bool bClear = false;
 				if(this.Count > 0)
 				{
 					if(ElsaRix.Messages.Messages.MessageWarningYESNO(SurveyCode.s_ImpExpListEmptyWarning, 
 						SurveyCode.s_ListEmptyCaption) == true)
 					{
-						this.Clear();
+						bClear = true;
 					}
 				}
 				XmlDocument xmlDoc = new XmlDocument();
+				List<SurveyCode> imported = new List<SurveyCode>();
 				// With no resolver, external DTDs and entities referenced by the file are not
 				// fetched while loading.
 				xmlDoc.XmlResolver = null;
@@ -199,17 +201,21 @@ namespace ValbeRel.Document.Survey
 										item.Descrizione = node.Attributes.Item(j).Value;
 									}
 								}
-								this.Add(item);
+								imported.Add(item);
 							}
 						}
 					}
+					if(bClear)
+						this.Clear();
+					foreach(SurveyCode code in imported)
+						this.Add(code);
 					// The confirmation only shows when loading and parsing complete without an
 					// exception.
 					ElsaRix.Messages.Messages.MessageInformationOK(SurveyCode.s_ImpExpImported);
 				}
 				catch(Exception ex)
 				{
-					;
+					MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
 			form.Dispose();

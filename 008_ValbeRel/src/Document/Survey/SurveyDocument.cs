@@ -307,7 +307,7 @@ namespace ValbeRel.Document.Survey
             if (update)
             {
                 bAddPoint = false;
-                if (!this.FindPointByName(sPointName, !bDatumPoint, bDatumPoint, out point))
+                if (!this.FindPointByName(sPointName.ToUpper(), !bDatumPoint, bDatumPoint, out point))
                 {
                     bAddPoint = true;
                     point = new TopoPoint(this);
@@ -415,13 +415,13 @@ namespace ValbeRel.Document.Survey
         public bool External_TopoPointExists(string sPointName)
         {
             TopoPoint point;
-            return this.FindPointByName(sPointName, true, false, out point);
+            return this.FindPointByName(sPointName.ToUpper(), true, false, out point);
         }
 
         public bool External_RefPointExists(string sPointName)
         {
             TopoPoint point;
-            return this.FindPointByName(sPointName, false, true, out point);
+            return this.FindPointByName(sPointName.ToUpper(), false, true, out point);
         }
 
         public void External_ExportTopoPoint(int PointIdx, out string sPointName, out string sPointCode, out string sPointDesc, out double dX, out double dY, out double dZ, out double dLat, out double dLon, out double dHeight, out bool bError)

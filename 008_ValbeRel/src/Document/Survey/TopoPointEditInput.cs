@@ -145,6 +145,7 @@ namespace ValbeRel.Document.Survey
                 {
                     //back space
                     if (e.KeyChar == 8) return true;
+                    e.Handled = true;
 
                     iSelStart = sText.Length;
                     // Example layout "PF12/3456/A7B9C": digits at positions 2-3, 5-7 and 11-13,

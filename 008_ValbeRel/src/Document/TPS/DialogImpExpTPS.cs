@@ -641,7 +641,8 @@ namespace ValbeRel.Document.TPS
 
         private void itemPanelProfiles_ItemClick(object sender, EventArgs e)
         {
-            this.btnNext.Enabled = this.itemPanelProfiles.SelectedItems.Count > 0;
+            if (this.TabMain.SelectedTabIndex == 0)
+                this.btnNext.Enabled = this.itemPanelProfiles.SelectedItems.Count > 0;
         }
 
         private void btnEditProfile_Click(object sender, EventArgs e)
@@ -1352,6 +1353,7 @@ namespace ValbeRel.Document.TPS
             if (reload)
                 FillListJob();
             SelectJob(false);
+            this.btnNext.Enabled = this.itemPanelJobs.SelectedItems.Count > 0;
         }
 
 

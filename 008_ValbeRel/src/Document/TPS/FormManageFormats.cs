@@ -397,8 +397,13 @@ namespace ValbeRel.Document.TPS
                             // The list is read again from the instrument after each delete so that
                             // m_Formats stays aligned by position with the remaining panel items,
                             // which GetFormat depends on.
-                            m_Formats = ((TPS_ZalnoLix_Zoom20)m_TPS).GetFormatList();
-                            itemPanelFormats.Items.Remove(itemPanelFormats.SelectedItems[0]);
+                            if (ret)
+                            {
+                                m_Formats = ((TPS_ZalnoLix_Zoom20)m_TPS).GetFormatList();
+                                itemPanelFormats.Items.Remove(itemPanelFormats.SelectedItems[0]);
+                            }
+                            else
+                                (itemPanelFormats.SelectedItems[0] as ButtonItem).Checked = false;
                         }
                         // The division is reached only inside the loop, so nform is never zero
                         // here. For example, with 4 selected, the bar shows 0, 25, 50 and 75, and

@@ -348,11 +348,12 @@ namespace ValbeRel.Document.TPS
         {
             DialogResult dResult = DialogResult.Cancel;
 
-            lstBTDevice = Communication.BlueToothDevices();
+            BluetoothDevice[] found = Communication.BlueToothDevices();
             // An empty search leaves the previous list and combo unchanged and returns Cancel. In
             // that case the caller does not move focus.
-            if (lstBTDevice.Length > 0)
+            if (found.Length > 0)
             {
+                lstBTDevice = found;
                 cbBTDevice.ClearItem();
                 for (int i = 0; i < lstBTDevice.Length; ++i)
                 {
@@ -604,7 +605,11 @@ namespace ValbeRel.Document.TPS
                     m_Profile.CommunicationType = CommunicationType.Serial;
                     // The serial value arrays are parallel to their combos, because SetForm filled
                     // both in the same order.
-                    m_Profile.SetCOMSettings(cbCOMPort.Text, this.m_Baudrates[this.cbBaudrate.Items.IndexOf(cbBaudrate.Text)], this.m_Parity[this.cbParity.ItemIndex], this.m_Databits[this.cbDatabits.ItemIndex], this.m_Stopbits[this.cbStopbits.Items.IndexOf(cbStopbits.Text)]);
+                    // If any value is not in its list, the stored serial settings are kept.
+                    if (this.cbBaudrate.Items.IndexOf(cbBaudrate.Text) >= 0 && this.cbParity.ItemIndex >= 0 && this.cbDatabits.ItemIndex >= 0 && this.cbStopbits.Items.IndexOf(cbStopbits.Text) >= 0)
+                    {
+                        m_Profile.SetCOMSettings(cbCOMPort.Text, this.m_Baudrates[this.cbBaudrate.Items.IndexOf(cbBaudrate.Text)], this.m_Parity[this.cbParity.ItemIndex], this.m_Databits[this.cbDatabits.ItemIndex], this.m_Stopbits[this.cbStopbits.Items.IndexOf(cbStopbits.Text)]);
+                    }
                     break;
 
                 case 1:
@@ -612,7 +617,11 @@ namespace ValbeRel.Document.TPS
                     // The address comes from lstBTDevice, which holds either the last search
                     // result or the single stored device. The position comes from matching the
                     // combo text.
-                    m_Profile.SetBTSettings(cbBTDevice.Text, "", lstBTDevice[this.cbBTDevice.Items.IndexOf(cbBTDevice.Text)].Address);
+                    int iBT = this.cbBTDevice.Items.IndexOf(cbBTDevice.Text);
+                    if (lstBTDevice != null && iBT >= 0 && iBT < lstBTDevice.Length)
+                    {
+                        m_Profile.SetBTSettings(cbBTDevice.Text, "", lstBTDevice[iBT].Address);
+                    }
                     break;
 
                 case 2:

@@ -81,6 +81,8 @@ namespace ValbeRel.Document.TPS
             if (folderDlg.ShowDialog() == DialogResult.OK)
             {
                 this.edtFolder.Text = folderDlg.SelectedPath;
+                m_SelectFile = "";
+                this.btnOK.Enabled = false;
                 LoadFiles();
             }
             folderDlg.Dispose();

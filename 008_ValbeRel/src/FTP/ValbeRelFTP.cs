@@ -144,6 +144,7 @@ namespace ValbeRel.FTP
                             {
                                 case FTPLoginResult.PasswordNotValid:
                                     MessageBoxEx.Show(ml.ml_string(972, "La Password non è valida"), "XPAD-Office", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    autoLogin = false;
                                     result = Login(ref email, ref password, ref autoLogin, ref rememberMe);
                                     break;
                                 case FTPLoginResult.AuthenticationNotValid:

@@ -1180,12 +1180,7 @@ namespace ValbeRel
             resources.ApplyResources(this.vdPropertyGrid1, "vdPropertyGrid1");
             this.vdPropertyGrid1.Name = "vdPropertyGrid1";
             this.vdPropertyGrid1.ReadOnly = false;
-            object selectedObject = new object[0];
-            for (int level = 0; level < 192; level++)
-            {
-                selectedObject = new object[1] { selectedObject };
-            }
-            this.vdPropertyGrid1.SelectedObject = selectedObject;
+            this.vdPropertyGrid1.SelectedObject = null;
             this.vdPropertyGrid1.ShowSelectedItemComboBox = true;
             // 
             // btnProperties

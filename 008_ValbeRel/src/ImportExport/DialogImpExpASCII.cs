@@ -1414,17 +1414,17 @@ namespace ValbeRel.ImportExport
                                             if (IsED)
                                             {
                                                 IdxValues++;
-                                                if (IdxValues < values.Length - 1)
+                                                if (IdxValues < values.Length)
                                                 {
                                                     sLine = sLine + ";" + values[IdxValues];
                                                 }
                                                 IdxValues++;
-                                                if (IdxValues < values.Length - 1)
+                                                if (IdxValues < values.Length)
                                                 {
                                                     sLine = sLine + ";" + values[IdxValues];
                                                 }
                                                 IdxValues++;
-                                                if (IdxValues < values.Length - 1)
+                                                if (IdxValues < values.Length)
                                                 {
                                                     sLine = sLine + ";" + values[IdxValues] + cSeparator;
                                                 }
@@ -1432,7 +1432,7 @@ namespace ValbeRel.ImportExport
                                             else
                                             {
                                                 IdxValues++;
-                                                if (IdxValues < values.Length - 1)
+                                                if (IdxValues < values.Length)
                                                 {
                                                     sLine = sLine + values[IdxValues] + cSeparator;
                                                 }

@@ -249,10 +249,10 @@ namespace ValbeRel.ImportExport
                         // Geographic data is flagged when latitude or longitude is non-zero. A
                         // point exactly at 0,0 is treated as having none.
                         p01.GPSData = ((p01.PointGPSPosition.Latitude != 0d) || (p01.PointGPSPosition.Longitude != 0d));
-                        // ECEF values replace the geographic position only when a lat/long was
-                        // already read and all three ECEF components are non-zero. The flag is
+                        // ECEF values replace the geographic position when all three ECEF
+                        // components are non-zero. The flag is
                         // then recomputed from the converted position.
-                        if (p01.GPSData && (pECEF.X != 0d) && (pECEF.Y != 0d) && (pECEF.Z != 0d))
+                        if ((pECEF.X != 0d) && (pECEF.Y != 0d) && (pECEF.Z != 0d))
                         {
                             p01.PointGPSPosition = MathsTopo.ECEF2LLH(pECEF);
                             p01.GPSData = ((p01.PointGPSPosition.Latitude != 0d) || (p01.PointGPSPosition.Longitude != 0d));
@@ -729,7 +729,11 @@ namespace ValbeRel.ImportExport
                 }
 
             }
-            catch { }
+            catch (Exception e)
+            {
+                MessageBoxEx.Show(Form.ActiveForm, e.Message,
+                   MainForm.OFFICE_SOFTWARE_NAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             finally
             {
                 if (myReader != null)
@@ -796,11 +800,13 @@ namespace ValbeRel.ImportExport
                                     charNumber = schema.Fields[j].CharNumber;
                                     // These indexes hold three values in one fixed-width slice:
                                     // base XYZ, base lat/long/height, base ECEF, point XYZ, point
-                                    // lat/long/height and point ECEF. Index 21 holds the six
+                                    // lat/long/height, point ECEF and the ECEF base-point
+                                    // differences (index 23). Index 21 holds the six
                                     // covariance terms. Every other index is one CharNumber wide.
                                     if ((schema.Fields[j].Index == 2) || (schema.Fields[j].Index == 4) ||
                                         (schema.Fields[j].Index == 3) || (schema.Fields[j].Index == 11) ||
-                                        (schema.Fields[j].Index == 9) || (schema.Fields[j].Index == 10))
+                                        (schema.Fields[j].Index == 9) || (schema.Fields[j].Index == 10) ||
+                                        (schema.Fields[j].Index == 23))
                                     {
                                         charNumber = schema.Fields[j].CharNumber * 3;
                                     }
@@ -1126,12 +1132,19 @@ namespace ValbeRel.ImportExport
                                     i++;
                                     if (i < col.Length)
                                     {
-                                        // The text is split on spaces, and the number after '=' in
-                                        // each token is used: first GPS, second GLONASS, optional
-                                        // third BeiDou. For example, "GPS=9 GLS=6 BDU=4" gives 9,
-                                        // 6 and 4. A token without '=' is read whole, because
-                                        // IndexOf returns -1.
-                                        sValues = col[i].Split(' ');
+                                        // The text is split on semicolons or spaces, and the number
+                                        // after '=' in each token is used: first GPS, second
+                                        // GLONASS, optional third BeiDou. For example,
+                                        // "GPS=9;GLS=6;BDU=4" gives 9, 6 and 4. A token without '='
+                                        // is read whole, because IndexOf returns -1. With ';' as
+                                        // the separator the export's three counts fill three
+                                        // columns.
+                                        sValues = col[i].Split(new char[] { ';', ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                                        if (schema.Delimited && schema.Separator == ';' && i + 2 < col.Length)
+                                        {
+                                            sValues = new string[] { col[i], col[i + 1], col[i + 2] };
+                                            i += 2;
+                                        }
                                         if (sValues.Length >= 2)
                                         {
                                             m01.SatCountGPS = (short)Common.StringToInt(sValues[0].Substring(sValues[0].IndexOf('=') + 1, sValues[0].Length - (sValues[0].IndexOf('=') + 1)).Trim());
@@ -1240,6 +1253,9 @@ namespace ValbeRel.ImportExport
                                     break;
                                 case 23:  //distanza ECEF base rilevo
                                     i++;
+                                    // Delimited, the three ECEF differences are three columns.
+                                    if (schema.Delimited)
+                                        i += 2;
                                     break;
                                 case 26:  //num satelliti da GPS
                                     i++;
@@ -1356,7 +1372,11 @@ namespace ValbeRel.ImportExport
                 }
 
             }
-            catch { }
+            catch (Exception e)
+            {
+                MessageBoxEx.Show(Form.ActiveForm, e.Message,
+                   MainForm.OFFICE_SOFTWARE_NAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             finally
             {
                 if (myReader != null)
@@ -1569,7 +1589,11 @@ namespace ValbeRel.ImportExport
                 }
 
             }
-            catch { }
+            catch (Exception e)
+            {
+                MessageBoxEx.Show(Form.ActiveForm, e.Message,
+                   MainForm.OFFICE_SOFTWARE_NAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             finally
             {
                 if (myWriter != null)

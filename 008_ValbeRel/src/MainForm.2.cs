@@ -151,8 +151,11 @@ namespace ValbeRel
                 bool remeberme = m_Settings.AppSettings.XPADCloud_Credential.RememberMe;
                 if (m_XPadFTP.Login(ref email, ref password, ref autologin, ref remeberme))
                 {
-                    this.btnOpenXPADCloud.Image = ValbeRel.Properties.Resources.CloudLogged;
-                    this.btnSaveToXPADCloud.Image = ValbeRel.Properties.Resources.CloudLogged;
+                    this.BeginInvoke((MethodInvoker)delegate
+                    {
+                        this.btnOpenXPADCloud.Image = ValbeRel.Properties.Resources.CloudLogged;
+                        this.btnSaveToXPADCloud.Image = ValbeRel.Properties.Resources.CloudLogged;
+                    });
                 }
             }
         }

@@ -148,9 +148,8 @@ namespace ValbeRel
             btnFile.Expanded = false;
             if (ActiveMdiChild == null) return;
             FormDocument frmXDoc = ActiveMdiChild as FormDocument;
-            // When no FormDocument is active, the as cast yields null, and Close is then called on
-            // null.
-            frmXDoc.Close();
+            // When no FormDocument is active, the as cast yields null, and nothing is closed.
+            if (frmXDoc != null) frmXDoc.Close();
         }
 
         private void AppCommandExit_Executed(object sender, EventArgs e)

@@ -79,6 +79,18 @@ public class CadEditTests : MainFormTest
         Assert.Equal("pnt", m_cad.ActiveLayer.Name);
     }
 
+    // The layer tree's lock button of a layer, with no row selected, locks that layer.
+    [Fact]
+    public void LayerTreeLockButton_LocksItsLayer()
+    {
+        Start();
+        Click(m_doc, "btnLayerNew");
+        Node node = ((AdvTree)Get(m_doc, "treeLayersControl")).Nodes.Cast<Node>().Single(n => n.Text == "Layer1");
+        BaseItem lockButton = node.Cells[2].HostedItem;
+        lockButton.GetType().GetMethod("RaiseClick", Any).Invoke(lockButton, null);
+        Assert.True(m_cad.Layers.FindName("Layer1").Lock);
+    }
+
     // A line clicked in the drawing, then the ribbon's Copy and Paste: the drawing gets a second
     // line of the same length; Cut then takes the selected line away.
     [Fact]

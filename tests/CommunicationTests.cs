@@ -68,6 +68,24 @@ public class CommunicationTests
         Assert.Equal(answerLength, answer.Length);
     }
 
+    // SetTimeout takes seconds, as TimeoutLength does: an answer arriving after 100 ms is kept.
+    [Fact]
+    public void SendCommand_AfterSetTimeout_WaitsSeconds()
+    {
+        Application.DoEvents();
+        string path = WriteLines("A1");
+        Communication com = new Communication(null, false);
+        com.SetTimeout(1);
+        Assert.True(com.Open(path, 100));
+
+        string answer;
+        bool res = com.SendCommand("GET", out answer);
+        com.Dispose(true);
+
+        Assert.True(res);
+        Assert.Equal("A1\r", answer);
+    }
+
     // Profiles store parity and stop bits as integers and read them back through GetParity.
     [Fact]
     public void GetParity_RoundTripsStoredValues()

@@ -189,6 +189,20 @@ public class EditingTests : MainFormTest
         Assert.Equal(0, p.Z);
     }
 
+    // The measures table's cell menu on the code column offers one replacement per survey code.
+    [Fact]
+    public void MeasuresTable_CodeCellMenu_ListsTheCodes()
+    {
+        SurveyDocument s = New();
+        s.AddSurveyCode(new SurveyCode { Codice = "PAL", Descrizione = "Palo" });
+        s.AddSurveyCode(new SurveyCode { Codice = "SP", Descrizione = "Spigolo" });
+        SuperGridControl grid = (SuperGridControl)Get(Get(m_doc, "m_ucTableMeasures"), "grdMeasures");
+
+        Call(grid, "LoadContextMenu_Cell", grid.PrimaryGrid.Columns["PointCode"].ColumnIndex);
+
+        Assert.Equal(2, ((ComboBox)Get(grid, "cbReplace")).Items.Count);
+    }
+
     // Station S at z 100 picked, both heights 1.5, target T 25 m north and 1 m lower: the zenith
     // angle is acos(-1 / slope distance), above 100 gon.
     [Fact]

@@ -26,6 +26,35 @@ public class LorleTorTests
         Assert.Equal(z, p.Z.Value, 9);
     }
 
+    // Zenith 60° over 1000 m with refraction 0.13: the horizontal distance loses and the height
+    // difference gains the curvature/refraction terms.
+    [Fact]
+    public void CalcCoordinate_CurvatureAndRefraction()
+    {
+        TXYZPoint p;
+        Assert.True(MathsTopo.CalcCoordinate(new TXYZPoint(100, 200, 10, true), 1.5, 1.2, 0, 0, Math.PI / 3, 1000, true, new TDouble(), new TDouble(), new TDouble(0.13, true), out p));
+
+        Assert.Equal(1065.961926490635, p.Y, 6);
+        Assert.Equal(510.35115130013685, p.Z.Value, 6);
+    }
+
+    // 10 x 10 square whose right side is a half circle of radius 5: bulging out it adds, bulging
+    // in it takes off the half circle area.
+    [Theory]
+    [InlineData(1.0, 139.26990816987242)]
+    [InlineData(-1.0, 60.730091830127584)]
+    public void CalcArea_ArcSide(double bulge, double expected)
+    {
+        var pts = new System.Collections.Generic.List<TXYZPoint> { new TXYZPoint(0, 0, 0, false), new TXYZPoint(10, 0, 0, false), new TXYZPoint(10, 10, 0, false), new TXYZPoint(0, 10, 0, false) };
+        var bulges = new System.Collections.Generic.List<double> { 0, bulge, 0, 0 };
+        double area, perimeter;
+        TDouble perimeter3D;
+        TXYZPoint bar;
+
+        Assert.True(Maths.CalcArea(pts, bulges, true, out area, out perimeter, out perimeter3D, out bar));
+        Assert.Equal(expected, area, 6);
+    }
+
     // Unit suffixes of distances ("m", "ft") and the DMS default parts come from the hidden
     // string table (null here), so the inputs carry no distance unit and all three DMS parts.
     [Theory]

@@ -304,6 +304,27 @@ public class JaltaLinTests : IDisposable
         Assert.Equal(TPSReflectorType.Prism, t.Refl);
     }
 
+    // A comment, a nameless point, a doubled space in the coordinates, a setup without station
+    // and a time with fractional seconds each spoil only their own item.
+    [Fact]
+    public void LandXML_FaultyItemsSkipOnlyThemselves()
+    {
+        string file = Write("b.xml",
+            "<LandXML><Units><Metric linearUnit=\"meter\" angularUnit=\"decimal deg\"/></Units>",
+            "<CgPoints><!-- c --><CgPoint code=\"X\">1.0 2.0 3.0</CgPoint><CgPoint name=\"P1\">1000.0  2000.0 10.0</CgPoint></CgPoints>",
+            "<Survey><InstrSet height=\"1.5\"><Coordinates>1.0 2.0 3.0</Coordinates></InstrSet><InstrSet stn=\"ST1\" height=\"1.5\"><Coordinates>500.0 600.0 50.0</Coordinates><Backsights>",
+            "<BacksightObs targetRodHeight=\"1.6\" horizAngle=\"90\" verticalAngle=\"45\" slopeDistance=\"10.0\" measurementTime=\"2024-05-06T10:30:00.5\"><Source name=\"P2\">510.0 610.0 51.0</Source></BacksightObs>",
+            "</Backsights></InstrSet></Survey></LandXML>");
+        int p = 0, r = 0, m = 0;
+
+        new TImportLandXML(AddPt, AddRef, AddTps, PtExists, RefExists, AddPt).Execute(file, true, true, true, ref p, ref r, ref m);
+
+        Assert.Equal(new[] { 3, 0, 1 }, new[] { p, r, m });
+        Assert.Equal(new[] { "ST1", "P2", "P1" }, pts.ConvertAll(x => x.Name).ToArray());
+        Near(new[] { 2000.0, 1000.0, 10.0 }, new[] { pts[2].X, pts[2].Y, pts[2].Z });
+        Assert.Equal(new DateTime(2024, 5, 6, 10, 30, 0, 500), tps[0].Date);
+    }
+
     [Fact]
     public void Trimble5600_PointAndMeasure()
     {

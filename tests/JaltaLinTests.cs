@@ -108,6 +108,23 @@ public class JaltaLinTests : IDisposable
         Assert.Equal(12.345, m.SD, 9);
     }
 
+    // The instrument height word (88) of the station line is carried to the later measures; a
+    // point height (84) in between does not change it.
+    [Fact]
+    public void GSI_InstrumentHeightForMeasures()
+    {
+        string file = Write("h.gsi",
+            "51....+000000S1 41..00+00001000 42..00+00002000 43..00+00000150 88..00+00001550",
+            "51....+0000P101 81..00+00012345 82..00+00067890 84..00+00000100",
+            "51....+000000P2 31..03+09000000 32..03+04500000 34..00+00012345");
+        int added, ignored, renamed, meas;
+
+        new TImportGSI(AddPt, AddTps).Execute(false, file, out added, out ignored, out renamed, out meas);
+
+        Assert.Equal(1, meas);
+        Assert.Equal(1.55, tps[0].IH, 9);
+    }
+
     [Fact]
     public void Mercurio_PointsAndVectors()
     {

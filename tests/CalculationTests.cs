@@ -9,6 +9,7 @@ using LorleTor;
 using ValbeRel;
 using ValbeRel.Document;
 using ValbeRel.Document.Survey;
+using ValbeRel.Document.CoordSystem;
 using Xunit;
 
 // The survey calculation and the document settings as the user reaches them: MainForm behind the
@@ -173,5 +174,60 @@ public class CalculationTests : MainFormTest
         MethodInfo shown = grid.GetType().GetMethod("GetFormattedValue", Any);
         Func<string, string> cell = name => (string)shown.Invoke(grid, new object[] { row[name] });
         Assert.Equal(new[] { "107975,340", "200000,000", "10477,67" }, new[] { cell("F_EAST"), cell("F_NORTH"), cell("F_ELEV") });
+    }
+
+    // Four points whose local Z lies 5 m + 0.1 * X above the GPS height: the plane fits them
+    // exactly, so every vertical residual is 0 and a height 100 at X 10 becomes Z 106.
+    [Fact]
+    public void ElevationPlane_ExactFit_LeavesNoResiduals()
+    {
+        double[][] xyh = { new[] { 0.0, 0, 100 }, new[] { 10.0, 0, 101 }, new[] { 0.0, 10, 102 }, new[] { 10.0, 10, 99 } };
+        TGPSLocalizationPoint[] pts = xyh.Select(p => new TGPSLocalizationPoint
+        {
+            UseHoriz = true, UseVert = true,
+            GPSPosition = new TGPSPosition(0, 0, p[2]),
+            LocalPosition = new TXYZPoint(p[0], p[1], p[2] + 5 + 0.1 * p[0], true)
+        }).ToArray();
+        TGPSElevationTransformation elev = new TGPSElevationTransformation();
+
+        elev.SetParameters(pts);
+
+        Assert.All(pts, p => Assert.Equal(0, p.VResidual, 6));
+        double z;
+        Assert.True(elev.CalculateZ(10, 5, 100, out z));
+        Assert.Equal(106, z, 6);
+    }
+
+    // A grid of 3 rows (latitude 0, 1, 2 from the bottom) by 2 columns with separations 10, 20,
+    // 30 by row: a quarter of the way from row 0 to row 1 gives 12.5; the top right corner, the
+    // grid's last node, gives 30.
+    [Fact]
+    public void Geoid_InterpolatesBetweenRows_AndReadsTheLastNode()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "geoid" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        Directory.CreateDirectory(dir + "GEOIDS");
+        using (BinaryWriter w = new BinaryWriter(File.Create(dir + @"GEOIDS\TEST.ggm")))
+        {
+            w.Write(new byte[40]);
+            w.Write(181); w.Write((short)1);
+            w.Write(1.0); w.Write(1.0); w.Write(2); w.Write(3);
+            w.Write(0.0); w.Write(0.0); w.Write(1.0); w.Write(2.0);
+            w.Write(true); w.Write(false); w.Write((short)0);
+            w.Write(new byte[66]); w.Write(false); w.Write(0.0);
+            foreach (double n in new[] { 10.0, 10, 20, 20, 30, 30 }) { w.Write(true); w.Write(n); }
+        }
+        TGeoid geoid = new TGeoid(dir, "TEST");
+        try
+        {
+            double n1, n2;
+            Assert.True(geoid.CalcN(0.25, 0.5, out n1));
+            Assert.True(geoid.CalcN(2, 1, out n2));
+            Assert.Equal(new[] { 12.5, 30 }, new[] { Math.Round(n1, 6), Math.Round(n2, 6) });
+        }
+        finally
+        {
+            geoid.Dispose();
+            Directory.Delete(dir, true);
+        }
     }
 }

@@ -153,4 +153,31 @@ public class ImportExportTests : MainFormTest
 
         Assert.Equal(new[] { "True False", "True False", "True False", "True False" }, opened);
     }
+
+    // A GNSS measure with 8 GPS and 5 GLONASS satellites and GDOP 2.5, exported with the default
+    // measure schema and ';' as separator, then read back with the default import schema: the
+    // counts and the GDOP after them come back.
+    [Fact]
+    public void GpsMeasure_ExportedAndImported_KeepsSatelliteCounts()
+    {
+        FormDocument doc = New();
+        SurveyDocument s = doc.OfficeDocument.ActiveSurvey;
+        bool err;
+        s.External_ImportTopoPoint(PointType.ptGPSBase, "BASE1", "", "", 0, 0, 0, 0.7854, 0.1571, 150, false, out err);
+        s.External_ImportMeasureGPS(DateTime.Now, "BASE1", "G1", "", 0.78541, 0.15711, 151, 2, 1.5, DateTime.MinValue, DateTime.MinValue, "",
+            1, 8, 5, 1, 1, 2.5f, 1, 0.01f, 0.02f, GPSFixQuality.RTKFixed, 0, 0, 0, 0, 0, 0, out err);
+        ImpExpASCII io = new ImpExpASCII(doc.OfficeDocument, (VectorDraw.Professional.Control.VectorDrawBaseControl)Get(doc, "m_cadMain"));
+        string file = Path.Combine(m_home, "gnss.txt");
+        ASCIISchemaData schema = new ASCIISchemaData(MainForm.LocalApplicationData, TImportExportData.ExportMeasuresGPS, "E", "N", "Q");
+        schema.Separator = ';';
+        int exported, added, ignored, renamed;
+        io.ExportMeasure(file, schema, out exported);
+        schema = new ASCIISchemaData(MainForm.LocalApplicationData, TImportExportData.ImportMeasuresGPS, "E", "N", "Q");
+        schema.Separator = ';';
+        io.ImportMeasureGPS(file, schema, out added, out ignored, out renamed);
+
+        Assert.Equal(1, added);
+        MeasureGPS back = (MeasureGPS)s.Measures[s.Measures.Count - 1];
+        Assert.Equal(new object[] { (short)8, (short)5, 2.5f }, new object[] { back.SatCountGPS, back.SatCountGLS, back.GDOP });
+    }
 }

@@ -123,6 +123,27 @@ public class FormsTests
         Assert.Equal("CHIUDI", mlString.Invoke(null, new object[] { 1132, "x" }));
     }
 
+    // A Bluetooth profile edited, a device search that finds nothing, then saved: the stored
+    // device is kept.
+    [Fact]
+    public void EditProfileTPS_EmptySearchThenSave_KeepsStoredDevice()
+    {
+        ValbeRel.Misc.InstrumentProfile profile = new ValbeRel.Misc.InstrumentProfile();
+        profile.ProfileName = "Zoom";
+        profile.IDBrand = 0;
+        profile.Brand = "ZalnoLix";
+        profile.IDModel = 104;
+        profile.Model = "Zoom 20/25/30";
+        profile.CommunicationType = MIRITIA.Communication.CommunicationType.Bluetooth;
+        profile.SetBTSettings("TPS-1", "", "00:11:22:33:44:55");
+        using (dlgEditProfileTPS dlg = new dlgEditProfileTPS(false, profile))
+        {
+            Assert.Equal(DialogResult.Cancel, dlg.DiscoverBT(null, null));
+            typeof(dlgEditProfileTPS).GetMethod("SaveProfile", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dlg, null);
+        }
+        Assert.Equal("00:11:22:33:44:55", profile.BTSettings.Address);
+    }
+
     static void Open(string name, Func<Control> make, bool dispose = true)
     {
         Form host = null;

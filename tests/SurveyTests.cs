@@ -151,6 +151,54 @@ public class SurveyTests : IDisposable
         Assert.True(File.Exists(Path.Combine(dir, "reportcalc.txt")));
     }
 
+    // Station X is no known point: its backsight on B is reported, and its later measures from X
+    // are neither oriented nor radiated from the previous station's position.
+    [Fact]
+    public void CalculateSurvey_UnresolvedStation_RadiatesNothing()
+    {
+        OfficeDocument doc = Doc(null);
+        SurveyDocument s = doc.ActiveSurvey;
+        Point(s, PointType.PointTypeRefPoint, "S1", "", 1000, 1000, 100);
+        Point(s, PointType.PointTypeRefPoint, "B", "", 1000, 1100, 101);
+        bool err;
+        s.External_ImportMeasureTPS(DateTime.Now, "S1", "B", "", 1.5, Deg(30), Deg(90), 100, 1.5, 0, 0, 0, TPSReflectorType.Prism, out err);
+        s.External_ImportMeasureTPS(DateTime.Now, "X", "B", "", 1.5, Deg(0), Deg(90), 80, 1.5, 0, 0, 0, TPSReflectorType.Prism, out err);
+        s.External_ImportMeasureTPS(DateTime.Now, "X", "B", "", 1.5, Deg(0), Deg(90), 80, 1.5, 0, 0, 0, TPSReflectorType.Prism, out err);
+        s.External_ImportMeasureTPS(DateTime.Now, "X", "P9", "", 1.5, Deg(90), Deg(90), 30, 1.5, 0, 0, 0, TPSReflectorType.Prism, out err);
+        s.SetCalcSurveyOptions(false, false, true);
+        doc.SaveDocument(Path.Combine(dir, "Calc.xpad"));
+
+        Assert.False(s.CalculateSurvey());
+
+        TopoPoint p9;
+        Assert.False(s.FindPointByName("P9", true, false, out p9));
+    }
+
+    // BASE1 is the single point of the local system at 5000, 10000, 120. Used as base again after
+    // BASE2, its position is the mean of its own placings, not of the rovers measured from it.
+    [Fact]
+    public void CalculateSurvey_RepeatedGpsBase_KeepsItsPosition()
+    {
+        OfficeDocument doc = Doc(null);
+        SurveyDocument s = doc.ActiveSurvey;
+        bool err;
+        s.External_ImportTopoPoint(PointType.ptGPSBase, "BASE1", "", "", 0, 0, 0, Deg(45), Deg(9), 150, false, out err);
+        s.External_ImportTopoPoint(PointType.ptGPSBase, "BASE2", "", "", 0, 0, 0, Deg(45.001), Deg(9.001), 150, false, out err);
+        string[] bases = { "BASE1", "BASE2", "BASE1" };
+        for (int i = 0; i < 3; i++)
+            s.External_ImportMeasureGPS(DateTime.Now, bases[i], "G" + (i + 1), "", Deg(45.0005 + i * 0.0002), Deg(9.0005), 151, 2, 1.5, DateTime.MinValue, DateTime.MinValue, "",
+                1, 8, 0, 1, 1, 1, 1, 0.01f, 0.02f, GPSFixQuality.RTKFixed, 0, 0, 0, 0, 0, 0, out err);
+        s.Localization.CreateBasicLocalSystem("BASE1", new TGPSPosition(Deg(45), Deg(9), 150), new TXYZPoint(5000, 10000, 120, true));
+        s.SetCalcSurveyOptions(true, false, false);
+        doc.SaveDocument(Path.Combine(dir, "Calc.xpad"));
+
+        Assert.True(s.CalculateSurvey());
+
+        TopoPoint b;
+        Assert.True(s.FindPointByName("BASE1", true, false, out b));
+        Assert.Equal(new[] { 5000.0, 10000.0, 120.0 }, new[] { Math.Round(b.X, 6), Math.Round(b.Y, 6), Math.Round(b.Z, 6) });
+    }
+
     // The importers' callbacks: a topographic name already taken gets _1, then _2; a reference
     // point is checked against reference points only; no name gives the next after the last.
     [Fact]
@@ -170,6 +218,20 @@ public class SurveyTests : IDisposable
         Assert.Equal(new[] { 1.0, 4.0, 7.0, 13.0 }, s.TopoPoints.Select(p => p.X).ToArray());
         Assert.Equal("P10", s.RefPoints.Single().PointName);
         Assert.True(s.External_TopoPointExists("P10_2"));
+    }
+
+    // Names are stored in upper case: an update or a lookup by "p7" finds the stored P7.
+    [Fact]
+    public void UpdatedPoint_WithLowerCaseName_ChangesStoredPoint()
+    {
+        SurveyDocument s = Doc(null).ActiveSurvey;
+        bool renamed;
+        s.External_ImportTopoPoint(PointType.TopoPoint, "p7", "", "", 1, 2, 3, 0, 0, 0, false, out renamed);
+        s.External_UpdateTopoPoint(PointType.TopoPoint, "p7", "", "", 4, 5, 6, 0, 0, 0, false, out renamed);
+
+        Assert.False(renamed);
+        Assert.Equal("P7|4|5|6", string.Join("|", s.TopoPoints.Select(p => p.PointName + "|" + p.X + "|" + p.Y + "|" + p.Z)));
+        Assert.True(s.External_TopoPointExists("p7"));
     }
 
     [Fact]

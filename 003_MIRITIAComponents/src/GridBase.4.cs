@@ -28,7 +28,7 @@ namespace MIRITIA.Components
     public partial class GridBase : SuperGridControl
     {
         /// <summary>
-        /// Applies add (0x12d), multiply (0x12e) or divide (0x12f) to every selected numeric cell,
+        /// Applies add, multiply or divide (CMD_CELL_NUMBER_ADDVALUE, _MOLVALUE, _DIVVALUE) to every selected numeric cell,
         /// using the integer or double operand that matches the column's editor. The cast assumes
         /// each numeric cell already holds an int or double, not null.
         /// </summary>
@@ -64,12 +64,11 @@ namespace MIRITIA.Components
                         }
                     }
                 }
-                int num3 = command;
-                if (num3 == 0x12d)
+                if (command == CMD_CELL_NUMBER_ADDVALUE)
                 {
                     if (isIntegerNumber)
                     {
-                        ((GridCell)selectedCells[i]).Value = ((int)((GridCell)selectedCells[i]).Value) + ((int)edtAddValueInt.Value);
+                        ((GridCell)selectedCells[i]).Value = ((int)((GridCell)selectedCells[i]).Value) + edtAddValueInt.Value;
                     }
                     else
                     {
@@ -81,11 +80,11 @@ namespace MIRITIA.Components
                 }
                 else
                 {
-                    if (num3 == 0x12e)
+                    if (command == CMD_CELL_NUMBER_MOLVALUE)
                     {
                         if (isIntegerNumber)
                         {
-                            ((GridCell)selectedCells[i]).Value = ((int)((GridCell)selectedCells[i]).Value) * ((int)edtMolValueInt.Value);
+                            ((GridCell)selectedCells[i]).Value = ((int)((GridCell)selectedCells[i]).Value) * edtMolValueInt.Value;
                         }
                         else
                         {
@@ -99,7 +98,7 @@ namespace MIRITIA.Components
                     {
                         // Any command other than add, multiply or divide leaves every cell as it
                         // is.
-                        if (num3 != 0x12f)
+                        if (command != CMD_CELL_NUMBER_DIVVALUE)
                         {
                             continue;
                         }
@@ -115,7 +114,7 @@ namespace MIRITIA.Components
                         // isDoubleNumber check below keeps it unchanged.
                         if (isIntegerNumber && edtDivValueInt.Value != 0)
                         {
-                            ((GridCell)selectedCells[i]).Value = ((int)((GridCell)selectedCells[i]).Value) / ((int)edtDivValueInt.Value);
+                            ((GridCell)selectedCells[i]).Value = ((int)((GridCell)selectedCells[i]).Value) / edtDivValueInt.Value;
                         }
                         else
                         {
@@ -139,31 +138,31 @@ namespace MIRITIA.Components
             string FormatteValue = "";
             if (column.EditorType == typeof(GridDoubleInputEditControl))
             {
-                GridDoubleInputEditControl cellTemplate22 = (GridDoubleInputEditControl) column.EditControl;
+                GridDoubleInputEditControl doubleEditControl = (GridDoubleInputEditControl) column.EditControl;
                 // A double-input cell holding some other type, such as an int, falls through and
                 // gives an empty string.
                 if (value.GetType() == typeof(double))
                 {
                     double val = (double) value;
-                    FormatteValue = val.ToString(((NumericInputBase)cellTemplate22).DisplayFormat);
+                    FormatteValue = val.ToString(doubleEditControl.DisplayFormat);
                 }
                 else if (value.GetType() == typeof(float))
                 {
                     float val = (float) value;
-                    FormatteValue = val.ToString(((NumericInputBase)cellTemplate22).DisplayFormat);
+                    FormatteValue = val.ToString(doubleEditControl.DisplayFormat);
                 }
             }
             else if (column.EditorType == typeof(GridLatLonEditControl))
             {
-                GridLatLonEditControl test1 = (GridLatLonEditControl)column.EditControl;
-                bool flag1 = test1.IsLatitude;
+                GridLatLonEditControl latLonEditControl = (GridLatLonEditControl)column.EditControl;
+                bool isLatitude = latLonEditControl.IsLatitude;
 
                 double val = System.Convert.ToDouble(value);
                 // NaN is written as 0.0 so the text never shows NaN.
                 if (double.IsNaN(val))
                     val = 0.0;                
                 
-                FormatteValue = Maths.LatLongToString(val, 4, flag1, true);
+                FormatteValue = Maths.LatLongToString(val, 4, isLatitude, true);
             }
             else
             {
@@ -183,12 +182,12 @@ namespace MIRITIA.Components
             // Start the bounds at int.MaxValue and 0 so the first cell that is not the insert row
             // sets them. If only the insert row is selected, the min stays above the max and no
             // lines are written.
-            int num2 = 0x7fffffff;
-            int num3 = 0x7fffffff;
-            int num4 = 0;
-            int num5 = 0;
-            string str1;
-            int num6;
+            int minRow = int.MaxValue;
+            int minColumn = int.MaxValue;
+            int maxRow = 0;
+            int maxColumn = 0;
+            string line;
+            int columnIndex;
             SelectedElementCollection selectedCells = base.PrimaryGrid.GetSelectedCells();
 
             if (selectedCells.Count > 0)
@@ -197,64 +196,64 @@ namespace MIRITIA.Components
                 {
                     if (!((GridCell)selectedCells[j]).GridRow.IsInsertRow)
                     {
-                        if (((GridCell)selectedCells[j]).RowIndex < num2)
+                        if (((GridCell)selectedCells[j]).RowIndex < minRow)
                         {
-                            num2 = ((GridCell)selectedCells[j]).RowIndex;
+                            minRow = ((GridCell)selectedCells[j]).RowIndex;
                         }
-                        if (((GridCell)selectedCells[j]).ColumnIndex < num3)
+                        if (((GridCell)selectedCells[j]).ColumnIndex < minColumn)
                         {
-                            num3 = ((GridCell)selectedCells[j]).ColumnIndex;
+                            minColumn = ((GridCell)selectedCells[j]).ColumnIndex;
                         }
-                        if (((GridCell)selectedCells[j]).RowIndex > num4)
+                        if (((GridCell)selectedCells[j]).RowIndex > maxRow)
                         {
-                            num4 = ((GridCell)selectedCells[j]).RowIndex;
+                            maxRow = ((GridCell)selectedCells[j]).RowIndex;
                         }
-                        if (((GridCell)selectedCells[j]).ColumnIndex > num5)
+                        if (((GridCell)selectedCells[j]).ColumnIndex > maxColumn)
                         {
-                            num5 = ((GridCell)selectedCells[j]).ColumnIndex;
+                            maxColumn = ((GridCell)selectedCells[j]).ColumnIndex;
                         }
                     }
                 }
                 // The copied block is the bounding rectangle of the selection. Cells inside it
                 // that were not selected are copied too, e.g. selecting only (1,1) and (3,2)
                 // copies rows 1 to 3 and columns 1 to 2.
-                for (int i = num2; i <= num4; i++)
+                for (int i = minRow; i <= maxRow; i++)
                 {
-                    str1 = "";
-                    for (num6 = num3; num6 <= num5; num6++)
+                    line = "";
+                    for (columnIndex = minColumn; columnIndex <= maxColumn; columnIndex++)
                     {
                         // A tab goes before every column except the first of the block, so each
                         // line has one field per column in the range.
-                        if (num6 != num3)
+                        if (columnIndex != minColumn)
                         {
-                            str1 = str1 + '\t';
+                            line = line + '\t';
                         }
 
                         // Image, image-list and clip columns always give an empty field, so the
                         // column count of each line is kept.
-                        if (base.PrimaryGrid.Columns[num6].EditorType != typeof(GridImageListEditControl) && base.PrimaryGrid.Columns[num6].EditorType != typeof(GridImageEditControl) && base.PrimaryGrid.Columns[num6].EditorType != typeof(GridClipEditControl))
+                        if (base.PrimaryGrid.Columns[columnIndex].EditorType != typeof(GridImageListEditControl) && base.PrimaryGrid.Columns[columnIndex].EditorType != typeof(GridImageEditControl) && base.PrimaryGrid.Columns[columnIndex].EditorType != typeof(GridClipEditControl))
                         {
-                            if (((GridRow)(((GridContainer)base.PrimaryGrid).Rows)[i]).Cells[num6].Value != null)
+                            if (((GridRow)base.PrimaryGrid.Rows[i]).Cells[columnIndex].Value != null)
                             {
                                 // Label cells may hold markup text; putting it into a LabelItem
                                 // and reading PlainText copies only the visible text.
-                                if (base.PrimaryGrid.Columns[num6].EditorType == typeof(GridLabelXEditControl))
+                                if (base.PrimaryGrid.Columns[columnIndex].EditorType == typeof(GridLabelXEditControl))
                                 {
                                     LabelItem extractItem = new LabelItem();
-                                    extractItem.Text = ((GridRow)(((GridContainer)base.PrimaryGrid).Rows)[i]).Cells[num6].Value.ToString();
-                                    str1 = str1 + extractItem.PlainText;
+                                    extractItem.Text = ((GridRow)base.PrimaryGrid.Rows[i]).Cells[columnIndex].Value.ToString();
+                                    line = line + extractItem.PlainText;
                                 }
                                 else
-                                    str1 = str1 + GetFormatteValue(base.PrimaryGrid.Columns[num6], ((GridRow)(((GridContainer)base.PrimaryGrid).Rows)[i]).Cells[num6].Value);
+                                    line = line + GetFormatteValue(base.PrimaryGrid.Columns[columnIndex], ((GridRow)base.PrimaryGrid.Rows[i]).Cells[columnIndex].Value);
                             }
                             else
-                                str1 = str1 + "";
+                                line = line + "";
                         }
                         else
-                            str1 = str1 + "";
+                            line = line + "";
 
                     }
-                    System.Text.StringBuilder builder1 = sb.AppendLine(str1);
+                    sb.AppendLine(line);
                 }
             }
             else
@@ -272,21 +271,21 @@ namespace MIRITIA.Components
                         GridRow row = (GridRow)selectedRows[k];
                         if (!row.IsInsertRow)
                         {
-                            if (row.RowIndex < num2)
+                            if (row.RowIndex < minRow)
                             {
-                                num2 = row.RowIndex;
+                                minRow = row.RowIndex;
                             }
-                            if (row.RowIndex > num4)
+                            if (row.RowIndex > maxRow)
                             {
-                                num4 = row.RowIndex;
+                                maxRow = row.RowIndex;
                             }
                         }
                     }
-                    num3 = 0;
-                    num5 = base.PrimaryGrid.VisibleColumnCount - 1;
-                    foreach (GridRow test1 in selectedRows)
+                    minColumn = 0;
+                    maxColumn = base.PrimaryGrid.VisibleColumnCount - 1;
+                    foreach (GridRow selectedRow in selectedRows)
                     {
-                        str1 = "";
+                        line = "";
                         for (int l = 0; l < base.PrimaryGrid.Columns.Count; l++)
                         {
                             if (base.PrimaryGrid.Columns[l].Visible)
@@ -295,31 +294,31 @@ namespace MIRITIA.Components
                                 // column 0 is hidden the line begins with a tab.
                                 if (l != 0)
                                 {
-                                    str1 = str1 + '\t';
+                                    line = line + '\t';
                                 }
 
                                 if (base.PrimaryGrid.Columns[l].EditorType != typeof(GridImageListEditControl) && base.PrimaryGrid.Columns[l].EditorType != typeof(GridImageEditControl) && base.PrimaryGrid.Columns[l].EditorType != typeof(GridClipEditControl))
                                 {
-                                    if (test1.Cells[l].Value != null)
+                                    if (selectedRow.Cells[l].Value != null)
                                     {
                                         if (base.PrimaryGrid.Columns[l].EditorType == typeof(GridLabelXEditControl))
                                         {
                                             LabelItem extractItem = new LabelItem();
-                                            extractItem.Text = test1.Cells[l].Value.ToString();
-                                            str1 = str1 + extractItem.PlainText;
+                                            extractItem.Text = selectedRow.Cells[l].Value.ToString();
+                                            line = line + extractItem.PlainText;
                                         }
                                         else
-                                            str1 = str1 + GetFormatteValue(base.PrimaryGrid.Columns[l], test1.Cells[l].Value);                                                                                       
+                                            line = line + GetFormatteValue(base.PrimaryGrid.Columns[l], selectedRow.Cells[l].Value);                                                                                       
                                     }
                                     else
-                                        str1 = str1 + "";
+                                        line = line + "";
                                 }
                                 else
-                                    str1 = str1 + "";
+                                    line = line + "";
                             }
                         }
                       
-                        System.Text.StringBuilder builder2 = sb.AppendLine(str1);
+                        sb.AppendLine(line);
                     }
                 }
             }
@@ -333,57 +332,52 @@ namespace MIRITIA.Components
         /// </summary>
         private void Execute_Command(int command)
         {
-            System.Windows.Forms.IDataObject data1;
-            System.Text.StringBuilder builder1;
-            IDataObject data2;
-            StringBuilder builder2;
+            System.Windows.Forms.IDataObject cutData;
+            System.Text.StringBuilder cutText;
+            IDataObject copyData;
+            StringBuilder copyText;
             
-            int num1;
-            System.Text.StringBuilder builder3;
-            int num2;
-            int num3;
-            SelectedElementCollection cells2;
-            int num4;
-            int num5;
+            System.Text.StringBuilder cellText;
+            SelectedElementCollection selectedCells;
 
             switch (command)
             {
-                case 1:
-                    data1 = new System.Windows.Forms.DataObject();
-                    builder1 = new System.Text.StringBuilder();
+                case CMD_ROW_CUT:
+                    cutData = new System.Windows.Forms.DataObject();
+                    cutText = new System.Text.StringBuilder();
                     
-                    CopySelectedCellsToClipboard(builder1);
+                    CopySelectedCellsToClipboard(cutText);
                     
                     // Passing true lets the text also be converted to other text formats when
                     // pasted.
-                    data1.SetData(System.Windows.Forms.DataFormats.Text, true, builder1.ToString());
+                    cutData.SetData(System.Windows.Forms.DataFormats.Text, true, cutText.ToString());
 
                     // The callback may add further formats to the data object before it goes on
                     // the clipboard.
                     if (CopyToClipboard != null)
-                        CopyToClipboard(data1);
+                        CopyToClipboard(cutData);
 
                     // Passing true keeps the data on the clipboard after the application exits.
-                    System.Windows.Forms.Clipboard.SetDataObject(data1, true);
+                    System.Windows.Forms.Clipboard.SetDataObject(cutData, true);
                     System.Windows.Forms.SendKeys.Send(Strings.Get(761)); //^{c}
                     return;
 
-                case 2:
-                    data2 = new System.Windows.Forms.DataObject();
-                    builder2 = new System.Text.StringBuilder();
+                case CMD_ROW_COPY:
+                    copyData = new System.Windows.Forms.DataObject();
+                    copyText = new System.Text.StringBuilder();
 
-                    CopySelectedCellsToClipboard(builder2);
+                    CopySelectedCellsToClipboard(copyText);
 
-                    data2.SetData(System.Windows.Forms.DataFormats.Text, true, builder2.ToString());
+                    copyData.SetData(System.Windows.Forms.DataFormats.Text, true, copyText.ToString());
 
                     if (CopyToClipboard != null)
-                        CopyToClipboard(data2);
+                        CopyToClipboard(copyData);
 
-                    System.Windows.Forms.Clipboard.SetDataObject(data2, true);
+                    System.Windows.Forms.Clipboard.SetDataObject(copyData, true);
 
                     break;
 
-                case 3:
+                case CMD_ROW_PASTE:
                     {
                         int activeRow = 0;
                         // Row handed to the callback: the active row's index (never below 0), or
@@ -403,7 +397,7 @@ namespace MIRITIA.Components
                         }
                         break;
                     }
-                case 4:
+                case CMD_ROW_INSERT:
                     // When the insert row works as a button, insertion goes to InsertRowButtonClick;
                     // otherwise a keystroke is sent and the grid inserts the row itself.
                     if (InsertRowAsButton)
@@ -430,11 +424,11 @@ namespace MIRITIA.Components
                     }
                     break;
                     
-                case 5:
+                case CMD_ROW_DELETE:
                     System.Windows.Forms.SendKeys.Send(Strings.Get(761)); //^{c}
                     break;
 
-                case 6:
+                case CMD_ROW_APPEND:
                     if (InsertRowAsButton)
                     {
                         if (InsertRowButtonClick != null)
@@ -452,13 +446,13 @@ namespace MIRITIA.Components
                     break;
 
                 // Copies plain text only: no callback and no keystroke, unlike command 1.
-                case 100:
-                    builder3 = new System.Text.StringBuilder();
-                    CopySelectedCellsToClipboard(builder3);
-                    System.Windows.Forms.Clipboard.SetData(System.Windows.Forms.DataFormats.Text, builder3.ToString());
+                case CMD_CELL_COPY:
+                    cellText = new System.Text.StringBuilder();
+                    CopySelectedCellsToClipboard(cellText);
+                    System.Windows.Forms.Clipboard.SetData(System.Windows.Forms.DataFormats.Text, cellText.ToString());
                     return;
 
-                case 0x65:
+                case CMD_CELL_ERASE:
                     // Clearing cells asks first; answering No makes no change and calls neither
                     // BeginEditFromPopupCommand nor EndEditFromPopupCommand.
                     if (DevComponents.DotNetBar.MessageBoxEx.Show(MultiLang.ml.ml_string(19, "Отменить операции с выделенными ячейками ? "),
@@ -470,10 +464,10 @@ namespace MIRITIA.Components
                         {
                             BeginEditFromPopupCommand();
                         }
-                        cells2 = base.PrimaryGrid.GetSelectedCells();
-                        for (num1 = 0; num1 < cells2.Count; num1++)
+                        selectedCells = base.PrimaryGrid.GetSelectedCells();
+                        for (int i = 0; i < selectedCells.Count; i++)
                         {
-                            ((GridCell)cells2[num1]).Value = null;
+                            ((GridCell)selectedCells[i]).Value = null;
                         }
                         if (EndEditFromPopupCommand != null)
                         {
@@ -482,16 +476,16 @@ namespace MIRITIA.Components
                     }
                     break;
 
-                case 0xc8:
+                case CMD_CELL_TEXT_REPLACE:
                     {
                         if (BeginEditFromPopupCommand != null)
                         {
                             BeginEditFromPopupCommand();
                         }
                         SelectedElementCollection cells = base.PrimaryGrid.GetSelectedCells();
-                        for (num2 = 0; num2 < cells.Count; num2++)
+                        for (int i = 0; i < cells.Count; i++)
                         {
-                            ((GridCell)cells[num2]).Value = edtReplaceText.Text;
+                            ((GridCell)cells[i]).Value = edtReplaceText.Text;
                         }
                         if (EndEditFromPopupCommand != null)
                         {
@@ -499,16 +493,16 @@ namespace MIRITIA.Components
                         }
                         return;
                     }
-                case 0xc9:
+                case CMD_CELL_TEXT_ADDFIRST:
                     {
                         if (BeginEditFromPopupCommand != null)
                         {
                             BeginEditFromPopupCommand();
                         }
                         SelectedElementCollection cells = base.PrimaryGrid.GetSelectedCells();
-                        for (num3 = 0; num3 < cells.Count; num3++)
+                        for (int i = 0; i < cells.Count; i++)
                         {
-                            ((GridCell)cells[num3]).Value = edtFirstText.Text + ((GridCell)cells[num3]).Value;
+                            ((GridCell)cells[i]).Value = edtFirstText.Text + ((GridCell)cells[i]).Value;
                         }
                         if (EndEditFromPopupCommand != null)
                         {
@@ -522,10 +516,10 @@ namespace MIRITIA.Components
                         {
                             BeginEditFromPopupCommand();
                         }
-                        cells2 = base.PrimaryGrid.GetSelectedCells();
-                        for (num4 = 0; num4 < cells2.Count; num4++)
+                        selectedCells = base.PrimaryGrid.GetSelectedCells();
+                        for (int i = 0; i < selectedCells.Count; i++)
                         {
-                            ((GridCell)cells2[num4]).Value = ((GridCell)cells2[num4]).Value + edtLastText.Text;
+                            ((GridCell)selectedCells[i]).Value = ((GridCell)selectedCells[i]).Value + edtLastText.Text;
                         }
                         if (EndEditFromPopupCommand != null)
                         {
@@ -533,25 +527,25 @@ namespace MIRITIA.Components
                         }
                         return;
                     }
-                case 300:
+                case CMD_CELL_NUMBER_REPLACE:
                     {
                         if (BeginEditFromPopupCommand != null)
                         {
                             BeginEditFromPopupCommand();
                         }
                         SelectedElementCollection cells = base.PrimaryGrid.GetSelectedCells();
-                        int testcolumnIndex = 0;
-                        for (num2 = 0; num2 < cells.Count; num2++)
+                        int columnIndex = 0;
+                        for (int i = 0; i < cells.Count; i++)
                         {
-                            testcolumnIndex = ((GridCell)cells[num2]).ColumnIndex;
+                            columnIndex = ((GridCell)cells[i]).ColumnIndex;
                             // Only numeric columns are replaced; other selected cells stay as they
                             // are.
-                            if (base.PrimaryGrid.Columns[testcolumnIndex].EditorType == typeof(GridIntegerInputEditControl))
-                                ((GridCell)cells[num2]).Value = edtReplaceValueInt.Value;
+                            if (base.PrimaryGrid.Columns[columnIndex].EditorType == typeof(GridIntegerInputEditControl))
+                                ((GridCell)cells[i]).Value = edtReplaceValueInt.Value;
                             else
                             {
-                                if (base.PrimaryGrid.Columns[testcolumnIndex].EditorType == typeof(GridDoubleInputEditControl) || base.PrimaryGrid.Columns[testcolumnIndex].EditorType == typeof(GridNumericUpDownEditControl))
-                                    ((GridCell)cells[num2]).Value = edtReplaceValueDouble.Value;
+                                if (base.PrimaryGrid.Columns[columnIndex].EditorType == typeof(GridDoubleInputEditControl) || base.PrimaryGrid.Columns[columnIndex].EditorType == typeof(GridNumericUpDownEditControl))
+                                    ((GridCell)cells[i]).Value = edtReplaceValueDouble.Value;
                             }
                         }
                         if (EndEditFromPopupCommand != null)
@@ -562,9 +556,9 @@ namespace MIRITIA.Components
                     }
                 // The three arithmetic commands share one edit bracket; CalcNewValue works out
                 // which operation to apply.
-                case 0x12d:
-                case 0x12e:
-                case 0x12f:
+                case CMD_CELL_NUMBER_ADDVALUE:
+                case CMD_CELL_NUMBER_MOLVALUE:
+                case CMD_CELL_NUMBER_DIVVALUE:
                     {
                         if (BeginEditFromPopupCommand != null)
                         {
@@ -578,16 +572,16 @@ namespace MIRITIA.Components
                         }
                         break;
                     }
-                case 400:
+                case CMD_CELL_CHECK_REPLACE:
                     {
                         if (BeginEditFromPopupCommand != null)
                         {
                             BeginEditFromPopupCommand();
                         }
                         SelectedElementCollection cells = base.PrimaryGrid.GetSelectedCells();
-                        for (num2 = 0; num2 < cells.Count; num2++)
+                        for (int i = 0; i < cells.Count; i++)
                         {
-                            ((GridCell)cells[num2]).Value = chbReplace.Checked;
+                            ((GridCell)cells[i]).Value = chbReplace.Checked;
                         }
                         if (EndEditFromPopupCommand != null)
                         {
@@ -595,16 +589,16 @@ namespace MIRITIA.Components
                         }
                         return;
                     }
-                case 500:
+                case CMD_CELL_COMBO_REPLACE:
                     
                     if (BeginEditFromPopupCommand != null)
                     {
                         BeginEditFromPopupCommand();
                     }
-                    cells2 = base.PrimaryGrid.GetSelectedCells();
-                    for (num5 = 0; num5 < cells2.Count; num5++)
+                    selectedCells = base.PrimaryGrid.GetSelectedCells();
+                    for (int i = 0; i < selectedCells.Count; i++)
                     {
-                        ((GridCell)cells2[num5]).Value = this.cbReplace.Text;
+                        ((GridCell)selectedCells[i]).Value = this.cbReplace.Text;
                     }
                     if (EndEditFromPopupCommand != null)
                     {

@@ -65,12 +65,12 @@ namespace MIRITIA.Components
 				m_TimerPopup.Enabled = false;
 				// The insert row is not a data row; with it shown, one row alone means the grid is
 				// empty and no menu opens.
-				int num = base.PrimaryGrid.Rows.Count;
+				int dataRowCount = base.PrimaryGrid.Rows.Count;
 				if (base.PrimaryGrid.ShowInsertRow)
 				{
-					num--;
+					dataRowCount--;
 				}
-				if (num > 0)
+				if (dataRowCount > 0)
 				{
 					m_PopupMenu_MultiCellSelected.PopupOffset = new Point(8, 8);
 					m_PopupMenu_MultiCellSelected.Popup(Control.MousePosition);
@@ -197,16 +197,16 @@ namespace MIRITIA.Components
 			}
 			bRemoveSelection = false;
 			// Without an active cell the selection falls back to column 0.
-			int num = 0;
+			int columnIndex = 0;
 			if (base.ActiveCell != null)
 			{
-				num = base.ActiveCell.ColumnIndex;
+				columnIndex = base.ActiveCell.ColumnIndex;
 			}
 			// Turns a full-row selection into a single selected cell in the same column, so the
 			// row menu does not come back after an edit.
 			gridPanel.ActiveRow.IsSelected = false;
-			bool flag = gridPanel.SetActiveCell(gridPanel.GetCell(gridPanel.ActiveRow.RowIndex, num));
-			gridPanel.SetSelectedCells(gridPanel.ActiveRow.RowIndex, num, 1, 1, true);
+			gridPanel.SetActiveCell(gridPanel.GetCell(gridPanel.ActiveRow.RowIndex, columnIndex));
+			gridPanel.SetSelectedCells(gridPanel.ActiveRow.RowIndex, columnIndex, 1, 1, true);
 		}
 
 		private void Grid_SelectionChanged(object sender, GridEventArgs e)
@@ -302,12 +302,12 @@ namespace MIRITIA.Components
 					bool isLatitude = ((GridLatLonEditControl)e.GridPanel.Columns[e.GridCell.ColumnIndex].EditControl).IsLatitude;
 					try
 					{
-						double num = Convert.ToDouble(e.GridCell.Value);
-						if (double.IsNaN(num))
+						double latLonValue = Convert.ToDouble(e.GridCell.Value);
+						if (double.IsNaN(latLonValue))
 						{
-							num = 0.0;
+							latLonValue = 0.0;
 						}
-						e.FormattedValue = Maths.LatLongToString(num, 4, isLatitude, true);
+						e.FormattedValue = Maths.LatLongToString(latLonValue, 4, isLatitude, true);
 						return;
 					}
 					catch
@@ -412,7 +412,7 @@ namespace MIRITIA.Components
 			}
 			gridColumn.CellStyles.Default.Margin.Left = 2;
 			gridColumn.EnableHeaderMarkup = true;
-			int num = base.PrimaryGrid.Columns.Add(gridColumn);
+			base.PrimaryGrid.Columns.Add(gridColumn);
 			return gridColumn;
 		}
 

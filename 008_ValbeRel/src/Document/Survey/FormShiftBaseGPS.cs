@@ -381,21 +381,21 @@ namespace ValbeRel.Document.Survey
                 // every exit, including exceptions.
                 m_doc.ActiveSurvey.BeginUpdate(updateMeasure: true);
                 // Deltas are new minus old, taken from the fields. For example, an old height of
-                // 120.000 and a new one of 120.350 give num3 = 0.350, which is added to every
+                // 120.000 and a new one of 120.350 give deltaHeight = 0.350, which is added to every
                 // shifted height.
-                double num = edtNewLatGPSBase.Value - edtLatGPSBase.Value;
-                double num2 = edtNewLonGPSBase.Value - edtLonGPSBase.Value;
-                double num3 = edtNewHGPSBase.Value - edtHGPSBase.Value;
+                double deltaLatitude = edtNewLatGPSBase.Value - edtLatGPSBase.Value;
+                double deltaLongitude = edtNewLonGPSBase.Value - edtLonGPSBase.Value;
+                double deltaHeight = edtNewHGPSBase.Value - edtHGPSBase.Value;
                 m_lstUpdatePoints.Clear();
                 // Must be evaluated before the base is shifted below. IsBaseLocalSystem compares
                 // positions for exact equality, so after the shift it would no longer match for
                 // any non-zero delta.
-                bool flag = IsBaseLocalSystem(edtShiftBaseGPS.Text, edtShiftBaseGPS.PointSelected.PointGPSPosition);
+                bool baseIsLocalSystem = IsBaseLocalSystem(edtShiftBaseGPS.Text, edtShiftBaseGPS.PointSelected.PointGPSPosition);
                 TopoPoint pointSelected = edtShiftBaseGPS.PointSelected;
-                pointSelected.PointGPSPosition.Latitude += num;
-                pointSelected.PointGPSPosition.Longitude += num2;
-                pointSelected.PointGPSPosition.Height += num3;
-                if (!flag)
+                pointSelected.PointGPSPosition.Latitude += deltaLatitude;
+                pointSelected.PointGPSPosition.Longitude += deltaLongitude;
+                pointSelected.PointGPSPosition.Height += deltaHeight;
+                if (!baseIsLocalSystem)
                 {
                     // Outside the localization case, shifted points have XYZData cleared. In the
                     // localization case, the localization is updated and the survey recalculated
@@ -420,21 +420,21 @@ namespace ValbeRel.Document.Survey
                         // comparison.
                         if (measureGPS.BaseName == edtShiftBaseGPS.Text)
                         {
-                            measureGPS.BaseGPSPos.Latitude += num;
-                            measureGPS.BaseGPSPos.Longitude += num2;
-                            measureGPS.BaseGPSPos.Height += num3;
-                            measureGPS.PointGPSPos.Latitude += num;
-                            measureGPS.PointGPSPos.Longitude += num2;
-                            measureGPS.PointGPSPos.Height += num3;
+                            measureGPS.BaseGPSPos.Latitude += deltaLatitude;
+                            measureGPS.BaseGPSPos.Longitude += deltaLongitude;
+                            measureGPS.BaseGPSPos.Height += deltaHeight;
+                            measureGPS.PointGPSPos.Latitude += deltaLatitude;
+                            measureGPS.PointGPSPos.Longitude += deltaLongitude;
+                            measureGPS.PointGPSPos.Height += deltaHeight;
                             // The target point is shifted only if it is found and carries GPS
                             // data. Shifted points are recorded so that later two-point measures
                             // can depend on them.
                             if (m_doc.ActiveSurvey.FindPointByName(measureGPS.PointName, bTopoPoints: true, bRefPoints: false, out var mPPoint) && mPPoint.GPSData)
                             {
-                                mPPoint.PointGPSPosition.Latitude += num;
-                                mPPoint.PointGPSPosition.Longitude += num2;
-                                mPPoint.PointGPSPosition.Height += num3;
-                                if (!flag)
+                                mPPoint.PointGPSPosition.Latitude += deltaLatitude;
+                                mPPoint.PointGPSPosition.Longitude += deltaLongitude;
+                                mPPoint.PointGPSPosition.Height += deltaHeight;
+                                if (!baseIsLocalSystem)
                                 {
                                     mPPoint.XYZData = false;
                                 }
@@ -447,21 +447,21 @@ namespace ValbeRel.Document.Survey
                         MeasureGPSAlignOffset measureGPSAlignOffset = (MeasureGPSAlignOffset)measure;
                         if (FindUpdatePoint(measureGPSAlignOffset.Point1Name) && FindUpdatePoint(measureGPSAlignOffset.Point2Name))
                         {
-                            measureGPSAlignOffset.Point1GPSPos.Latitude += num;
-                            measureGPSAlignOffset.Point1GPSPos.Longitude += num2;
-                            measureGPSAlignOffset.Point1GPSPos.Height += num3;
-                            measureGPSAlignOffset.Point2GPSPos.Latitude += num;
-                            measureGPSAlignOffset.Point2GPSPos.Longitude += num2;
-                            measureGPSAlignOffset.Point2GPSPos.Height += num3;
-                            measureGPSAlignOffset.PointGPSPos.Latitude += num;
-                            measureGPSAlignOffset.PointGPSPos.Longitude += num2;
-                            measureGPSAlignOffset.PointGPSPos.Height += num3;
+                            measureGPSAlignOffset.Point1GPSPos.Latitude += deltaLatitude;
+                            measureGPSAlignOffset.Point1GPSPos.Longitude += deltaLongitude;
+                            measureGPSAlignOffset.Point1GPSPos.Height += deltaHeight;
+                            measureGPSAlignOffset.Point2GPSPos.Latitude += deltaLatitude;
+                            measureGPSAlignOffset.Point2GPSPos.Longitude += deltaLongitude;
+                            measureGPSAlignOffset.Point2GPSPos.Height += deltaHeight;
+                            measureGPSAlignOffset.PointGPSPos.Latitude += deltaLatitude;
+                            measureGPSAlignOffset.PointGPSPos.Longitude += deltaLongitude;
+                            measureGPSAlignOffset.PointGPSPos.Height += deltaHeight;
                             if (m_doc.ActiveSurvey.FindPointByName(measureGPSAlignOffset.PointName, bTopoPoints: true, bRefPoints: false, out var mPPoint2) && mPPoint2.GPSData)
                             {
-                                mPPoint2.PointGPSPosition.Latitude += num;
-                                mPPoint2.PointGPSPosition.Longitude += num2;
-                                mPPoint2.PointGPSPosition.Height += num3;
-                                if (!flag)
+                                mPPoint2.PointGPSPosition.Latitude += deltaLatitude;
+                                mPPoint2.PointGPSPosition.Longitude += deltaLongitude;
+                                mPPoint2.PointGPSPosition.Height += deltaHeight;
+                                if (!baseIsLocalSystem)
                                 {
                                     mPPoint2.XYZData = false;
                                 }
@@ -474,21 +474,21 @@ namespace ValbeRel.Document.Survey
                         MeasureGPSDistDist measureGPSDistDist = (MeasureGPSDistDist)measure;
                         if (FindUpdatePoint(measureGPSDistDist.Point1Name) && FindUpdatePoint(measureGPSDistDist.Point2Name))
                         {
-                            measureGPSDistDist.Point1GPSPos.Latitude += num;
-                            measureGPSDistDist.Point1GPSPos.Longitude += num2;
-                            measureGPSDistDist.Point1GPSPos.Height += num3;
-                            measureGPSDistDist.Point2GPSPos.Latitude += num;
-                            measureGPSDistDist.Point2GPSPos.Longitude += num2;
-                            measureGPSDistDist.Point2GPSPos.Height += num3;
-                            measureGPSDistDist.PointGPSPos.Latitude += num;
-                            measureGPSDistDist.PointGPSPos.Longitude += num2;
-                            measureGPSDistDist.PointGPSPos.Height += num3;
+                            measureGPSDistDist.Point1GPSPos.Latitude += deltaLatitude;
+                            measureGPSDistDist.Point1GPSPos.Longitude += deltaLongitude;
+                            measureGPSDistDist.Point1GPSPos.Height += deltaHeight;
+                            measureGPSDistDist.Point2GPSPos.Latitude += deltaLatitude;
+                            measureGPSDistDist.Point2GPSPos.Longitude += deltaLongitude;
+                            measureGPSDistDist.Point2GPSPos.Height += deltaHeight;
+                            measureGPSDistDist.PointGPSPos.Latitude += deltaLatitude;
+                            measureGPSDistDist.PointGPSPos.Longitude += deltaLongitude;
+                            measureGPSDistDist.PointGPSPos.Height += deltaHeight;
                             if (m_doc.ActiveSurvey.FindPointByName(measureGPSDistDist.PointName, bTopoPoints: true, bRefPoints: false, out var mPPoint3) && mPPoint3.GPSData)
                             {
-                                mPPoint3.PointGPSPosition.Latitude += num;
-                                mPPoint3.PointGPSPosition.Longitude += num2;
-                                mPPoint3.PointGPSPosition.Height += num3;
-                                if (!flag)
+                                mPPoint3.PointGPSPosition.Latitude += deltaLatitude;
+                                mPPoint3.PointGPSPosition.Longitude += deltaLongitude;
+                                mPPoint3.PointGPSPosition.Height += deltaHeight;
+                                if (!baseIsLocalSystem)
                                 {
                                     mPPoint3.XYZData = false;
                                 }
@@ -498,10 +498,10 @@ namespace ValbeRel.Document.Survey
                     }
                     else if (measure.MeasureType == MeasureType.MeasureTPS && m_doc.ActiveSurvey.FindPointByName(((MeasureTPS)measure).PointName, bTopoPoints: true, bRefPoints: false, out var mPPoint4) && mPPoint4.GPSData)
                     {
-                        mPPoint4.PointGPSPosition.Latitude += num;
-                        mPPoint4.PointGPSPosition.Longitude += num2;
-                        mPPoint4.PointGPSPosition.Height += num3;
-                        if (!flag)
+                        mPPoint4.PointGPSPosition.Latitude += deltaLatitude;
+                        mPPoint4.PointGPSPosition.Longitude += deltaLongitude;
+                        mPPoint4.PointGPSPosition.Height += deltaHeight;
+                        if (!baseIsLocalSystem)
                         {
                             mPPoint4.XYZData = false;
                         }
@@ -511,11 +511,11 @@ namespace ValbeRel.Document.Survey
                 }
                 // The localization point's GPS position moves by the same delta, so
                 // IsBaseLocalSystem keeps matching it afterwards.
-                if (flag)
+                if (baseIsLocalSystem)
                 {
-                    m_doc.ActiveSurvey.Localization.LocalizationSinglePoint.LocalizationPoint.GPSPosition.Latitude += num;
-                    m_doc.ActiveSurvey.Localization.LocalizationSinglePoint.LocalizationPoint.GPSPosition.Longitude += num2;
-                    m_doc.ActiveSurvey.Localization.LocalizationSinglePoint.LocalizationPoint.GPSPosition.Height += num3;
+                    m_doc.ActiveSurvey.Localization.LocalizationSinglePoint.LocalizationPoint.GPSPosition.Latitude += deltaLatitude;
+                    m_doc.ActiveSurvey.Localization.LocalizationSinglePoint.LocalizationPoint.GPSPosition.Longitude += deltaLongitude;
+                    m_doc.ActiveSurvey.Localization.LocalizationSinglePoint.LocalizationPoint.GPSPosition.Height += deltaHeight;
                     // The base's Origin x and y are written to local X and Y, or swapped when the
                     // document orders coordinates as YX.
                     if (m_doc.DocumentSettings.Coordinates.CoordOrderXY)

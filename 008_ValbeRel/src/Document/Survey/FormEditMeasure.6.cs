@@ -63,8 +63,7 @@ namespace ValbeRel.Document.Survey
 
 		private void btnDelMessage_Click(object sender, EventArgs e)
 		{
-			bool flag = MessageBoxEx.Show(ml.ml_string(821, "Delete the voice message of this point?"), MainForm.OFFICE_SOFTWARE_NAME, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
-			if (flag)
+			if (MessageBoxEx.Show(ml.ml_string(821, "Delete the voice message of this point?"), MainForm.OFFICE_SOFTWARE_NAME, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				// The path is read before Tag is cleared. The UI is reset first, so it shows no
 				// message even if the delete then fails.
@@ -73,11 +72,9 @@ namespace ValbeRel.Document.Survey
 				lblMessage.Text = ml.ml_string(820, "No voice message recorded for this point.");
 				btnPlayMessage.Visible = false;
 				btnDelMessage.Visible = false;
-				bool flag2 = messagePath != null;
-				if (flag2)
+				if (messagePath != null)
 				{
-					bool flag3 = File.Exists(messagePath);
-					if (flag3)
+					if (File.Exists(messagePath))
 					{
 						File.Delete(messagePath);
 					}
@@ -88,8 +85,7 @@ namespace ValbeRel.Document.Survey
 		private void SetPhoto(Measure measure)
 		{
 			pageGallery.BackColor = pnlSketch.Style.BackColor;
-			bool flag = measure != null;
-			if (flag)
+			if (measure != null)
 			{
 				for (int i = 0; i < measure.MeasureImages.Length; i++)
 				{
@@ -107,8 +103,7 @@ namespace ValbeRel.Document.Survey
 					pageGallery.Controls.Add(pageSliderPage);
 				}
 				// Index 0 is only selected when there is at least one page.
-				bool flag2 = measure.MeasureImages.Length > 0;
-				if (flag2)
+				if (measure.MeasureImages.Length > 0)
 				{
 					pageGallery.SelectedPageIndex = 0;
 				}
@@ -119,8 +114,7 @@ namespace ValbeRel.Document.Survey
 		{
 			// ItemIndex -1 means no list item is selected. In that case the description keeps its
 			// current text.
-			bool flag = edtTPSCode.ItemIndex >= 0;
-			if (flag)
+			if (edtTPSCode.ItemIndex >= 0)
 			{
 				edtTPSDescr.Text = m_doc.ActiveSurvey.SurveyCodes.GetDescriptionFromCode(edtTPSCode.Text);
 			}
@@ -128,8 +122,7 @@ namespace ValbeRel.Document.Survey
 
 		private void edtGPSCode_SelectedIndexChanged()
 		{
-			bool flag = edtGPSCode.ItemIndex >= 0;
-			if (flag)
+			if (edtGPSCode.ItemIndex >= 0)
 			{
 				edtGPSDesc.Text = m_doc.ActiveSurvey.SurveyCodes.GetDescriptionFromCode(edtGPSCode.Text);
 			}
@@ -137,8 +130,7 @@ namespace ValbeRel.Document.Survey
 
 		private void edtGPSOffsetCode_SelectedIndexChanged()
 		{
-			bool flag = edtGPSOffsetCode.ItemIndex >= 0;
-			if (flag)
+			if (edtGPSOffsetCode.ItemIndex >= 0)
 			{
 				edtGPSOffsetDesc.Text = m_doc.ActiveSurvey.SurveyCodes.GetDescriptionFromCode(edtGPSOffsetCode.Text);
 			}

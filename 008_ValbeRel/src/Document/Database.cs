@@ -310,7 +310,7 @@ namespace ValbeRel.Document
 		/// </summary>
 		private bool CheckFile(string sFileName)
 		{
-			bool flag = false;
+			bool isValid = false;
 			if (File.Exists(sFileName))
 			{
 				try
@@ -323,7 +323,7 @@ namespace ValbeRel.Document
 						if (this.recHeader.RecordType == TRecordHeaderClass.RECORD_TYPE_FILEHEADER)
 						{
 							this.fileHeader.Read(this.recHeader.Position);
-							flag = this.fileHeader.IsValid();
+							isValid = this.fileHeader.IsValid();
 						}
 					}
 					catch
@@ -337,9 +337,9 @@ namespace ValbeRel.Document
 			}
 			else
 			{
-				flag = true;
+				isValid = true;
 			}
-			return flag;
+			return isValid;
 		}
 
 		public void CloseFile()
@@ -535,7 +535,7 @@ namespace ValbeRel.Document
 
 		public bool NextRecord()
 		{
-			bool flag = false;
+			bool found = false;
 			if (this.bOpen)
 			{
 				// Both branches land at record start plus RecordSize. The relative seek is used
@@ -559,20 +559,20 @@ namespace ValbeRel.Document
 					// the end resets the header and returns false.
 					if (this.recHeader.Deleted || this.recHeader.RecordType == TRecordHeaderClass.RECORD_TYPE_STRINGHEADER)
 					{
-						flag = this.NextRecord();
+						found = this.NextRecord();
 					}
 					else
 					{
-						flag = true;
+						found = true;
 					}
 				}
 			}
-			return flag;
+			return found;
 		}
 
 		public bool OpenFile(string sFileName)
 		{
-			bool flag = false;
+			bool opened = false;
 			if (this.CheckFile(sFileName))
 			{
 				this.CloseFile();
@@ -598,7 +598,7 @@ namespace ValbeRel.Document
 						this.recHeader.Read();
 						this.fileHeader.Read(this.recHeader.Position);
 					}
-					flag = true;
+					opened = true;
 				}
 				catch (Exception exception)
 				{
@@ -606,7 +606,7 @@ namespace ValbeRel.Document
 					this.CloseFile();
 				}
 			}
-			return flag;
+			return opened;
 		}
 
 		/// <summary>
@@ -695,25 +695,25 @@ namespace ValbeRel.Document
 		public void WriteBoolean(bool Value)
 		{
 			this.bwWriter.Write(Value);
-			this.UpdateRecordSize((int)1);
+			this.UpdateRecordSize(1);
 		}
 
 		public void WriteInt16(short Value)
 		{
 			this.bwWriter.Write(Value);
-			this.UpdateRecordSize((int)2);
+			this.UpdateRecordSize(2);
 		}
 
 		public void WriteInt32(int Value)
 		{
 			this.bwWriter.Write(Value);
-			this.UpdateRecordSize((int)4);
+			this.UpdateRecordSize(4);
 		}
 
 		public void WriteInt64(long Value)
 		{
 			this.bwWriter.Write(Value);
-			this.UpdateRecordSize((int)8);
+			this.UpdateRecordSize(8);
 		}
 
 		public void WriteStream(FileStream strm, BinaryReader br)
@@ -734,13 +734,13 @@ namespace ValbeRel.Document
 		public void WriteDouble(double Value)
 		{
 			this.bwWriter.Write(Value);
-			this.UpdateRecordSize((int)8);
+			this.UpdateRecordSize(8);
 		}
 
 		public void WriteFloat(float Value)
 		{
 			this.bwWriter.Write(Value);
-			this.UpdateRecordSize((int)4);
+			this.UpdateRecordSize(4);
 		}
 
 		public void WriteGPSPosition(TGPSPosition pP)
@@ -748,7 +748,7 @@ namespace ValbeRel.Document
 			this.bwWriter.Write(pP.Latitude);
 			this.bwWriter.Write(pP.Longitude);
 			this.bwWriter.Write(pP.Height);
-			this.UpdateRecordSize((int)24);
+			this.UpdateRecordSize(24);
 		}
 
 		public void WriteString(string sValue)
@@ -771,19 +771,19 @@ namespace ValbeRel.Document
 			this.bwWriter.Write(dVal.Value);
 			this.bwWriter.Write(dVal.IsValue);
 			// 8 bytes for the value plus 1 for the flag.
-			this.UpdateRecordSize((int)9);
+			this.UpdateRecordSize(9);
 		}
 
 		public void WriteUInt16(ushort Value)
 		{
 			this.bwWriter.Write(Value);
-			this.UpdateRecordSize((int)2);
+			this.UpdateRecordSize(2);
 		}
 
 		public void WriteUInt32(uint Value)
 		{
 			this.bwWriter.Write(Value);
-			this.UpdateRecordSize((int)4);
+			this.UpdateRecordSize(4);
 		}
 
 		public void WriteXYZPoint(TXYZPoint pP)
@@ -793,7 +793,7 @@ namespace ValbeRel.Document
 			this.bwWriter.Write(pP.Z.Value);
 			this.bwWriter.Write(pP.Z.IsValue);
 			// X and Y take 8 bytes each, and Z is a TDouble of 9 bytes.
-			this.UpdateRecordSize((int)25);
+			this.UpdateRecordSize(25);
 		}
 	}
 }

@@ -30,25 +30,25 @@ namespace MIRITIA.Resources
         public static System.Drawing.Icon GetFileIcon(string name, IconReader.IconSize size, bool linkOverlay)
         {
             Shell32.SHFILEINFO sHFILEINFO = default(Shell32.SHFILEINFO);
-            uint num = 272u;
+            uint flags = 272u;
             if (linkOverlay)
             {
-                num += 32768u;
+                flags += 32768u;
             }
             System.Drawing.Icon result = null;
             switch (size)
             {
                 case IconReader.IconSize.Small:
-                    num += 1u;
+                    flags += 1u;
                     break;
                 case IconReader.IconSize.Large:
-                    num += 0u;
+                    flags += 0u;
                     break;
                 case IconReader.IconSize.ExtraLarge:
-                    num += 2u;
+                    flags += 2u;
                     break;
             }
-            Shell32.SHGetFileInfo(name, 128u, ref sHFILEINFO, (uint)Marshal.SizeOf(sHFILEINFO), num);
+            Shell32.SHGetFileInfo(name, 128u, ref sHFILEINFO, (uint)Marshal.SizeOf(sHFILEINFO), flags);
             // Cloned before DestroyIcon because an Icon made by FromHandle does not own the
             // handle, so the copy stays usable after the handle is freed.
             result = (System.Drawing.Icon)System.Drawing.Icon.FromHandle(sHFILEINFO.hIcon).Clone();
@@ -61,21 +61,21 @@ namespace MIRITIA.Resources
         /// </summary>
         public static System.Drawing.Icon GetFolderIcon(IconReader.IconSize size, IconReader.FolderType folderType)
         {
-            uint num = 272u;
+            uint flags = 272u;
             if (IconReader.FolderType.Open == folderType)
             {
-                num += 2u;
+                flags += 2u;
             }
             if (IconReader.IconSize.Small == size)
             {
-                num += 1u;
+                flags += 1u;
             }
             else
             {
-                num += 0u;
+                flags += 0u;
             }
             Shell32.SHFILEINFO sHFILEINFO = default(Shell32.SHFILEINFO);
-            IntPtr value = Shell32.SHGetFileInfo(null, 16u, ref sHFILEINFO, (uint)Marshal.SizeOf(sHFILEINFO), num);
+            IntPtr value = Shell32.SHGetFileInfo(null, 16u, ref sHFILEINFO, (uint)Marshal.SizeOf(sHFILEINFO), flags);
             System.Drawing.Icon icon = System.Drawing.Icon.FromHandle(sHFILEINFO.hIcon);
             System.Drawing.Icon result = (System.Drawing.Icon)System.Drawing.Icon.FromHandle(sHFILEINFO.hIcon).Clone();
             User32.DestroyIcon(sHFILEINFO.hIcon);
@@ -126,8 +126,7 @@ namespace MIRITIA.Resources
         /// </summary>
         private static string DownloadWebPage(string Url)
         {
-            object obj = WebRequest.Create(Url);
-            HttpWebRequest httpWebRequest = (HttpWebRequest)obj;
+            HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(Url);
             WebResponse webResponse = httpWebRequest.GetResponse();
             Stream responseStream = webResponse.GetResponseStream();
             StreamReader streamReader = new StreamReader(responseStream);
@@ -152,8 +151,7 @@ namespace MIRITIA.Resources
             {
                 uri = new Uri(url);
             }
-            System.Drawing.Image icon = IconReader.GetIcon(uri.AbsoluteUri);
-            return icon;
+            return IconReader.GetIcon(uri.AbsoluteUri);
         }
         /// <summary>
         /// Tries three sources in order: the first match of pattern 5059, the first match of
@@ -175,7 +173,7 @@ namespace MIRITIA.Resources
                     uri = new Uri(url);
                 }
                 System.Drawing.Image image = null;
-                string text = "";
+                string loadedIconUrl = "";
                 if (image == null)
                 {
                     string input = IconReader.DownloadWebPage(uri.ToString());
@@ -184,81 +182,81 @@ namespace MIRITIA.Resources
                     foreach (Match match in Regex.Matches(input, AssemblyMetadata.StringTable.ReadString(5059), RegexOptions.IgnoreCase))
                     {
                         // Group 1 of the pattern is taken as the link target.
-                        string value = match.Groups[1].Value;
-                        if (value.IndexOf(AssemblyMetadata.StringTable.ReadString(5140)) < 0)
+                        string link = match.Groups[1].Value;
+                        if (link.IndexOf(AssemblyMetadata.StringTable.ReadString(5140)) < 0)
                         {
                             // uri.Host carries no port or path, so the link is resolved against
                             // the scheme's default port.
-                            image = IconReader.GetIcon(uri.Scheme + AssemblyMetadata.StringTable.ReadString(5145) + uri.Host + value);
+                            image = IconReader.GetIcon(uri.Scheme + AssemblyMetadata.StringTable.ReadString(5145) + uri.Host + link);
                             if (image == null)
                             {
                                 break;
                             }
                             // Recorded only after the fetch succeeded, so icoUrl never names an
                             // address that failed.
-                            text = uri.Scheme + AssemblyMetadata.StringTable.ReadString(5145) + uri.Host + value;
+                            loadedIconUrl = uri.Scheme + AssemblyMetadata.StringTable.ReadString(5145) + uri.Host + link;
                             break;
                         }
                         else
                         {
                             // Targets that start with the text tested against 2394 are fetched as
                             // written; the rest get the page's scheme prepended.
-                            if (value.IndexOf(AssemblyMetadata.StringTable.ReadString(2394)) == 0)
+                            if (link.IndexOf(AssemblyMetadata.StringTable.ReadString(2394)) == 0)
                             {
-                                image = IconReader.GetIcon(value);
+                                image = IconReader.GetIcon(link);
                             }
                             else
                             {
-                                image = IconReader.GetIcon(uri.Scheme + AssemblyMetadata.StringTable.ReadString(5152) + value);
+                                image = IconReader.GetIcon(uri.Scheme + AssemblyMetadata.StringTable.ReadString(5152) + link);
                             }
                             if (image == null)
                             {
                                 break;
                             }
-                            if (value.IndexOf(AssemblyMetadata.StringTable.ReadString(2394)) == 0)
+                            if (link.IndexOf(AssemblyMetadata.StringTable.ReadString(2394)) == 0)
                             {
-                                text = value;
+                                loadedIconUrl = link;
                                 break;
                             }
-                            text = uri.Scheme + AssemblyMetadata.StringTable.ReadString(5152) + value;
+                            loadedIconUrl = uri.Scheme + AssemblyMetadata.StringTable.ReadString(5152) + link;
                             break;
                         }
                     }
                     if (image == null)
                     {
-                        foreach (Match match2 in Regex.Matches(input, AssemblyMetadata.StringTable.ReadString(5155), RegexOptions.IgnoreCase))
+                        foreach (Match match in Regex.Matches(input, AssemblyMetadata.StringTable.ReadString(5155), RegexOptions.IgnoreCase))
                         {
-                            string value2 = match2.Groups[1].Value;
-                            if (value2.IndexOf(AssemblyMetadata.StringTable.ReadString(5140)) < 0)
+                            string link = match.Groups[1].Value;
+                            if (link.IndexOf(AssemblyMetadata.StringTable.ReadString(5140)) < 0)
                             {
-                                image = IconReader.GetIcon(uri.Scheme + AssemblyMetadata.StringTable.ReadString(5145) + uri.Host + value2);
+                                image = IconReader.GetIcon(uri.Scheme + AssemblyMetadata.StringTable.ReadString(5145) + uri.Host + link);
                                 if (image == null)
                                 {
                                     break;
                                 }
-                                text = uri.Scheme + AssemblyMetadata.StringTable.ReadString(5145) + uri.Host + value2;
+                                loadedIconUrl = uri.Scheme + AssemblyMetadata.StringTable.ReadString(5145) + uri.Host + link;
                                 break;
                             }
                             else
                             {
-                                if (value2.IndexOf(AssemblyMetadata.StringTable.ReadString(2394)) == 0)
+                                if (link.IndexOf(AssemblyMetadata.StringTable.ReadString(2394)) == 0)
                                 {
-                                    image = IconReader.GetIcon(value2);
+                                    image = IconReader.GetIcon(link);
                                 }
                                 else
                                 {
-                                    image = IconReader.GetIcon(uri.Scheme + AssemblyMetadata.StringTable.ReadString(5152) + value2);
+                                    image = IconReader.GetIcon(uri.Scheme + AssemblyMetadata.StringTable.ReadString(5152) + link);
                                 }
                                 if (image == null)
                                 {
                                     break;
                                 }
-                                if (value2.IndexOf(AssemblyMetadata.StringTable.ReadString(2394)) == 0)
+                                if (link.IndexOf(AssemblyMetadata.StringTable.ReadString(2394)) == 0)
                                 {
-                                    text = value2;
+                                    loadedIconUrl = link;
                                     break;
                                 }
-                                text = uri.Scheme + AssemblyMetadata.StringTable.ReadString(5152) + value2;
+                                loadedIconUrl = uri.Scheme + AssemblyMetadata.StringTable.ReadString(5152) + link;
                                 break;
                             }
                         }
@@ -270,10 +268,10 @@ namespace MIRITIA.Resources
                     image = IconReader.GetIcon(uri.Scheme + AssemblyMetadata.StringTable.ReadString(5145) + uri.Host + AssemblyMetadata.StringTable.ReadString(5236));
                     if (image != null)
                     {
-                        text = uri.Scheme + AssemblyMetadata.StringTable.ReadString(5145) + uri.Host + AssemblyMetadata.StringTable.ReadString(5236);
+                        loadedIconUrl = uri.Scheme + AssemblyMetadata.StringTable.ReadString(5145) + uri.Host + AssemblyMetadata.StringTable.ReadString(5236);
                     }
                 }
-                icoUrl = text;
+                icoUrl = loadedIconUrl;
                 result = image;
             }
             catch

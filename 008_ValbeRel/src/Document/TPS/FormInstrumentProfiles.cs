@@ -217,7 +217,7 @@ namespace ValbeRel.Document.TPS
 			ButtonItem item = sender as ButtonItem;
 			if (item != null)
 			{
-				int num = this.itemPanelProfiles.Items.IndexOf(item);
+				int index = this.itemPanelProfiles.Items.IndexOf(item);
 				// In delete mode a click only toggles the check mark, then the icons are redrawn;
 				// no edit dialog opens.
 				if (this.bDeleting)
@@ -225,9 +225,9 @@ namespace ValbeRel.Document.TPS
 					this.PanelProfiles_DrawImageCell(false);
 					return;
 				}
-				if (num != -1)
+				if (index != -1)
 				{
-					dlgEditProfileTPS dlg = new dlgEditProfileTPS(false, MainForm.InstrumentSettings.Profiles[num]);
+					dlgEditProfileTPS dlg = new dlgEditProfileTPS(false, MainForm.InstrumentSettings.Profiles[index]);
 					if (dlg.ShowDialog() == DialogResult.OK)
 					{
 						MainForm.InstrumentSettings.Modified = true;
@@ -327,12 +327,12 @@ namespace ValbeRel.Document.TPS
 		}
 		private InstrumentProfile GetProfile(BaseItem item)
 		{
-			int num = this.itemPanelProfiles.Items.IndexOf(item);
+			int index = this.itemPanelProfiles.Items.IndexOf(item);
 			// Item positions are assumed to match the order of the bound profile list; an item
 			// outside that range yields null.
-			if (num >= 0 && num < ((List<InstrumentProfile>)this.itemPanelProfiles.DataSource).Count)
+			if (index >= 0 && index < ((List<InstrumentProfile>)this.itemPanelProfiles.DataSource).Count)
 			{
-				return ((List<InstrumentProfile>)this.itemPanelProfiles.DataSource)[num];
+				return ((List<InstrumentProfile>)this.itemPanelProfiles.DataSource)[index];
 			}
 			return null;
 		}

@@ -122,8 +122,8 @@ namespace MIRITIA.Components.CAD.Controls
             {
                 // The rightmost 16 pixels are left to the base control's own drop-down button, so
                 // a click there does not open the list a second time.
-                int num = base.Width - 0x10;
-                if (e.X >= num)
+                int dropDownButtonLeft = base.Width - 0x10;
+                if (e.X >= dropDownButtonLeft)
                 {
                     return;
                 }

@@ -133,27 +133,27 @@ namespace JaltaLin.SurvCE
                     ///GPS
                     for (int i = 0; i < listMeasureGPS.Count; i++)
                     {
-                        MeasureGPSItem obj = listMeasureGPS[i];
+                        MeasureGPSItem gpsItem = listMeasureGPS[i];
 
                         if (importPoint && m_AddTopoPointFunc != null)
                         {
                             // A GPS point is created only if no point of that name exists yet. A
                             // name that repeats across measurements therefore creates one point
                             // and several measurements.
-                            if (!m_TopoPointExists(obj.PointName))
+                            if (!m_TopoPointExists(gpsItem.PointName))
                             {
                                 // The same code is passed both as the code and as the description.
-                                m_AddTopoPointFunc(PointType.ptGPS, obj.PointName, obj.Codice, obj.Codice,
-                                                    obj.dX, obj.dY, obj.dZ, obj.dLat, obj.dLon, obj.dElev, false, out added);
+                                m_AddTopoPointFunc(PointType.ptGPS, gpsItem.PointName, gpsItem.Codice, gpsItem.Codice,
+                                                    gpsItem.dX, gpsItem.dY, gpsItem.dZ, gpsItem.dLat, gpsItem.dLon, gpsItem.dElev, false, out added);
                                 if (!added) iPointAdd++;
                             }
                         }
                         if (importMeasure && m_AddMeasureGPSFunc != null)
                         {
-                            m_AddMeasureGPSFunc(obj.dtMeas, obj.BaseName, obj.PointName, obj.Codice,
-                                                obj.dLat, obj.dLon, obj.dElev, obj.dHRover, obj.dHBase, obj.dateUTCStart, obj.dateUTCEnd,
-                                                obj.Codice, 0, (short)obj.iGPS, 0, (float)obj.dHDOP, (float)obj.dVDOP, (float)obj.dGDOP, (float)obj.dPDOP,
-                                                (float)obj.dHRMS, (float)obj.dVRMS, obj.quality, obj.dXX, obj.dXY, obj.dXZ, obj.dYY, obj.dYZ, obj.dZZ, out added);
+                            m_AddMeasureGPSFunc(gpsItem.dtMeas, gpsItem.BaseName, gpsItem.PointName, gpsItem.Codice,
+                                                gpsItem.dLat, gpsItem.dLon, gpsItem.dElev, gpsItem.dHRover, gpsItem.dHBase, gpsItem.dateUTCStart, gpsItem.dateUTCEnd,
+                                                gpsItem.Codice, 0, (short)gpsItem.iGPS, 0, (float)gpsItem.dHDOP, (float)gpsItem.dVDOP, (float)gpsItem.dGDOP, (float)gpsItem.dPDOP,
+                                                (float)gpsItem.dHRMS, (float)gpsItem.dVRMS, gpsItem.quality, gpsItem.dXX, gpsItem.dXY, gpsItem.dXZ, gpsItem.dYY, gpsItem.dYZ, gpsItem.dZZ, out added);
                             if (!added) iMeasAdd++;
                         }
                     }
@@ -161,12 +161,12 @@ namespace JaltaLin.SurvCE
                     ///TPS
                     for (int i = 0; i < listMeasureTPS.Count; i++)
                     {
-                        MeasureTPSItem obj = listMeasureTPS[i];
+                        MeasureTPSItem tpsItem = listMeasureTPS[i];
 
                         if (importMeasure && m_AddMeasureTPSFunc != null)
                         {
-                            m_AddMeasureTPSFunc(obj.dtMeas, obj.BaseName, obj.PointName, obj.Codice,
-                                                obj.dHBase, obj.dHA, obj.dVA, obj.dSD, obj.dHPrism, obj.dX, obj.dY, obj.dZ, 
+                            m_AddMeasureTPSFunc(tpsItem.dtMeas, tpsItem.BaseName, tpsItem.PointName, tpsItem.Codice,
+                                                tpsItem.dHBase, tpsItem.dHA, tpsItem.dVA, tpsItem.dSD, tpsItem.dHPrism, tpsItem.dX, tpsItem.dY, tpsItem.dZ, 
                                                 TPSReflectorType.prUnknown, out added);
                             if (!added) iMeasAdd++;
                         }

@@ -128,21 +128,21 @@ public class DialogTipoAgg : MetroForm
             // through because it only tests for '=' anywhere.
             if (index > 0)
             {
-                ButtonItem item2 = new ButtonItem();
+                ButtonItem item = new ButtonItem();
                 // Splits only at the first '=', so the long text may itself contain '='. A line
                 // "A=Foo" gives Tag "A;Foo" and Text "A - Foo". A ';' inside the short part would
                 // shift the split made in the click handler.
-                item2.Tag = str.Substring(0, index) + ";" + str.Substring(index + 1);
-                item2.Text = str.Substring(0, index) + " - " + str.Substring(index + 1);
-                item2.ButtonStyle = eButtonStyle.ImageAndText;
-                item2.AutoCheckOnClick = true;
-                item2.ImagePaddingHorizontal = 0x10;
-                item2.ImagePaddingVertical = 20;
-                item2.OptionGroup = "TIPOAGG";
+                item.Tag = str.Substring(0, index) + ";" + str.Substring(index + 1);
+                item.Text = str.Substring(0, index) + " - " + str.Substring(index + 1);
+                item.ButtonStyle = eButtonStyle.ImageAndText;
+                item.AutoCheckOnClick = true;
+                item.ImagePaddingHorizontal = 0x10;
+                item.ImagePaddingVertical = 20;
+                item.OptionGroup = "TIPOAGG";
                 // Pre-checks the entry whose long text equals the one passed to the constructor.
                 // Because of the shared OptionGroup, at most one button stays checked.
-                item2.Checked = this.m_sCurrentTipoLong == str.Substring(index + 1);
-                int num2 = this.itemPanelTipoAgg.Items.Add(item2);
+                item.Checked = this.m_sCurrentTipoLong == str.Substring(index + 1);
+                this.itemPanelTipoAgg.Items.Add(item);
             }
         }
         // This handler is also wired to ItemClick in InitializeComponent, so it can run more than

@@ -200,7 +200,7 @@ public class EditingTests : MainFormTest
 
         Call(grid, "LoadContextMenu_Cell", grid.PrimaryGrid.Columns["PointCode"].ColumnIndex);
 
-        Assert.Equal(2, ((ComboBox)Get(grid, "cbReplace")).Items.Count);
+        Assert.Equal(new object[] { "PAL", "SP" }, ((ComboBox)Get(grid, "cbReplace")).Items.Cast<object>());
     }
 
     // Station S at z 100 picked, both heights 1.5, target T 25 m north and 1 m lower: the zenith

@@ -322,7 +322,7 @@ namespace ValbeRel.Document
             // replaced on every call, so the list follows the survey that is bound now.
             GridComboBoxExEditControl edit = (GridComboBoxExEditControl)grdMeasures.PrimaryGrid.Columns["PointCode"].EditControl;
             edit.DataSource = m_document.ActiveSurvey.SurveyCodes;
-            edit.DisplayMember = "PointCode";
+            edit.DisplayMember = "Codice";
         }
 
         /// <summary>

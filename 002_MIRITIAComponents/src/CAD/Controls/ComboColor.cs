@@ -194,10 +194,10 @@ namespace MIRITIA.Components.CAD.Controls
                 e.Graphics.DrawRectangle(pen, base.ClientRectangle.Left + 6, base.ClientRectangle.Top + ((base.Height - 14) / 2), 13, 13);
                 e.Graphics.FillRectangle(brush, base.ClientRectangle.Left + 7, base.ClientRectangle.Top + (((base.Height - 14) / 2) + 1), 12, 12);
                 SizeF ef = e.Graphics.MeasureString(this.m_ColorControl.ColorItems[this.m_ColorControl.SelectedItemIndex].ColorName, this.Font);
-                Rectangle clipRectangle = base.ClientRectangle;
+                Rectangle clientRectangle = base.ClientRectangle;
                 // The text starts 24 pixels (0x12 plus 6) right of the control's left edge, just
                 // past the swatch.
-                PointF point = new PointF((float) (((clipRectangle.Left + 0x12) + 6)), ((float) clipRectangle.Top) + ((((float) (base.Height - ef.Height)) / 2f)));
+                PointF point = new PointF((float) (((clientRectangle.Left + 0x12) + 6)), ((float) clientRectangle.Top) + ((((float) (base.Height - ef.Height)) / 2f)));
                 e.Graphics.DrawString(this.m_ColorControl.ColorItems[this.m_ColorControl.SelectedItemIndex].ColorName, this.Font, new SolidBrush(Color.Black), point);
             }
         }

@@ -246,7 +246,7 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    /// <summary>Short message shown over a control that closes by itself after the timeout.</summary>
+    /// <summary>Short message shown over a control that closes by itself after the timeout, or with the form it belongs to.</summary>
     public static class ToastNotification
     {
         public static Color CustomGlowColor { get; set; } = Color.Orange;
@@ -272,7 +272,7 @@ namespace DevComponents.DotNetBar
             }
             t.Location = new Point(x, y);
             Form owner = parent?.FindForm();
-            if (owner != null) t.Show(owner); else t.Show();
+            if (owner != null) { t.Show(owner); owner.Disposed += (o, e) => t.Close(); } else t.Show();
             Timer timer = new Timer { Interval = Math.Max(500, timeoutInterval > 0 ? timeoutInterval : 3000) };
             timer.Tick += (o, e) => { timer.Dispose(); t.Close(); };
             timer.Start();

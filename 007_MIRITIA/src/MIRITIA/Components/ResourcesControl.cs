@@ -659,17 +659,13 @@ namespace MIRITIA.Components
                 }
             }
 
-            for (int g = 0; g < m_MetroPanel.Items.Count; g++)
+            foreach (MetroTileItem tile in GetTiles())
             {
-                for (int i = 0; i < m_MetroPanel.Items[g].SubItems.Count; i++)
+                if (tile.Frames.Count > 0)
                 {
-                    MetroTileItem tile = m_MetroPanel.Items[g].SubItems[i] as MetroTileItem;
-                    if ((tile != null) && (tile.Frames.Count > 0))
-                    {
-                        // Resetting the interval to 0 and back restarts the rotation timer.
-                        tile.AutoRotateFramesInterval = 0;
-                        tile.AutoRotateFramesInterval = 5000;
-                    }
+                    // Resetting the interval to 0 and back restarts the rotation timer.
+                    tile.AutoRotateFramesInterval = 0;
+                    tile.AutoRotateFramesInterval = 5000;
                 }
             }
 

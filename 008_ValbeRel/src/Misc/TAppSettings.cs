@@ -5,6 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
+using System.Security.Cryptography;
 
 using LorleTor;
 using MultiLang;
@@ -333,7 +334,13 @@ namespace ValbeRel.Misc
             args = settings.Split (';');
             if ((args.Length - 1) == 4) {
 				this.XPADCloud_Credential.Email = args[0];
-				this.XPADCloud_Credential.Password = args[1];
+				// The password is kept protected for this user; a file written before that
+				// holds it as it was typed.
+				try {
+					this.XPADCloud_Credential.Password = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(args[1]), null, DataProtectionScope.CurrentUser));
+				} catch (Exception) {
+					this.XPADCloud_Credential.Password = args[1];
+				}
 				this.XPADCloud_Credential.RememberMe = Convert.ToBoolean(args[2]);
 				this.XPADCloud_Credential.AutoLogin = Convert.ToBoolean(args[3]);
             }
@@ -342,7 +349,7 @@ namespace ValbeRel.Misc
         private String SaveFTPSettings() {
         	if (this.XPADCloud_Credential.RememberMe) {
 				return this.XPADCloud_Credential.Email + ';' +
-					this.XPADCloud_Credential.Password + ';' +
+					Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(this.XPADCloud_Credential.Password), null, DataProtectionScope.CurrentUser)) + ';' +
 					this.XPADCloud_Credential.RememberMe + ';' + 
 					this.XPADCloud_Credential.AutoLogin + ';';
         	} else {

@@ -23,7 +23,7 @@ namespace VectorDraw.Professional.Constants
     /// <summary>Line weights in hundredths of a millimetre (DXF group 370 values).</summary>
     public enum VdConstLineWeight
     {
-        VdLnW_BYLAYER = -1, VdLnW_DEFAULT = -3, VdLnW_100 = 100,
+        VdLnW_BYLAYER = -1, VdLnW_BYBLOCK = -2, VdLnW_DEFAULT = -3, VdLnW_100 = 100,
         LW_100 = VdLnW_100,
     }
 

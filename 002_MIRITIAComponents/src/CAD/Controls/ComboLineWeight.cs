@@ -1,4 +1,4 @@
-namespace MIRITIA.Components.CAD.Controls
+﻿namespace MIRITIA.Components.CAD.Controls
 {
     #region
 
@@ -264,13 +264,13 @@ namespace MIRITIA.Components.CAD.Controls
             
             if (this.m_CADDocument != null)
             {
-                // Selection follows the document's active pen colour flags: by-layer picks entry
-                // 0, by-block entry 1, otherwise the active line weight is looked up by value.
-                if (this.m_CADDocument.ActivePenColor.ByLayer)
+                // Selection follows the document's active line weight: by-layer picks entry 0,
+                // by-block entry 1, otherwise the active line weight is looked up by value.
+                if (this.m_CADDocument.ActiveLineWeight == VdConstLineWeight.VdLnW_BYLAYER)
                 {
                     m_LineWeightControl.SelectedItemIndex = 0;
                 }
-                else if (this.m_CADDocument.ActivePenColor.ByBlock)
+                else if (this.m_CADDocument.ActiveLineWeight == VdConstLineWeight.VdLnW_BYBLOCK)
                 {
                     m_LineWeightControl.SelectedItemIndex = 1;
                 }

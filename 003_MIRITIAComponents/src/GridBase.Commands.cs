@@ -109,8 +109,8 @@ namespace MIRITIA.Components
                         {
                             break;
                         }
-                        // A double column is never divided while the double divisor is zero, but
-                        // an integer column whose integer divisor is zero falls through here; the
+                        // A column is never divided while its own divisor is zero; an integer
+                        // column whose integer divisor is zero falls through here and the
                         // isDoubleNumber check below keeps it unchanged.
                         if (isIntegerNumber && edtDivValueInt.Value != 0)
                         {
@@ -118,7 +118,7 @@ namespace MIRITIA.Components
                         }
                         else
                         {
-                            if (isDoubleNumber)
+                            if (isDoubleNumber && edtDivValueDouble.Value != 0)
                             {
                                 ((GridCell)selectedCells[i]).Value = ((double)((GridCell)selectedCells[i]).Value) / edtDivValueDouble.Value;
                             }

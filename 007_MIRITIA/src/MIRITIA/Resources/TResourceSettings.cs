@@ -330,7 +330,7 @@ namespace MIRITIA.Resources
                                 if (!NodeExists(xnlist[i], "嘉義市政府地政處"))
                                 {
                                     isAdded = true;
-                                    WriteItem(doc, xnlist[i], true, "嘉義市政府地政處", "", TileSize.TileSmall, LinkType.WebLink, "https://tilemaps.gspa.moi.gov.tw/GspaEMapFeedConversion/images/CYICG-logo.png", eMetroTileColor.Red, "");
+                                    WriteItem(doc, xnlist[i], true, "嘉義市政府地政處", "", TileSize.TileSmall, LinkType.WebLink, "http://txland.moi.gov.tw/Cyicg/index.do", eMetroTileColor.Red, "https://tilemaps.gspa.moi.gov.tw/GspaEMapFeedConversion/images/CYICG-logo.png");
                                 }
                             }
                             break;

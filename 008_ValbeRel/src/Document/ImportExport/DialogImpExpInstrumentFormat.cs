@@ -362,6 +362,9 @@ namespace ValbeRel.Document.ImportExport
 
                     if (m_Import)  //import
                     {
+                        // A file chosen before belongs to the previous resource and is not kept.
+                        m_FileName = "";
+                        edtFileName.Text = "";
                         if (DlgSelectResource.SelectOption == (int)PathType.prtcloud)
                         {
                             string sEmail = MainForm.ApplicationSettings.XPADCloud_Credential.Email;
@@ -396,8 +399,9 @@ namespace ValbeRel.Document.ImportExport
                         {
                             SelectFileFromDeviceController(sExt);
                             // Runs after the local copy exists, because the preview reads
-                            // m_FileName.
-                            LoadPreview();
+                            // m_FileName; a cancelled choice leaves nothing to preview.
+                            if (m_FileName != "")
+                                LoadPreview();
                         }
                         else
                         {
@@ -454,12 +458,12 @@ namespace ValbeRel.Document.ImportExport
                                         else if (lstFormatId[cbFormat.ItemIndex] == (int)InstrumentFormatType.SetCE)
                                         {
                                             MainForm.ApplicationSettings.AddRecentControllerFormat("SetCE", lstFormatId[cbFormat.ItemIndex], dlgOpenFile.SelectFolder);
-                                            file_extension = "..\\< install folder >\\Config\\CFG\\Mecanica.cfg";
+                                            file_extension = "..\\Config\\CFG\\Mecanica.cfg";
                                         }
                                         else if (lstFormatId[cbFormat.ItemIndex] == (int)InstrumentFormatType.Mercurio)
                                         {
                                             MainForm.ApplicationSettings.AddRecentControllerFormat("Mercurio", lstFormatId[cbFormat.ItemIndex], dlgOpenFile.SelectFolder);
-                                            file_extension = "..\\< install folder >\\Config\\CFG\\Mecanica.cfg";
+                                            file_extension = "..\\Config\\CFG\\Mecanica.cfg";
                                         }
                                     }
                                     // Converts the selected job into LocalApplicationData as <job
@@ -1040,8 +1044,8 @@ namespace ValbeRel.Document.ImportExport
                 lbMeasAdd.Visible = false;
                 edtMeasAdd.Visible = false;
 
-                // bExported is set only by the XPAD/GeoForce and GSI cases. The other formats
-                // write the file but skip the copy and upload step below.
+                // bExported is set by every format's writer; only a file written in full is
+                // copied or uploaded below.
                 switch (lstFormatId[cbFormat.ItemIndex])
                 {
                     case (int)InstrumentFormatType.xpadDataType:
@@ -1067,7 +1071,7 @@ namespace ValbeRel.Document.ImportExport
                                                                                  new TExternal_ExportPoint(m_doc.ActiveSurvey.External_ExportTopoPoint),
                                                                                  new TExternal_PointCount(m_doc.ActiveSurvey.External_RefPointCount),
                                                                                  new TExternal_ExportPoint(m_doc.ActiveSurvey.External_ExportRefPoint));
-                        bool bRetTrim = expTrimble.Execute(true, false, m_FileName, out iNAdd, out iMeasAdd);
+                        bExported = expTrimble.Execute(true, false, m_FileName, out iNAdd, out iMeasAdd);
                         lbAdd.Text = ml.ml_string(874, "Number of points exported: ");
                         lbIgnore.Visible = false;
                         lbRename.Visible = false;
@@ -1083,7 +1087,7 @@ namespace ValbeRel.Document.ImportExport
                                                                        new TExternal_ExportPoint(m_doc.ActiveSurvey.External_ExportTopoPoint),
                                                                        new TExternal_PointCount(m_doc.ActiveSurvey.External_RefPointCount),
                                                                        new TExternal_ExportPoint(m_doc.ActiveSurvey.External_ExportRefPoint));
-                        bool bRetLandXml = expLandXML.Execute(true, false, m_FileName, out iNAdd, out iMeasAdd);
+                        bExported = expLandXML.Execute(true, false, m_FileName, out iNAdd, out iMeasAdd);
                         lbAdd.Text = ml.ml_string(874, "Number of points exported: ");
                         lbIgnore.Visible = false;
                         lbRename.Visible = false;
@@ -1143,7 +1147,7 @@ namespace ValbeRel.Document.ImportExport
                     case (int)InstrumentFormatType.NikonCoord:
                         TExportNikon_Coord expCoord = new TExportNikon_Coord(new TExternal_PointCount(m_doc.ActiveSurvey.External_TopoPointCount),
                                                                              new TExternal_ExportPoint(m_doc.ActiveSurvey.External_ExportTopoPoint));
-                        bool bRetCoord = expCoord.Execute(m_FileName, out iNAdd);
+                        bExported = expCoord.Execute(m_FileName, out iNAdd);
                         lbAdd.Text = ml.ml_string(874, "Number of points exported: ");
                         lbIgnore.Visible = false;
                         lbRename.Visible = false;

@@ -691,6 +691,16 @@ namespace ValbeRel.Document.ImportExport
                 else
                     db.WriteUInt32((UInt32)pline.VertexList.Count);
                 //
+                // Parcel name and the header fields that Load reads
+                db.WriteString("");
+                db.WriteBoolean(false);
+                db.WriteXYZPoint(new TXYZPoint());
+                db.WriteTDouble(new TDouble(0.0, false));
+                db.WriteTDouble(new TDouble(0.0, false));
+                db.WriteBoolean(false);
+                db.WriteInt16(0);
+                db.WriteString("");
+                //
                 // Add Vertex to parcel
                 TXYZPoint pntXYZ = new TXYZPoint();
                 //
@@ -709,6 +719,10 @@ namespace ValbeRel.Document.ImportExport
                     //
                     // Bulge
                     db.WriteDouble(pline.VertexList[i].Bulge);
+                    //
+                    // Point name and station type
+                    db.WriteString("");
+                    db.WriteString("");
                 }
                 //
                 if (isClose)
@@ -725,6 +739,10 @@ namespace ValbeRel.Document.ImportExport
                     //
                     // Bulge
                     db.WriteDouble(pline.VertexList[0].Bulge);
+                    //
+                    // Point name and station type
+                    db.WriteString("");
+                    db.WriteString("");
                 }
                 //
                 // Close data base

@@ -185,13 +185,14 @@ namespace ValbeRel.Document.ImportExport
             db.WriteXYZPoint(Utilities.vdPoint2XYZPoint(arc.Center));
             db.WriteDouble(arc.Radius);
             // An extrusion of (0,0,-1) means the arc lies in a mirrored plane, so its angles are
-            // reflected through pi and normalised before writing; other extrusions write the
-            // angles unchanged. For example, a start angle of 0.5 is stored as pi - 0.5, about
-            // 2.64.
+            // reflected through pi and normalised before writing, and the reflection turns the
+            // arc's direction, so the reflected end angle becomes the start; other extrusions
+            // write the angles unchanged. For example, an end angle of 0.5 is stored as the start
+            // angle pi - 0.5, about 2.64.
             if (arc.ExtrusionVector.x == 0 && arc.ExtrusionVector.y == 0 && arc.ExtrusionVector.z == -1)
             {
-                db.WriteDouble(Maths.AdjustAngle(Math.PI - arc.StartAngle, TAngleType.atUNIT));
                 db.WriteDouble(Maths.AdjustAngle(Math.PI - arc.EndAngle, TAngleType.atUNIT));
+                db.WriteDouble(Maths.AdjustAngle(Math.PI - arc.StartAngle, TAngleType.atUNIT));
             }
             else
             {

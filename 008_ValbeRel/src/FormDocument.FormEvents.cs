@@ -670,7 +670,8 @@ namespace ValbeRel
         }
         private void m_cadMain_vdKeyUp(KeyEventArgs e, ref bool cancel)
         {
-            if (e.Control)
+            // Releasing Ctrl itself reports no Ctrl modifier any more.
+            if (!e.Control)
             {
                 m_bCtrl = false;
             }

@@ -506,12 +506,14 @@ namespace ValbeRel
                         if (dlg.ShowDialog() == DialogResult.OK)
                         {
                             string folderName = Path.GetDirectoryName(dlg.FileName);
-                            if (Directory.Exists(folderName))
+                            // Only the document that the dialog let the user overwrite goes; the
+                            // rest of an existing folder stays.
+                            if (File.Exists(dlg.FileName))
                             {
-                                Directory.Delete(folderName, true);
+                                File.Delete(dlg.FileName);
                             }
 
-                            if (!Directory.Exists(folderName))
+                            if (!File.Exists(dlg.FileName))
                             {
                                 DirectoryInfo info = Directory.CreateDirectory(folderName);
                                 DirectoryInfo dirData = Directory.CreateDirectory(info.FullName + TValbeRel_Settings.DATA_FOLDER);

@@ -236,10 +236,10 @@ namespace ValbeRel
                 Text = Path.GetFileNameWithoutExtension(FileName);
                 ((MainForm)this.MdiParent).UpdateTitle();
 
-                // The result of the write is not passed on. The return value only reports whether
-                // a name was available.
-                bool bSave = m_document.SaveDocument(FileName);
-                MainForm.ApplicationSettings.AddRecentFile(Misc.RecentFileResourcesType.rfXPAD, FileName);
+                // The return value reports whether the file was written.
+                bSaved = m_document.SaveDocument(FileName);
+                if (bSaved)
+                    MainForm.ApplicationSettings.AddRecentFile(Misc.RecentFileResourcesType.rfXPAD, FileName);
             }
 
             return bSaved;

@@ -442,12 +442,13 @@ namespace ValbeRel
 
             if (doc.FileName == "")
             {
-                // This call already adds the file to the rfXPAD list, and the next line adds it
-                // again under resource.
+                // A saved file is already in the rfXPAD list, and the next line adds it again
+                // under resource.
                 bool retS = SaveDocument(doc);
 
-                m_Settings.AppSettings.AddRecentFile(resource, doc.FileName);
-                ret = true;
+                if (retS)
+                    m_Settings.AppSettings.AddRecentFile(resource, doc.FileName);
+                ret = retS;
             }
             else if (m_Settings.AppSettings.CreateNewDocWithFolder)
             {
@@ -490,8 +491,9 @@ namespace ValbeRel
                     doc.FileName = dlgSaveFile.FileName;
                     bool retS = doc.SaveDocument();
 
-                    m_Settings.AppSettings.AddRecentFile(resource, doc.FileName);
-                    ret = true;
+                    if (retS)
+                        m_Settings.AppSettings.AddRecentFile(resource, doc.FileName);
+                    ret = retS;
                 }
             }
             return ret;

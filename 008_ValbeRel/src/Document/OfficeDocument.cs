@@ -486,7 +486,8 @@ namespace ValbeRel.Document
             {
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
             }
-            return true;
+            // Open only when the file could be opened for writing.
+            return m_bOpen;
         }
 
         private void MakeBakCopy(string sDocument)

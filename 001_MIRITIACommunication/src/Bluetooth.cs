@@ -155,7 +155,8 @@ namespace MIRITIA.Communication
                     {
                         // If EndRead, the handler or the next BeginRead throws, the exception is
                         // swallowed and no further read is started, so reception stops until Open
-                        // is called again.
+                        // is called again. So does a read of no bytes, which means the remote
+                        // side closed the link.
                         int nBytes = stream.EndRead(result);
 
                         if (OnReceivedData_ != null)   // El puntero es valido.
@@ -166,7 +167,10 @@ namespace MIRITIA.Communication
                         }
 
                         // espera nuevos datos
-                        IAsyncResult ar2 = stream.BeginRead(m_btInput, 0, m_btInput.Length, new AsyncCallback(readCallback), stream);
+                        if (nBytes > 0)
+                        {
+                            IAsyncResult ar2 = stream.BeginRead(m_btInput, 0, m_btInput.Length, new AsyncCallback(readCallback), stream);
+                        }
                     }
                     catch (System.Exception e)
                     {
@@ -184,15 +188,17 @@ namespace MIRITIA.Communication
                     try
                     {
                         // Only one write may be pending; a call made while bBeginWrite is true is
-                        // dropped without an error.
+                        // dropped without an error. The flag is set before the write starts,
+                        // because its callback may run before BeginWrite returns.
                         if (data != null && m_stream != null && bBeginWrite == false)
                         {
-                            m_stream.BeginWrite(data, 0, iLength, new AsyncCallback(writeCallback), m_stream);
                             bBeginWrite = true;
+                            m_stream.BeginWrite(data, 0, iLength, new AsyncCallback(writeCallback), m_stream);
                         }
                     }
                     catch (System.Exception e)
                     {
+                        bBeginWrite = false;
                     }
                 }
             }
@@ -213,6 +219,8 @@ namespace MIRITIA.Communication
                 }
                 catch (System.Exception e)
                 {
+                    // A failed write ends too, so later writes are not dropped.
+                    bBeginWrite = false;
                 }
             }
         }

@@ -213,6 +213,7 @@ namespace JaltaLin.Nikon
 					}
 					sLine = pStreamReader.ReadLine();
 				}
+				bRet = true;
 
 			}
 			catch
@@ -223,7 +224,6 @@ namespace JaltaLin.Nikon
 			{
 				if (pStreamReader !=null)
 					pStreamReader.Close();
-				bRet = true;
 			}
 
 			return bRet;
@@ -290,7 +290,6 @@ namespace JaltaLin.Nikon
 			{
 				if(pStreamReader!=null)
 					pStreamReader.Close();				
-				bRet =true;
 			}
 			return bRet;
 		}
@@ -348,6 +347,7 @@ namespace JaltaLin.Nikon
 
 					}
 				}
+				bRet = true;
 			}
 			catch
 			{
@@ -357,7 +357,6 @@ namespace JaltaLin.Nikon
 			{
 				if (pStreamWriter!=null)
 					pStreamWriter.Close();
-				bRet =true;
 			}
 			return bRet;
 		}
@@ -616,7 +615,6 @@ namespace JaltaLin.Nikon
 			{
 				if(pStreamReader!=null)
 					pStreamReader.Close();				
-				bRet =true;
 			}
 			return bRet;
 		}
@@ -831,7 +829,6 @@ namespace JaltaLin.Nikon
 			{
 				if(pStreamReader!=null)
 					pStreamReader.Close();				
-				bRet =true;
 			}
 			return bRet;
 		}

@@ -139,9 +139,13 @@ namespace ValbeRel.Document.Survey
                     edtNome.Text = m_doc.ActiveSurvey.GetNextRefPointName();
                 else
                     edtNome.Text = m_doc.ActiveSurvey.GetNextPointName();
-                PointX = 0.0;
-                PointY = 0.0;
-                PointZ = new LorleTor.TDouble(0.0, false);
+                // A new point starts at zero; one opened at a position keeps it.
+                if (m_Insert)
+                {
+                    PointX = 0.0;
+                    PointY = 0.0;
+                    PointZ = new LorleTor.TDouble(0.0, false);
+                }
                 edtLat.Value = 0.0;
                 edtLon.Value = 0.0;
                 edtH.Value = 0.0;
@@ -183,8 +187,7 @@ namespace ValbeRel.Document.Survey
 
         /// <summary>
         /// Field values are loaded on Shown, not in the constructor. The constructor that takes a
-        /// position sets X/Y/Z right after SetForm, but m_Point is null there, so PrepareForm
-        /// resets those coordinates to 0 when the form is shown.
+        /// position sets X/Y/Z right after SetForm, and PrepareForm keeps them.
         /// </summary>
         private void FormEditTopoPoint_Shown(object sender, EventArgs e)
         {

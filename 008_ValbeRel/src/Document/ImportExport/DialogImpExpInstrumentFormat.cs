@@ -222,10 +222,15 @@ namespace ValbeRel.Document.ImportExport
                 {
                     string deviceFolder = InstrumentsFormat.GetDefaultDeviceFolderFromFormat(lstFormatId[cbFormat.ItemIndex]);
                     // DiscoverDefaultFolder may replace deviceFolder through the ref parameter.
-                    // When it returns false the previous file name is kept.
+                    // When it returns false the previous file name is kept, with this format's
+                    // extension, so no job of another format is overwritten on the device.
                     if (MIRITIA.MobileDeviceSync.ActiveSyncManager.DiscoverDefaultFolder(ref deviceFolder))
                     {
                         edtFileName.Text = Path.Combine(deviceFolder, Path.GetFileNameWithoutExtension(m_doc.DocumentName) + sExt);
+                    }
+                    else if (edtFileName.Text.Length > 0)
+                    {
+                        edtFileName.Text = Path.ChangeExtension(edtFileName.Text, sExt);
                     }
                 }
 

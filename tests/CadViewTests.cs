@@ -143,4 +143,25 @@ public class CadViewTests : MainFormTest
         Assert.Contains("dY: 0,000", popup);
         Assert.Matches("dX: 30,[01]", popup);
     }
+
+    // Ctrl pressed and released alone: a right-click on the drawing then repeats the last command,
+    // as without Ctrl, and does not open the osnap menu.
+    [Fact]
+    public void CtrlPressedAndReleased_RightClickRepeatsTheLastCommand()
+    {
+        SurveyDocument survey = m_doc.OfficeDocument.ActiveSurvey;
+        m_inputs.Enqueue(() => Type("100,200,10"));
+        m_inputs.Enqueue(() => Type(""));
+        m_doc.ExecuteCommand("ADDTOPOPOINT");
+        Pump();
+        typeof(Control).GetMethod("OnKeyDown", Any).Invoke(m_cad, new object[] { new KeyEventArgs(Keys.ControlKey | Keys.Control) });
+        typeof(Control).GetMethod("OnKeyUp", Any).Invoke(m_cad, new object[] { new KeyEventArgs(Keys.ControlKey) });
+        m_inputs.Enqueue(() => Type("130,240,12"));
+        m_inputs.Enqueue(() => Type(""));
+
+        Mouse("OnMouseDown", new gPoint(100, 200, 0), MouseButtons.Right);
+        Pump();
+
+        Assert.Equal(2, survey.TopoPoints.Count);
+    }
 }

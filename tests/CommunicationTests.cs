@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Ports;
+using System.Reflection;
 using System.Windows.Forms;
 using MIRITIA.Communication;
 using Xunit;
@@ -99,5 +100,68 @@ public class CommunicationTests
             Assert.Equal(sb.Text, Communication.GetParity((StopBits)Convert.ToInt32(sb.Value)).Text);
         }
         Assert.Equal(StopBits.One, Communication.GetParity(StopBits.None).Value);
+    }
+
+    // A Bluetooth serial link whose writes complete before BeginWrite returns; the end of a write
+    // fails when told to.
+    class Link : Franson.BlueTools.ServiceStream
+    {
+        public int Writes;
+        public bool FailEnd;
+
+        public class Done : Franson.BlueTools.BlueToolsAsyncResult
+        {
+            private readonly byte[] m_buffer;
+            private readonly object m_state;
+            public Done(byte[] buffer, object state) { m_buffer = buffer; m_state = state; }
+            public override byte[] Buffer { get { return m_buffer; } }
+            public override object AsyncState { get { return m_state; } }
+            public override System.Threading.WaitHandle AsyncWaitHandle { get { return null; } }
+            public override bool CompletedSynchronously { get { return true; } }
+            public override bool IsCompleted { get { return true; } }
+        }
+
+        public override IAsyncResult BeginWrite(byte[] buffer, int offset, int count, AsyncCallback callback, object state)
+        {
+            Writes++;
+            Done done = new Done(buffer, state);
+            callback(done);
+            return done;
+        }
+
+        public override void EndWrite(IAsyncResult result)
+        {
+            if (FailEnd) { FailEnd = false; throw new IOException("link lost"); }
+        }
+
+        public override bool CanRead { get { return true; } }
+        public override bool CanWrite { get { return true; } }
+        public override bool CanSeek { get { return false; } }
+        public override long Length { get { return 0; } }
+        public override long Position { get; set; }
+        public override void Flush() { }
+        public override int Read(byte[] buffer, int offset, int count) { return 0; }
+        public override void Write(byte[] buffer, int offset, int count) { }
+        public override long Seek(long offset, SeekOrigin origin) { return 0; }
+        public override void SetLength(long value) { }
+    }
+
+    // Three writes on a link where the first completes at once and the second fails: each goes
+    // out.
+    [Fact]
+    public void Bluetooth_WritesAfterQuickAndFailedOnes_GoOut()
+    {
+        Type type = typeof(Communication).Assembly.GetType("MIRITIA.Communication.Bluetooth");
+        object bt = Activator.CreateInstance(type);
+        Link link = new Link();
+        type.GetField("m_stream", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(bt, link);
+        MethodInfo write = type.GetMethod("WriteData");
+
+        write.Invoke(bt, new object[] { new byte[] { 1 }, 1 });
+        link.FailEnd = true;
+        write.Invoke(bt, new object[] { new byte[] { 2 }, 1 });
+        write.Invoke(bt, new object[] { new byte[] { 3 }, 1 });
+
+        Assert.Equal(3, link.Writes);
     }
 }

@@ -19,7 +19,9 @@ using Xunit;
 
 // Total station, field controller, cloud folder and update. The devices are folders named by
 // environment variables and the servers run on this machine; the variables are process-wide,
-// so every test that sets one is in this class and each is restored at the end.
+// so the tests that set one run in the UI collection, one at a time, and each is restored at
+// the end.
+[Collection("UI")]
 public class DeviceTests : IDisposable
 {
     readonly string dir = Path.Combine(Path.GetTempPath(), "DeviceTests_" + Guid.NewGuid().ToString("N"));

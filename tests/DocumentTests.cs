@@ -1,13 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using ValbeRel;
 using Xunit;
 
 // The document's life behind MainForm: Save As to a cloud folder, opening from its recent list,
-// and closing an unsaved document.
+// closing an unsaved document, and opening a document from the cloud (a local FTP server and a
+// folder of accounts, named by the README's variables, restored at the end).
 [Collection("UI")]
 public class DocumentTests : MainFormTest
 {
@@ -30,10 +34,19 @@ public class DocumentTests : MainFormTest
         m_answerer.Start();
     }
 
+    private Process m_ftp;
+
     public override void Dispose()
     {
         m_answerer.Stop();
         base.Dispose();
+        if (m_ftp != null)
+        {
+            if (!m_ftp.HasExited) m_ftp.Kill();
+            m_ftp.WaitForExit(5000);
+            Environment.SetEnvironmentVariable("MIRITIA_FTP_HOST", null);
+            Environment.SetEnvironmentVariable("MIRITIA_CLOUD_ACCOUNTS_FOLDER", null);
+        }
     }
 
     private static IEnumerable<Form> OpenForms()
@@ -56,8 +69,9 @@ public class DocumentTests : MainFormTest
     }
 
     // A folder document saved As into Dropbox carries its Import folder and lands in the Dropbox
-    // recent list; opened from there it gives no revision warning. An unsaved document closed with
-    // Yes, then Cancel in the file dialog, stays open.
+    // recent list; opened from there it gives no revision warning. An unsaved document saved As
+    // into Dropbox, or closed with Yes, then Cancel in the file dialog, is in no recent list and
+    // stays open; saved where no file can be written, it reports the failure.
     [Fact]
     public void SaveAsDropBox_OpenFromList_CloseYesCancel()
     {
@@ -84,9 +98,54 @@ public class DocumentTests : MainFormTest
         Run("AppCommandNew_Executed", null);
         FormDocument plain = m_main.MdiChildren[1] as FormDocument;
         Assert.Equal("", plain.FileName);
+        Run("AppCommandSaveToDropBox_Executed", new ButtonItem { Tag = dropbox });
+        Assert.Equal(new[] { saved }, MainForm.ApplicationSettings.RecentFilesDropBox.ToArray());
         plain.Close();
         Application.DoEvents();
         Assert.Contains(m_dialogs, d => d.StartsWith("DialogForm|Save As..."));
         Assert.Contains(plain, m_main.MdiChildren);
+
+        plain.FileName = dropbox;
+        Assert.False(plain.SaveDocument());
+        Assert.DoesNotContain(dropbox, MainForm.ApplicationSettings.RecentFiles);
+    }
+
+    // A document in the cloud opened into the documents folder, where a folder of its name already
+    // holds other files: the document comes down beside them and opens; they stay.
+    [Fact]
+    public void CloudOpen_IntoExistingFolder_KeepsItsOtherFiles()
+    {
+        string ftp = Path.Combine(m_home, "ftp"), accounts = Path.Combine(m_home, "accounts");
+        Directory.CreateDirectory(Path.Combine(ftp, "surveyor@example.com"));
+        Directory.CreateDirectory(accounts);
+        File.WriteAllText(Path.Combine(accounts, "surveyor@example.com.account"), "pw");
+        TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+        free.Start();
+        int port = ((IPEndPoint)free.LocalEndpoint).Port;
+        free.Stop();
+        ProcessStartInfo server = new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + port + " -u FTP_USER_ID -P FTP_PASSWORD_BASE64 -d \"" + ftp + "\" -w");
+        server.UseShellExecute = false;
+        server.RedirectStandardError = true;
+        m_ftp = Process.Start(server);
+        m_ftp.ErrorDataReceived += (s, e) => { };
+        m_ftp.BeginErrorReadLine();
+        Environment.SetEnvironmentVariable("MIRITIA_FTP_HOST", "127.0.0.1:" + port);
+        Environment.SetEnvironmentVariable("MIRITIA_CLOUD_ACCOUNTS_FOLDER", accounts);
+        Start();
+        Run("AppCommandNew_Executed", null);
+        FormDocument saved = (FormDocument)Assert.Single(m_main.MdiChildren);
+        string job = saved.FileName;
+        Assert.True(saved.OfficeDocument.SaveDocument(job));
+        File.Copy(job, Path.Combine(Path.Combine(ftp, "surveyor@example.com"), "job1.xpad"));
+        string folder = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(job)), "job1");
+        Directory.CreateDirectory(folder);
+        File.WriteAllText(Path.Combine(folder, "appunti.txt"), "nota");
+        for (int i = 0; i < 100 && !MainForm.XPadFTP.FTP.Connect(); i++) System.Threading.Thread.Sleep(100);
+        Assert.Equal(MIRITIA.Ftp.FTPLoginResult.Ok, MainForm.XPadFTP.FTP.Login("surveyor@example.com", "pw"));
+
+        Run("AppCommandOpenXPADFtp_Executed", new ButtonItem { Tag = "job1.xpad" });
+
+        Assert.True(File.Exists(Path.Combine(folder, "appunti.txt")));
+        Assert.Contains(Path.Combine(folder, "job1.xpad").Replace('\\', '/'), Array.ConvertAll(m_main.MdiChildren, f => ((FormDocument)f).FileName.Replace('\\', '/')));
     }
 }

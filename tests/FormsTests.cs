@@ -144,6 +144,29 @@ public class FormsTests
         Assert.Equal("00:11:22:33:44:55", profile.BTSettings.Address);
     }
 
+    // The cell menu's divide with an integer divisor of 2 and a double divisor of 0, on an integer
+    // and a double cell: the integer cell is halved, the double cell keeps its value.
+    [Fact]
+    public void GridDivide_ZeroDoubleDivisor_LeavesDoubleCells()
+    {
+        MIRITIA.Components.GridBase grid = new MIRITIA.Components.GridBase();
+        grid.GridNavigator = new MIRITIA.Components.Navigator();
+        grid.AddIntegerColumn("i", "I");
+        grid.AddDoubleColumn("d", "D");
+        DevComponents.DotNetBar.SuperGrid.GridRow row = new DevComponents.DotNetBar.SuperGrid.GridRow(8, 3.0);
+        grid.PrimaryGrid.Rows.Add(row);
+        row.Cells[0].IsSelected = true;
+        row.Cells[1].IsSelected = true;
+        BindingFlags any = BindingFlags.Instance | BindingFlags.NonPublic;
+        typeof(MIRITIA.Components.GridBase).GetField("edtDivValueInt", any).SetValue(grid, new DevComponents.Editors.IntegerInput { Value = 2 });
+        typeof(MIRITIA.Components.GridBase).GetField("edtDivValueDouble", any).SetValue(grid, new DevComponents.Editors.DoubleInput { Value = 0 });
+
+        object divide = typeof(MIRITIA.Components.GridBase).GetField("CMD_CELL_NUMBER_DIVVALUE", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+        typeof(MIRITIA.Components.GridBase).GetMethod("Execute_Command", any).Invoke(grid, new[] { divide });
+
+        Assert.Equal(new object[] { 4, 3.0 }, new[] { row.Cells[0].Value, row.Cells[1].Value });
+    }
+
     static void Open(string name, Func<Control> make, bool dispose = true)
     {
         Form host = null;

@@ -209,6 +209,21 @@ public class JaltaLinTests : IDisposable
         Near(new[] { 1.6, 25.123 }, new[] { t.SD, t.HP });
     }
 
+    // A raw line cut short, a missing file and an output path that is a folder are failures.
+    [Fact]
+    public void NikonAndSdrReadersAndWriter_ReportFailure()
+    {
+        string raw = Write("short.raw", "BAC1,P1");
+        string missing = Path.Combine(dir, "missing.txt");
+        int p, m;
+
+        Assert.False(new TImportNikon_Raw(AddPt, AddTps).Execute(raw, TDistanceUnits.duMeters, out p, out m));
+        Assert.False(new TImportNikon_Coord(AddPt).Execute(missing, TDistanceUnits.duMeters, out p));
+        Assert.False(new TImportSDR2X(AddPt, AddTps).Execute(missing, TDistanceUnits.duMeters, out p, out m));
+        Assert.False(new TImportSDR33(AddPt, AddTps).Execute(missing, TDistanceUnits.duMeters, out p, out m));
+        Assert.False(new TExportNikon_Coord(CountPoints, ExportPoint).Execute(dir, out p));
+    }
+
     [Fact]
     public void NikonCoord_ControlPoint()
     {

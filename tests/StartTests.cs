@@ -66,14 +66,17 @@ public class StartTests : MainFormTest
         Assert.Equal("P1", Assert.Single(doc.OfficeDocument.ActiveSurvey.TopoPoints).PointName);
     }
 
-    // The backstage Options tab loads its fields from the settings saved before the start.
+    // The backstage Options tab loads its fields from the settings saved before the start; the
+    // remembered password is not in the settings file as typed.
     [Fact]
     public void Options_ShowSavedSwitch()
     {
         TValbeRel_Settings saved = new TValbeRel_Settings();
-        saved.AppSettings.SetFTPCredential("surveyor@example.com", "pw", false, true);
+        saved.AppSettings.SetFTPCredential("surveyor@example.com", "s3cret-pw", false, true);
         saved.AppSettings.CreateNewDocWithFolder = true;
         saved.SaveSettings();
+        string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), MainForm.OFFICE_SOFTWARE_NAME);
+        Assert.DoesNotContain("s3cret-pw", File.ReadAllText(Path.Combine(folder, "ValbeRel.cfg")));
 
         MainForm main = Start();
         object tabFile = Get(main, "tabFile");
@@ -81,6 +84,7 @@ public class StartTests : MainFormTest
         Application.DoEvents();
 
         Assert.Equal("surveyor@example.com", ((Control)Get(main, "edtFTPEmail")).Text);
+        Assert.Equal("s3cret-pw", ((Control)Get(main, "edtFTPPsw")).Text);
         Assert.True((bool)Get(Get(main, "chNewDocWithFolder"), "Value"));
     }
 
@@ -108,5 +112,19 @@ public class StartTests : MainFormTest
         MetroTileItem tile = (MetroTileItem)Assert.Single(group.SubItems.Cast<BaseItem>());
         Assert.Equal("Shell", tile.TitleText);
         Assert.NotNull(tile.Image);
+    }
+
+    // A websites group that lacks the city land office gets its tile on load: the link opens the
+    // office's page and the logo is the icon.
+    [Fact]
+    public void ResourcesFile_WebsitesGroupGetsCityOfficePage()
+    {
+        File.WriteAllText(Path.Combine(m_home, "Resources.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<RESOURCES>\n <GROUP NAME=\"常用網站\">\n" +
+            "  <ITEM DEFAULT=\"True\" TITLE=\"Site\" TEXT=\"\" TYPE=\"1\" LINK=\"http://example.org/\" COLOR=\"22\" SIZE=\"0\" ICO=\"\" />\n </GROUP>\n</RESOURCES>\n");
+
+        MIRITIA.Resources.ResourceItem office = new MIRITIA.Resources.TResourceSettings(m_home).Groups.Single(g => g.Name == "常用網站").Items.Single(i => i.Title == "嘉義市政府地政處");
+
+        Assert.Equal("http://txland.moi.gov.tw/Cyicg/index.do", office.Link);
+        Assert.Equal("https://tilemaps.gspa.moi.gov.tw/GspaEMapFeedConversion/images/CYICG-logo.png", office.IcoUrl);
     }
 }

@@ -422,8 +422,8 @@ namespace ValbeRel
         /// <summary>
         /// Save As for the active MDI document, starting from path. An unsaved document goes
         /// through the normal save. When CreateNewDocWithFolder is on, a folder-based save is used.
-        /// Otherwise the file dialog is used. Returns false when there is no active document or the
-        /// user cancels.
+        /// Otherwise the file dialog is used. Returns false when there is no active document, the
+        /// user cancels or the file is not written.
         /// </summary>
         private bool DoSaveAsDocument(Misc.RecentFileResourcesType resource, string path)
         {
@@ -468,11 +468,12 @@ namespace ValbeRel
                     fullName = doc.OfficeDocument.SaveFileWithFolderAs(fullName, Path.GetDirectoryName(fullName), description);
                     doc.FileName = fullName;
                     doc.Text = Path.GetFileNameWithoutExtension(fullName);
-                    doc.OfficeDocument.SaveDocument(doc.FileName);
+                    bool saved = doc.OfficeDocument.SaveDocument(doc.FileName);
                     UpdateTitle();
-                    ApplicationSettings.AddRecentFile(resource, fullName);
+                    if (saved)
+                        ApplicationSettings.AddRecentFile(resource, fullName);
 
-                    ret = true;
+                    ret = saved;
                 }
                 f.Close();
                 f.Dispose();

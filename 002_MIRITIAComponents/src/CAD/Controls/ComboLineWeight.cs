@@ -1,4 +1,4 @@
-﻿namespace MIRITIA.Components.CAD.Controls
+namespace MIRITIA.Components.CAD.Controls
 {
     #region
 

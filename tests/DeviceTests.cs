@@ -64,7 +64,7 @@ public class DeviceTests : IDisposable
         return file;
     }
 
-    static int FreePort()
+    internal static int FreePort()
     {
         TcpListener l = new TcpListener(IPAddress.Loopback, 0);
         l.Start();

@@ -36,6 +36,17 @@ public class ImportExportTests : MainFormTest
     {
         answerer.Dispose();
         base.Dispose();
+        Environment.SetEnvironmentVariable("MIRITIA_CONTROLLER_FOLDER", null);
+    }
+
+    // A field controller plugged for the test (its folder, with My Documents\X-PAD): that folder
+    // is returned; it is unplugged at the end.
+    string PlugController()
+    {
+        string device = Path.Combine(m_home, "XPADII"), xpad = Path.Combine(Path.Combine(device, "My Documents"), "X-PAD");
+        Directory.CreateDirectory(xpad);
+        Environment.SetEnvironmentVariable("MIRITIA_CONTROLLER_FOLDER", device);
+        return xpad;
     }
 
     static IEnumerable<Control> All(Control c) { foreach (Control k in c.Controls) { yield return k; foreach (Control d in All(k)) yield return d; } }
@@ -160,39 +171,30 @@ public class ImportExportTests : MainFormTest
     [Fact]
     public void NikonCoordExportToController_LandsOnTheDevice()
     {
-        string device = Path.Combine(m_home, "XPADII");
-        Directory.CreateDirectory(Path.Combine(Path.Combine(device, "My Documents"), "X-PAD"));
-        Environment.SetEnvironmentVariable("MIRITIA_CONTROLLER_FOLDER", device);
-        try
+        string xpad = PlugController();
+        FormDocument doc = New();
+        bool renamed, started = false;
+        doc.OfficeDocument.ActiveSurvey.External_ImportTopoPoint(PointType.TopoPoint, "P1", "MUR", "", 1000, 5000, 100, 0, 0, 0, false, out renamed);
+        answer = f =>
         {
-            FormDocument doc = New();
-            bool renamed, started = false;
-            doc.OfficeDocument.ActiveSurvey.External_ImportTopoPoint(PointType.TopoPoint, "P1", "MUR", "", 1000, 5000, 100, 0, 0, 0, false, out renamed);
-            answer = f =>
-            {
-                if (!(f is DialogImpExpInstrumentFormat)) return false;
-                if (started) return true;
-                started = true;
-                object brand = Get(f, "cbBrand"), format = Get(f, "cbFormat");
-                brand.GetType().GetProperty("ItemIndex").SetValue(brand, Array.IndexOf((int[])Get(f, "lstBrandId"), InstrumentsFormat.BRAND_NIKON), null);
-                format.GetType().GetProperty("ItemIndex").SetValue(format, Array.IndexOf((int[])Get(f, "lstFormatId"), InstrumentsFormat.FORMAT_NIKON_COORD), null);
-                ((IButtonControl)Get(f, "btnNext")).PerformClick();
-                ((IButtonControl)Get(f, "btnClose")).PerformClick();
-                return true;
-            };
+            if (!(f is DialogImpExpInstrumentFormat)) return false;
+            if (started) return true;
+            started = true;
+            object brand = Get(f, "cbBrand"), format = Get(f, "cbFormat");
+            brand.GetType().GetProperty("ItemIndex").SetValue(brand, Array.IndexOf((int[])Get(f, "lstBrandId"), InstrumentsFormat.BRAND_NIKON), null);
+            format.GetType().GetProperty("ItemIndex").SetValue(format, Array.IndexOf((int[])Get(f, "lstFormatId"), InstrumentsFormat.FORMAT_NIKON_COORD), null);
+            ((IButtonControl)Get(f, "btnNext")).PerformClick();
+            ((IButtonControl)Get(f, "btnClose")).PerformClick();
+            return true;
+        };
 
-            doc.ExecuteCommand("ExportMobileATLAS");
-            for (int i = 0; i < 5; i++) Application.DoEvents();
+        doc.ExecuteCommand("ExportMobileATLAS");
+        for (int i = 0; i < 5; i++) Application.DoEvents();
 
-            Assert.True(started);
-            string job = Path.Combine(Path.Combine(Path.Combine(device, "My Documents"), "X-PAD"), Path.GetFileNameWithoutExtension(doc.FileName));
-            Assert.False(File.Exists(job + ".dat"));
-            Assert.StartsWith("P1,", File.ReadAllLines(job + ".crd").Single());
-        }
-        finally
-        {
-            Environment.SetEnvironmentVariable("MIRITIA_CONTROLLER_FOLDER", null);
-        }
+        Assert.True(started);
+        string job = Path.Combine(xpad, Path.GetFileNameWithoutExtension(doc.FileName));
+        Assert.False(File.Exists(job + ".dat"));
+        Assert.StartsWith("P1,", File.ReadAllLines(job + ".crd").Single());
     }
 
     // A local file chosen for import, then the chooser opened again for the plugged controller and
@@ -200,50 +202,41 @@ public class ImportExportTests : MainFormTest
     [Fact]
     public void ImportChoiceMovedToControllerAndCancelled_KeepsTheLocalFile()
     {
-        string device = Path.Combine(m_home, "XPADII");
-        Directory.CreateDirectory(Path.Combine(Path.Combine(device, "My Documents"), "X-PAD"));
-        Environment.SetEnvironmentVariable("MIRITIA_CONTROLLER_FOLDER", device);
-        try
+        PlugController();
+        New();
+        string local = Path.Combine(m_home, "rilievo.dat"), first = null;
+        File.WriteAllText(local, "dati");
+        PathType resource = PathType.prtLocal;
+        List<string> offered = new List<string>();
+        Form dialog = null;
+        answer = f =>
         {
-            New();
-            string local = Path.Combine(m_home, "rilievo.dat"), first = null;
-            File.WriteAllText(local, "dati");
-            PathType resource = PathType.prtLocal;
-            List<string> offered = new List<string>();
-            Form dialog = null;
-            answer = f =>
+            if (f is DialogImportExportResourceSelect)
             {
-                if (f is DialogImportExportResourceSelect)
-                {
-                    ((RadioButton[])Get(f, "m_Options"))[(int)resource].Checked = true;
-                    ((IButtonControl)Get(f, "btnOK")).PerformClick();
-                    return true;
-                }
-                if (f.GetType().Name == "DeviceFileDialog") { f.DialogResult = DialogResult.Cancel; return true; }
-                if (!(f is DialogImpExpInstrumentFormat)) return FileDialog(f, FormatFilter(dialog), local, offered);
-                if (dialog != null) return true;
-                dialog = f;
-                f.BeginInvoke(new Action(() =>
-                {
-                    Call(f, "edtFileName_ButtonCustomClick", f, EventArgs.Empty);
-                    first = ((Control)Get(f, "edtFileName")).Text;
-                    resource = PathType.prtControllerFolder;
-                    Call(f, "edtFileName_ButtonCustomClick", f, EventArgs.Empty);
-                    ((IButtonControl)Get(f, "btnClose")).PerformClick();
-                }));
+                ((RadioButton[])Get(f, "m_Options"))[(int)resource].Checked = true;
+                ((IButtonControl)Get(f, "btnOK")).PerformClick();
                 return true;
-            };
+            }
+            if (f.GetType().Name == "DeviceFileDialog") { f.DialogResult = DialogResult.Cancel; return true; }
+            if (!(f is DialogImpExpInstrumentFormat)) return FileDialog(f, FormatFilter(dialog), local, offered);
+            if (dialog != null) return true;
+            dialog = f;
+            f.BeginInvoke(new Action(() =>
+            {
+                Call(f, "edtFileName_ButtonCustomClick", f, EventArgs.Empty);
+                first = ((Control)Get(f, "edtFileName")).Text;
+                resource = PathType.prtControllerFolder;
+                Call(f, "edtFileName_ButtonCustomClick", f, EventArgs.Empty);
+                ((IButtonControl)Get(f, "btnClose")).PerformClick();
+            }));
+            return true;
+        };
 
-            Click("btnInstrumentFormatIn");
-            for (int i = 0; i < 50 && (dialog == null || dialog.Visible); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+        Click("btnInstrumentFormatIn");
+        for (int i = 0; i < 50 && (dialog == null || dialog.Visible); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
 
-            Assert.Equal(local, first);
-            Assert.True(File.Exists(local));
-        }
-        finally
-        {
-            Environment.SetEnvironmentVariable("MIRITIA_CONTROLLER_FOLDER", null);
-        }
+        Assert.Equal(local, first);
+        Assert.True(File.Exists(local));
     }
 
     static void Call(object o, string method, params object[] args) { o.GetType().GetMethod(method, Any).Invoke(o, args); }

@@ -209,6 +209,18 @@ public class JaltaLinTests : IDisposable
         Near(new[] { 1.6, 25.123 }, new[] { t.SD, t.HP });
     }
 
+    // A DATA line sets the coordinate order, though its ENZ holds the "N" of an instrument line.
+    [Fact]
+    public void NikonRaw_DataLineSetsCoordinateOrder()
+    {
+        string file = Write("e.raw", "LEVL,DATA ENZ", "FOR1,P2,x,100.0,200.0,10.0,C2");
+        int p, m;
+
+        new TImportNikon_Raw(AddPt, AddTps).Execute(file, TDistanceUnits.duMeters, out p, out m);
+
+        Near(new[] { 100.0, 200.0, 10.0 }, new[] { pts[0].X, pts[0].Y, pts[0].Z });
+    }
+
     // A raw line cut short, a missing file and an output path that is a folder are failures.
     [Fact]
     public void NikonAndSdrReadersAndWriter_ReportFailure()
@@ -285,6 +297,33 @@ public class JaltaLinTests : IDisposable
         Near(new[] { 1.5, 0.5, 1.5, 12.345 }, new[] { t.IH, t.HA, t.VA, t.SD });
     }
 
+    // Records shorter than their layout: a prism or distance field cut short is read as far as it
+    // goes, a shot or angle record without its last fields is skipped, and the import goes on.
+    [Fact]
+    public void SDR_ShortRecords_ReadWhatTheyHold()
+    {
+        string sdr2x = Write("s.sdr20",
+            "SHOT ST1" + "100.000".PadRight(10) + "200.000".PadRight(10) + "10.000".PadRight(10) + "1.5".PadRight(10) + "PRISM12");
+        string sdr33 = Write("s.sdr33",
+            "SHOT " + "ST1".PadLeft(15) + F15("100.0") + F15("200.0") + F15("10.0") + F15("1.5") + "PR",
+            "SHOT " + "ST2".PadLeft(15) + F15("1.0") + F15("2.0"),
+            "DIST" + "25.0".PadRight(12),
+            "HA--".PadRight(21) + "P02".PadLeft(15) + F15("1.0") + F15("1.0"),
+            "HA--".PadRight(21) + "P01".PadLeft(15) + F15("12.345") + F15("1.5") + F15("0.5") + "PR");
+        int p, m;
+
+        Assert.True(new TImportSDR2X(AddPt, AddTps).Execute(sdr2x, TDistanceUnits.duMeters, out p, out m));
+        Assert.Equal("PRISM12", pts[0].Desc);
+        Assert.True(new TImportSDR33(AddPt, AddTps).Execute(sdr33, TDistanceUnits.duMeters, out p, out m));
+
+        Assert.Equal(new[] { 1, 1 }, new[] { p, m });
+        Assert.Equal("PR", pts[1].Desc);
+        Tps t = Assert.Single(tps);
+        Assert.Equal("P01", t.Name);
+        Assert.Equal("PR", t.Code);
+        Near(new[] { 1.5, 0.5, 1.5, 12.345, 25.0 }, new[] { t.IH, t.HA, t.VA, t.SD, t.HP });
+    }
+
     [Fact]
     public void SurvCE_PointAndBufferedObservation()
     {
@@ -306,6 +345,16 @@ public class JaltaLinTests : IDisposable
         Assert.Equal("C2", t.Code);
         Near(new[] { 1.5, Math.PI / 2, Math.PI / 4, 10.0, 1.8 }, new[] { t.IH, t.HA, t.VA, t.SD, t.HP });
         Assert.Equal(TPSReflectorType.prUnknown, t.Refl);
+    }
+
+    // A field shorter than its two-letter key stops the reading, and the import says so.
+    [Fact]
+    public void SurvCE_ShortField_ReportsFailure()
+    {
+        string file = Write("b.rw5", "$UNIT,A");
+        int p, m;
+
+        Assert.False(new TImportSurvCE(AddPt, PtExists, AddGps, AddTps).Execute(file, TDistanceUnits.duMeters, true, true, out p, out m));
     }
 
     [Fact]
@@ -334,6 +383,21 @@ public class JaltaLinTests : IDisposable
         Assert.Equal("P2", t.Name);
         Near(new[] { 1.5, Math.PI / 2, Math.PI / 4, 10.0, 1.6 }, new[] { t.IH, t.HA, t.VA, t.SD, t.HP });
         Assert.Equal(TPSReflectorType.Prism, t.Refl);
+    }
+
+    [Fact]
+    public void LandXML_RadiansUnit_AnglesTakenAsRadians()
+    {
+        string file = Write("r.xml",
+            "<LandXML><Units><Metric linearUnit=\"meter\" angularUnit=\"radians\"/></Units>",
+            "<Survey><InstrSet stn=\"ST1\" height=\"1.5\"><Coordinates>500.0 600.0 50.0</Coordinates><Backsights>",
+            "<BacksightObs targetRodHeight=\"1.6\" horizAngle=\"1.25\" verticalAngle=\"0.5\" slopeDistance=\"10.0\"><Source name=\"P2\">510.0 610.0 51.0</Source></BacksightObs>",
+            "</Backsights></InstrSet></Survey></LandXML>");
+        int p = 0, r = 0, m = 0;
+
+        new TImportLandXML(AddPt, AddRef, AddTps, PtExists, RefExists, AddPt).Execute(file, true, true, true, ref p, ref r, ref m);
+
+        Near(new[] { 1.25, 0.5 }, new[] { tps[0].HA, tps[0].VA });
     }
 
     // A comment, a nameless point, a doubled space in the coordinates, a setup without station

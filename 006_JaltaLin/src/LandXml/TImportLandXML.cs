@@ -117,12 +117,16 @@ namespace JaltaLin.LandXml
                     attr = node_Imperial.Attributes.GetNamedItem("angularUnit");
                     if (attr != null)
                     {
-                        // The first two checks match exact lower case, "grads" and "decimal deg".
-                        // Only DMS is compared without regard to case, and any other value, such
-                        // as "radians", becomes sexagesimal degrees.
+                        // The first three checks match exact lower case, "grads", "radians" and
+                        // "decimal deg". Only DMS is compared without regard to case, and any
+                        // other value, such as "decimal degrees", becomes degrees.
                         if (attr.Value == "grads")
                         {
                             m_angleUnit = TAngleType.atGon;
+                        }
+                        else if (attr.Value == "radians")
+                        {
+                            m_angleUnit = TAngleType.atRadians;
                         }
                         else if (attr.Value == "decimal deg")
                         {

@@ -83,10 +83,11 @@ namespace JaltaLin.Nikon
 							{
 								case "LEVL":
 									// "NI" and "NP" both contain "N", so this branch catches
-									// instrument lines first. Then "NI" selects gons and "NP"
-									// selects DMS. Any other "N" value leaves the angle unit
-									// unchanged.
-									if(saVal[1].IndexOf("N")>=0)	//Instrument level
+									// instrument lines first; a DATA line, whose NEZ or ENZ
+									// holds an "N" too, is left to the data order below. Then
+									// "NI" selects gons and "NP" selects DMS. Any other "N"
+									// value leaves the angle unit unchanged.
+									if(saVal[1].IndexOf("N")>=0 && saVal[1].IndexOf("DATA")<0)	//Instrument level
 									{
 										if(saVal[1].IndexOf("NI")>=0)
 											eAngType = TAngleType.angGons;
@@ -539,10 +540,10 @@ namespace JaltaLin.Nikon
 											sPrism = "";
 											// The prism text is read only when the line extends
 											// past column 49, so shorter shot lines give an empty
-											// prism.
+											// prism; a shorter prism field is read as far as it goes.
 											if(sLine.Length>49)
 											{
-												sPrism = sLine.Substring(48,15);
+												sPrism = sLine.Substring(48,Math.Min(15,sLine.Length-48));
 											}
 											bExists = false;
 											m_AddTopoPointFunc(
@@ -742,7 +743,7 @@ namespace JaltaLin.Nikon
 									// This uses IndexOf rather than equality, so any
 									// four-character tag containing SHOT is accepted.
 									if(sRecord.IndexOf("SHOT")>=0 && 
-										sLine.Length>=48)
+										sLine.Length>=83)
 									{
 										sShotStation = sLine.Substring(5,15).TrimStart(null);
 										if(bNEZ)
@@ -761,7 +762,7 @@ namespace JaltaLin.Nikon
 										sPrism = "";
 										if(sLine.Length>85)
 										{
-											sPrism = sLine.Substring(84,15);
+											sPrism = sLine.Substring(84,Math.Min(15,sLine.Length-84));
 										}
 
 										bExists = false;
@@ -778,15 +779,15 @@ namespace JaltaLin.Nikon
 										//DIST,2.59905,HZ
 										if(sRecord=="DIST" && sLine.Length>=14)
 										{
-											// The distance field here is 15 wide starting at
+											// The distance field here is up to 15 wide starting at
 											// column 4. It persists for the following HA records.
-											dD = Maths.StringToDistance(sLine.Substring(4,15),distanceUnit,out bUnitConverted);
+											dD = Maths.StringToDistance(sLine.Substring(4,Math.Min(15,sLine.Length-4)),distanceUnit,out bUnitConverted);
 										}
 										else
 										{
 											if(sRecord=="HA--" || sRecord=="SSAH")
 											{
-												if(sLine.Length>=58)
+												if(sLine.Length>=84)
 												{
 													// The target is right-aligned in columns 21-35, so
 													// only leading blanks are trimmed.
@@ -796,7 +797,7 @@ namespace JaltaLin.Nikon
 													dVa = Maths.AngleTypeToRadians(dVa, eAngType);
 													dHa = Common.StringToDouble(sLine.Substring(68,15));
 													dHa = Maths.AngleTypeToRadians(dHa, eAngType);
-													sPrism = sLine.Substring(84,15).TrimEnd(null);
+													sPrism = sLine.Substring(84,Math.Min(15,sLine.Length-84)).TrimEnd(null);
 													// The station always comes from the last SHOT
 													// record. There is no fallback to columns in this
 													// line.

@@ -47,19 +47,21 @@ namespace JaltaLin.SurvCE
         /// <summary>
         /// Each call adds to the same buffered lists, so calling it twice on one instance
         /// re-imports the measurements already buffered. Both counters start at zero on every call.
+        /// Returns false when the file cannot be read to its end.
         /// </summary>
-        public void Execute(string fileName, TDistanceUnits distanceUnit, bool importPoint, bool importMeasure, 
+        public bool Execute(string fileName, TDistanceUnits distanceUnit, bool importPoint, bool importMeasure, 
                                                         out int iPointAdd, out int iMeasAdd)
         {
+            bool bRet = false;
             iPointAdd = 0;
             iMeasAdd = 0;
             m_distanceUnit = distanceUnit;
             System.IO.StreamReader objRead = null;
             try
             {
-                // Any exception from here on is swallowed by the empty catch. If reading fails
-                // partway, points already handed over stay in the project, but none of the
-                // buffered measurements are imported.
+                // Any exception from here on makes the import fail. If reading fails partway,
+                // points already handed over stay in the project, but none of the buffered
+                // measurements are imported.
                 objRead = new System.IO.StreamReader(fileName);
                 string stringData = objRead.ReadLine();
                 // These heights carry over from the most recent $GPSHV record and stay at 0 until
@@ -173,12 +175,14 @@ namespace JaltaLin.SurvCE
                     }
                 }
                 //--
+                bRet = true;
             }
             catch { }
             finally
             {
                 if (objRead != null) objRead.Close(); 
             }
+            return bRet;
         }
 
         /// <summary>

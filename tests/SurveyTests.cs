@@ -118,6 +118,45 @@ public class SurveyTests : IDisposable
         Assert.Equal(new[] { "PAL=Palo", "SP=Spigolo" }, r.SurveyCodes.Select(c => c.Codice + "=" + c.Descrizione).ToArray());
     }
 
+    // A file of another database version opens under its name; a file beside it whose text after
+    // "_rev" is no number is no revision, so the document can still be opened.
+    [Fact]
+    public void OtherVersionFile_OpensWithItsName_OddRevisionNameIgnored()
+    {
+        string file = Path.Combine(dir, "Rilievo.xpad");
+        Database old = new Database(99);
+        Assert.True(old.OpenFile(file));
+        old.CloseFile();
+        File.WriteAllText(Path.Combine(dir, "Rilievo_revA.xpad"), "");
+
+        Assert.True(OfficeDocument.CanOpenFile(file));
+        Assert.Equal(file, Doc(file).DocumentName);
+    }
+
+    // Deleting a point takes its vertex out of the parcel; area, perimeter and label then follow
+    // the vertices left.
+    [Fact]
+    public void DeletedPoint_ParcelAreaAndLabelFollowTheVerticesLeft()
+    {
+        SurveyDocument s = Doc(null).ActiveSurvey;
+        Parcel parcel = new Parcel(s.CADDocument, s, "P1");
+        TopoPoint[] v = { Point(s, PointType.TopoPoint, "A", "", 0, 0, 0), Point(s, PointType.TopoPoint, "B", "", 10, 0, 0),
+            Point(s, PointType.TopoPoint, "C", "", 10, 10, 0), Point(s, PointType.TopoPoint, "D", "", 0, 10, 0) };
+        foreach (TopoPoint p in v)
+            parcel.AddVertex(p.Origin, p.PointName, "", "", p.Handle);
+        parcel.Close();
+        s.AddParcel(parcel, true, false);
+        Assert.Equal(100.0, parcel.Area, 6);
+        Assert.Equal(4.0, parcel.GetGripPoints()[0].x, 6);
+
+        s.RemovePoint(v[2]);
+
+        Assert.Equal(4, parcel.VertexesCount);
+        Assert.Equal(50.0, Math.Abs(parcel.Area), 6);
+        Assert.Equal(20 + Math.Sqrt(200), parcel.Perimeter, 6);
+        Assert.Equal(2.5, parcel.GetGripPoints()[0].x, 6);
+    }
+
     // Station S1 (1000,1000,100), backsight B due north read at HA 30°: the correction -30° turns
     // HA 120° to azimuth 90° (east) and HA 210° to azimuth 180° (south).
     [Fact]

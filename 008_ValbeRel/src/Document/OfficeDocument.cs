@@ -338,13 +338,13 @@ namespace ValbeRel.Document
                     {
                         m_sDocumentName = sDocument;
                         // When the stored database version differs from OFFICE_DB_VERSION, the
-                        // file is closed and opened once more, and records are read from that
-                        // second opening. If the reopen fails, nothing is read and false is
-                        // returned.
+                        // file is closed, keeping its name, and opened once more, and records are
+                        // read from that second opening. If the reopen fails, nothing is read and
+                        // false is returned.
                         if (m_dbDatabase.DBVersion != OFFICE_DB_VERSION)
                         {
                             m_bOpen = true;
-                            bool vers6 = CloseDocument();
+                            bool vers6 = CloseDocument(true);
                             bOpen = m_dbDatabase.OpenFile(sDocument);
                         }
                         else
@@ -577,8 +577,8 @@ namespace ValbeRel.Document
             }
             // The pattern matches every file that starts with the base name. For example,
             // "Rilievo*.xpad" finds "Rilievo.xpad", "Rilievo_rev2.xpad" and "Rilievo_rev10.xpad",
-            // which gives rev 10 and revFileName "Rilievo_rev10". Convert.ToInt32 throws
-            // FormatException when the text after "_rev" is not a number.
+            // which gives rev 10 and revFileName "Rilievo_rev10". A name whose text after "_rev"
+            // is not a number counts as revision 0, so it is not taken.
             string[] files = Directory.GetFiles(Path.GetDirectoryName(fileName), Path.GetFileNameWithoutExtension(fileNameWithNoExt) + "*" + OFFICEFILE_EXT);
             int revisione = 0;
             rev = 0;
@@ -589,7 +589,7 @@ namespace ValbeRel.Document
                 testFileName = Path.GetFileNameWithoutExtension(files[i]);
                 if (testFileName.IndexOf("_rev") > 0)
                 {
-                    revisione = Convert.ToInt32(testFileName.Substring(testFileName.IndexOf("_rev") + 4));
+                    revisione = Common.StringToInt(testFileName.Substring(testFileName.IndexOf("_rev") + 4));
                     if (revisione > rev)
                     {
                         rev = revisione;

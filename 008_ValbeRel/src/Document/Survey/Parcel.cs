@@ -174,7 +174,7 @@ namespace ValbeRel.Document.Survey
                     entities.AddItem(txt);
 
                     // The label position is computed once and then kept, so a label moved by its
-                    // grip survives redraws until a vertex is added.
+                    // grip survives redraws until a vertex is added or removed.
                     if (!m_bPosLabel)
                     {
                         CalcPosLabel();
@@ -317,13 +317,15 @@ namespace ValbeRel.Document.Survey
             m_bAreaPerimeter = false;
         }
         /// <summary>
-        /// Removes from both parallel lists but leaves the cached label and area/perimeter as they
-        /// were; throws if the lists are null or iPos is out of range.
+        /// Removes from both parallel lists and, as AddVertex does, clears the cached label and
+        /// area/perimeter; throws if the lists are null or iPos is out of range.
         /// </summary>
         public void RemoveVertexAt(int iPos)
         {
             m_lstVertexes.RemoveAt(iPos);
             m_lstParcelVertexes.RemoveAt(iPos);
+            m_bPosLabel = false;
+            m_bAreaPerimeter = false;
         }
         /// <summary>
         /// Returns null instead of throwing for a null list or an out-of-range index.
